@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using ImageMagick;
+
+namespace IronOcr.Extensions
+{
+   	internal sealed class BitmapToTiffConverter : ImageFormatConverter
+    {        
+        private string tempFile;
+        private ImageWriteMode? mode;
+
+        public BitmapToTiffConverter(MagickFormat format)
+            : base(ValidateFormat(format))
+        {
+        }
+
+        private static MagickFormat ValidateFormat(MagickFormat format)
+        {
+            if (!validFormats.Contains(format))
+            {
+                throw new ArgumentException("Invalid magick format", nameof(format));
+            }
+
+            return format;
+        }
+
+        private static readonly List<MagickFormat> validFormats = new List<MagickFormat>
+                                                                       {
+                                                                               (MagickFormat)IntegerConstants.Get(6),
+                                                                               (MagickFormat)IntegerConstants.Get(11),
+                                                                               (MagickFormat)IntegerConstants.Get(18),
+                                                                               (MagickFormat)IntegerConstants.Get(2),
+                                                                               (MagickFormat)IntegerConstants.Get(188),
+                                                                               (MagickFormat)IntegerConstants.Get(25),
+                                                                               (MagickFormat)IntegerConstants.Get(265),
+                                                                               (MagickFormat)IntegerConstants.Get(273),
+                                                                               (MagickFormat)IntegerConstants.Get(293),
+                                                                               (MagickFormat)IntegerConstants.Get(26),
+                                                                               (MagickFormat)IntegerConstants.Get(240),
+                                                                               (MagickFormat)IntegerConstants.Get(241),
+                                                                               (MagickFormat)IntegerConstants.Get(2855),
+                                                                               (MagickFormat)IntegerConstants.Get(287)
+                                                                      };
+
+        public string TempFile
+        {
+            get { return tempFile; }
+            set { tempFile = value; }
+        }
+
+        public ImageWriteMode? Mode
+        {
+            get { return mode; }
+            set { mode = value; }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace IronOcr.Extensions
+{
+    internal class EnvironmentException : ExceptionBase
+    {
+        public EnvironmentException(string message)
+            : base(message) { }
+    }
+}

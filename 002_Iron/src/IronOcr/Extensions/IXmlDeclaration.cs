@@ -1,0 +1,14 @@
+using System;
+
+namespace IronOcr.Extensions
+{
+    internal interface IXmlDeclaration : IXmlNode
+    {
+        /// <summary>
+        /// Version is read-only, while Encoding and Standalone can be changed.
+        /// </summary>
+        string Version { get; }
+        string Encoding { get; set; }
+        string Standalone { get; set; }
+    }
+}

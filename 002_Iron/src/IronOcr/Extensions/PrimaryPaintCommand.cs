@@ -1,0 +1,32 @@
+namespace IronOcr.Extensions
+{
+	internal sealed class PrimaryPaintCommand : iodhfk, iodgyp
+	{
+		private iodhgh _paint;
+
+		public PrimaryPaintCommand(iodhgh paint)
+		{
+			this.Paint = paint;
+		}
+
+		public iodhgh Paint
+		{
+			get
+			{
+				return this._paint;
+			}
+			set
+			{
+				this._paint = value;
+			}
+		}
+
+		void iodgyp.yuutxe(iodgyo visitor)
+		{
+			if (visitor != null)
+			{
+				visitor.tblilz(this.Paint);
+			}
+		}
+	}
+}

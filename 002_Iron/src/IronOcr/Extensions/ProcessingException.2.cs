@@ -1,0 +1,11 @@
+namespace IronOcr.Extensions
+{
+    using System;
+
+    internal sealed class ProcessingException : Exception
+    {
+        public ProcessingException(string message) : base(message)
+        {
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+namespace IronOcr.Extensions;
+internal sealed class ThreadSafeRandom : Random
+{
+    private object syncRoot = new object();
+
+    public ThreadSafeRandom()
+    {
+    }
+
+    public ThreadSafeRandom(int seed)
+        : base(seed)
+    {
+    }
+
+    public override int Next()
+    {
+        lock (syncRoot)
+        {
+            return base.Next();
+        }
+    }
+
+    public override int Next(int maxValue)
+    {
+        lock (syncRoot)
+        {
+            return base.Next(maxValue);
+        }
+    }
+
+    public override int Next(int minValue, int maxValue)
+    {
+        lock (syncRoot)
+        {
+            return base.Next(minValue, maxValue);
+        }
+    }
+
+    public override void NextBytes(byte[] buffer)
+    {
+        lock (syncRoot)
+        {
+            base.NextBytes(buffer);
+        }
+    }
+
+    public override double NextDouble()
+    {
+        lock (syncRoot)
+        {
+            return base.NextDouble();
+        }
+    }
+}

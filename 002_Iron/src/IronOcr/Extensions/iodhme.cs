@@ -1,0 +1,6 @@
+namespace IronOcr.Extensions
+{
+	internal static class iodhme
+	{
+	}
+}

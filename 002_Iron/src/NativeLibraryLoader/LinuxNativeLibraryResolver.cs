@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Linq.Expressions;
+
+namespace NativeLibraryLoader
+{
+    internal class LinuxNativeLibraryResolver : NativeLibraryResolver
+    {
+        public override NativeLibrary GetLibrary(string libraryName,
+            IEnumerable<string> LibraryNames, bool WindowsUsesMSVCBuild, IEnumerable<string> Paths = null)
+        {
+            var paths = (Paths ?? Enumerable.Empty<string>()).ToList();
+
+            var LNames = LibraryNames.Where(l => l.ToLower().Contains("mac")).Concat(new[] { libraryName ?? "", libraryName + ".so" }).Distinct().ToArray() ;
+            PathResolver pr = new DefaultPathResolver();
+
+            if (paths.Any()) {
+                pr = new SpecificPathResolver(paths);
+            }
+            
+            // try to load using default path resolution
+            try {
+                return new NativeLibrary(LNames, pr);
+            } catch{}
+
+
+            var pEnv = GetEnvironmentPaths(new[]{"LD_LIBRARY_PATH", "LIBRARY_PATH" });
+            paths.AddRange(new[] { "/usr/lib", "/usr/lib/x86_64-linux-gnu/", "/usr/lib64/", "/usr/local/lib/", "/usr/lib/local/", "/opt/local/lib/" });
+            paths.AddRange(pEnv);
+            pr = new SpecificPathResolver(SearchPaths(paths, LNames).ToList().Concat(new[] { "/usr/local/lib/" }));
+
+            return new NativeLibrary(LNames, pr);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+internal sealed partial class PushbackStream : bay
+{
+    public override int ReadByte()
+    {
+        if (lrrpwmvq != -1)
+        {
+            int pending = lrrpwmvq;
+            lrrpwmvq = -1;
+            return pending;
+        }
+        return base.ReadByte();
+    }
+
+    public override int Read(byte[] buffer, int offset, int count)
+    {
+        if (lrrpwmvq != -1 && count > 0)
+        {
+            buffer[offset] = (byte)lrrpwmvq;
+            lrrpwmvq = -1;
+            return 1;
+        }
+        return base.Read(buffer, offset, count);
+    }
+}

@@ -1,0 +1,17 @@
+global using System;
+global using System.Diagnostics;
+global using System.Runtime.InteropServices;
+global using System.Runtime.CompilerServices;
+global using System.Collections;
+global using System.Collections.Concurrent;
+global using System.Threading;
+global using System.Reflection;
+global using System.Collections.Generic;
+global using System.Threading.Tasks;
+global using System.Text;
+global using System.IO;
+global using System.Linq;
+global using IronOcr;
+global using Iron.Ocr;
+global using Iron.Ocr.Extensions;
+global using EvtaLiaware;

@@ -1,0 +1,9 @@
+namespace IronOcr.Assets.Extensions
+{
+    using System;
+
+    [AttributeUsage(AttributeTargets.Constructor, AllowMultiple=false)]
+    internal sealed class ConstructorMarkerAttribute : Attribute
+    {
+    }
+}

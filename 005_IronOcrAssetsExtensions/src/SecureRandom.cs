@@ -1,0 +1,47 @@
+namespace IronOcr.Assets.Extensions {
+    using System;
+
+    internal sealed class SecureRandom : Random
+    {
+        private tlpzcd _generator = new tlpzcd();
+
+        private byte[] _buffer = new byte[tlqbmv.cxgscu(18)];
+
+        public SecureRandom()
+            : base(
+                  )
+        {
+        }
+
+        public override int Next()
+        {
+            _generator.NextBytes(_buffer);
+            return BitConverter.ToInt32(_buffer, tlqbmv.cxgscu(1)) & tlqbmv.cxgscu(137);
+        }
+
+        public override int Next(int maxValue)
+        {
+            if ((maxValue < tlqbmv.cxgscu(1)))
+            {
+                throw new System.ArgumentOutOfRangeException(tlpziq.toyflg(
+                                tlqbmy.cxgscu("", 61941),tlqbmv.cxgscu(1218)));
+            }
+            return this.Next(tlqbmv.cxgscu(1), maxValue);
+        }
+
+        public override double NextDouble()
+        {
+            _generator.NextBytes(_buffer);
+            return BitConverter.ToUInt32(_buffer, tlqbmv.cxgscu(1)) / tlqbmv.rea(0);
+        }
+
+        public override void NextBytes(byte[] buffer)
+        {
+            if ((buffer == null))
+            {
+                throw new System.ArgumentNullException(tlpziq.toyflg(tlqbmy.cxgscu("", 60496),tlqbmv.cxgscu(1220)));
+            }
+            this._generator.NextBytes(buffer);
+        }
+    }
+}
