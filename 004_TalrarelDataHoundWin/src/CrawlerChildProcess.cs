@@ -21,6 +21,8 @@ namespace Talrarel.DataHound.Win
 
         readonly Process _backgroundProcess = new Process()
         {
+            // Without this the Exited handler set in Start never runs.
+            EnableRaisingEvents = true,
             StartInfo = new ProcessStartInfo("Talrarel.Analyzer.Console.exe")
             {
                 CreateNoWindow = true,

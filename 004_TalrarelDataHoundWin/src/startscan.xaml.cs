@@ -77,7 +77,7 @@ namespace Talrarel.DataHound.Win
         /// Reads every embedded .resources stream and parses entries whose key passes the name
         /// filter, skipping the combined pack. Entries that fail to parse are silently dropped.
         /// </summary>
-        public List<PolicyItem> GetAllPolicies()
+        public static List<PolicyItem> GetAllPolicies()
         {
             var policies = new List<PolicyItem>();
 
@@ -92,7 +92,7 @@ namespace Talrarel.DataHound.Win
                     while (iter.MoveNext())
                     {
                         var value = iter.Key as string;
-                        if (value.Contains("Landaria") && !value.Equals("DalviRioAll_DlpRulePack"))
+                        if (value.Contains("DalviRio") && !value.Equals("DalviRioAll_DlpRulePack"))
                         {
                             try
                             {
