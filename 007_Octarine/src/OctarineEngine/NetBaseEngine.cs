@@ -8,7 +8,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Octarine.OctarinePro;
-using IronOcr;
 using Newtonsoft.Json;
 
 namespace Octarine.OctarineEngine
@@ -70,7 +69,7 @@ namespace Octarine.OctarineEngine
                         // The upload is always named image.png, whatever format the stream holds.
                         content.Add(new StreamContent(stream), "image", "image.png");
 
-                        string url = "https://netocr.example/api/" + this.Service + "?code=" + OctarinePro.OctarinePro.Code;
+                        string url = OctarinePro.OctarinePro.Server + "/api/" + this.Service + "?code=" + OctarinePro.OctarinePro.Code;
                         HttpResponseMessage response = await httpClient.PostAsync(url, content);
                         string responseContent = await response.Content.ReadAsStringAsync();
                         dynamic contentParsed;
@@ -171,7 +170,7 @@ namespace Octarine.OctarineEngine
                     // calling thread.
                     httpClient.Timeout = TimeSpan.FromSeconds(3);
                     
-                    string url = "https://netocr.example" + "/api/engines?code=" + OctarinePro.OctarinePro.Code;
+                    string url = OctarinePro.OctarinePro.Server + "/api/engines?code=" + OctarinePro.OctarinePro.Code;
                     HttpResponseMessage response = httpClient.GetAsync(url).Result;
                     string responseContent = response.Content.ReadAsStringAsync().Result;
 
