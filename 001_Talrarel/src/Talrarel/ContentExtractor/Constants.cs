@@ -4,8 +4,8 @@ namespace Talrarel.ContentExtractor
 {
     /// <summary>
     /// ParserFactory compares these entries against the extension after lowercasing it and
-    /// stripping dots, using exact matching. So only lowercase entries without a dot can ever
-    /// match.
+    /// stripping dots, using exact matching (ignoring case for BinaryExtensions, whose entries mix
+    /// cases). So only entries without a dot can ever match.
     /// </summary>
     internal static class Constants
     {

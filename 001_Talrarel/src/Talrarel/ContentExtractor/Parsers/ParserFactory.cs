@@ -52,7 +52,7 @@ namespace Talrarel.ContentExtractor.Parsers
             {
                 return FileContentType.Image;
             }
-            else if (Constants.BinaryExtensions.Contains(ext))
+            else if (Constants.BinaryExtensions.Contains(ext, StringComparer.OrdinalIgnoreCase))
             {
                 return FileContentType.Binary;
             }
