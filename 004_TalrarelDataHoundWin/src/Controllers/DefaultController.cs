@@ -22,7 +22,7 @@ namespace Talrarel.DataHound.Win.Controllers
 
         public string OutputFileName { get; set; }
 
-        public List<PolicyItem> SelectedPolicies { get; set; } = new List<PolicyItem>();
+        public List<PolicyItem> SelectedPolicies { get; set; }
 
         public double ProgressPrecentage { get; private set; } = 0;
 
