@@ -25,7 +25,7 @@ namespace Octarine.OctarineEngine
         public string DataProcessor;
         public int Limit = 0;
 
-        private static Mutex Limiter = new Mutex();
+        private static Semaphore Limiter = new Semaphore(1, 1);
 
         public NetBaseEngine()
         {
@@ -53,7 +53,8 @@ namespace Octarine.OctarineEngine
         /// </summary>
         public async Task<(OCRPage, OctarineError, string)> GetTextFromStreamAsync(Stream stream)
         {
-            // The mutex is static, so only one upload runs at a time across all instances.
+            // The limiter is static, so only one upload runs at a time across all instances. A semaphore, not
+            // a mutex: the release runs after an await, often on another thread than the wait.
             Limiter.WaitOne();
             OCRPage page = new OCRPage(Image.FromStream(stream));
             // Image.FromStream has read the stream, so it must be rewound or the upload would send
@@ -81,7 +82,7 @@ namespace Octarine.OctarineEngine
                         }
                         catch
                         {
-                            Limiter.ReleaseMutex();
+                            Limiter.Release();
                             return (null, OctarineError.InvalidResponse, "Could not parse response !");
                         }
 
@@ -95,12 +96,12 @@ namespace Octarine.OctarineEngine
                                 page.AddFragment((string)rv.text, (int)rv.left, (int)rv.top, (int)rv.right, (int)rv.bottom, OCRFragmentType.ENGINE_F);
                             }
 
-                            Limiter.ReleaseMutex();
+                            Limiter.Release();
                             return (page, OctarineError.Success, null);
                         }
                         else
                         {
-                            Limiter.ReleaseMutex();
+                            Limiter.Release();
                             return (null, OctarineError.InvalidResponse, (string)contentParsed.error);
                         }
                     }
@@ -108,7 +109,7 @@ namespace Octarine.OctarineEngine
             }
             catch
             {
-                Limiter.ReleaseMutex();
+                Limiter.Release();
                 return (null, OctarineError.InvalidResponse, null);
             }
         }

@@ -10,12 +10,12 @@ namespace Octarine.OctarinePro
     {
         /// <summary>The Pro code the service checks; none is shipped.</summary>
         public static string Code;
-        public static string Server = "https://netocr.example";
+        public static string Server;
 
         public static void ProMain()
         {
             Code = OctarineConfig.ReadConfig("PRO+CODE");
-            Server = OctarineConfig.ReadConfig("NET+SERVER") ?? Server;
+            Server = OctarineConfig.ReadConfig("NET+SERVER") ?? "https://netocr.example";
         }
 
         /// <summary>Adds the service's engines to the host's engines; none when the list could not be had.</summary>
