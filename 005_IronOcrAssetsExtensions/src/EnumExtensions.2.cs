@@ -4,7 +4,7 @@ using System.Globalization;
 
 namespace IronOcr.Assets.Extensions
 {
-    internal static class EnumExtensions
+    internal static partial class EnumExtensions
     {
         /// <summary>
         ///     Converts an enum to a descriptive string

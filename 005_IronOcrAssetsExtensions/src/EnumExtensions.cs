@@ -9,7 +9,7 @@ namespace IronOcr.Assets.Extensions
     /// <summary>
     /// real quick helper extension methods for enums
     /// </summary>
-    internal static class EnumExtensions
+    internal static partial class EnumExtensions
     {
         /// <summary>
         /// Returns a space delimited sequence of words
