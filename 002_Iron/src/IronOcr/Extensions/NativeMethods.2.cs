@@ -6,7 +6,7 @@ namespace IronOcr.Extensions
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Security.Permissions.HostProtection(System.Security.Permissions.SecurityAction.LinkDemand, MayLeakOnAbort = true)]
-    internal static class NativeMethods
+    internal static partial class NativeMethods
     {
         /// <summary>
         /// The struct is filled by reference, so its field layout must match the native SYSTEM_INFO

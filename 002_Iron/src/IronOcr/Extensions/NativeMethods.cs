@@ -5,7 +5,7 @@ namespace IronOcr.Extensions
     /// <summary>
     /// Contains P/Invoke functions.
     /// </summary>
-    internal static class NativeMethods
+    internal static partial class NativeMethods
     {
         /// <summary>Gets the absolute base path for the unmanaged library.</summary>
         public static string BasePath
