@@ -13,5 +13,4 @@ global using System.IO;
 global using System.Linq;
 global using IronOcr;
 global using Iron.Ocr;
-global using Iron.Ocr.Extensions;
 global using EvtaLiaware;

@@ -1,6 +1,6 @@
 namespace IronOcr.Extensions
 {
-	internal sealed class ExtensionConstants
+	internal sealed partial class ExtensionConstants
 	{
 		/// <summary>
 		/// Consts are compiled into each use; changing one requires recompiling its callers.

@@ -5,7 +5,7 @@ namespace IronOcr.Extensions
     /// assembly. Each const is copied into the reading code at compile time, so a changed value
     /// takes effect only after that code is rebuilt.
     /// </summary>
-    class ExtensionConstants
+    partial class ExtensionConstants
     {
         /// <summary>
         /// Values repeat under separate names (4 is Constant09, Constant13 and Constant17), so
