@@ -287,7 +287,7 @@ namespace EvtaLiaware
             // on another thread waits, and one callback's exception does not stop the rest.
             lock (MessageLoggedCallbacks)
             {
-                foreach (var callback in MessageLoggedCallbacks)
+                foreach (var callback in MessageLoggedCallbacks.ToArray())
                 {
                     try
                     {
