@@ -122,13 +122,16 @@ namespace EvtaLiaware.Exceptions
         }
 
         /// <summary>
-        /// Built from name, actual, expected and version_factory, so after the message-only
-        /// constructors, where these stay null, reading Message throws.
+        /// Built from name, actual, expected and version_factory; after the message-only
+        /// constructors, where these stay null, the message given to the base is returned.
         /// </summary>
         public override String Message
         {
             get
             {
+                if (actual == null || expected == null || version_factory == null)
+                    return base.Message;
+
                 string message = "";
 
                 string one = $"Detected the '{name}' assembly version '{actual.ToString()}' does not match the expected version '{expected.ToString()}'";
