@@ -40,12 +40,12 @@ internal partial class ByteArrayMarshaler : ICustomMarshaler
         var array = (byte[])managedObj;
         if (array is null)
             return IntPtr.Zero;
-        var size = Marshal.SizeOf(array[0]) * array.Length;
+        var size = sizeof(byte) * array.Length;
 
         var destination = Marshal.AllocHGlobal(size + 1);
         Marshal.Copy(array, 0, destination, array.Length);
 
-        if (array[array.Length - 1] != 0)
+        if (array.Length == 0 || array[array.Length - 1] != 0)
         {
             // Terminate string properly.
             Marshal.WriteByte(destination, array.Length, 0x00);
