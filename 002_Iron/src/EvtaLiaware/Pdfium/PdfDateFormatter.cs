@@ -6,8 +6,8 @@ namespace EvtaLiaware.Pdfium
     internal class PdfDateFormatter
     {
         /// <summary>
-        /// Virtual so the offset can be overridden; uses the base offset, which ignores daylight
-        /// saving.
+        /// Virtual so the offset can be overridden; uses the base offset, and Convert adds the
+        /// daylight saving in effect at the date.
         /// </summary>
         public virtual TimeSpan GetTimeZoneOffset()
         {
@@ -18,8 +18,8 @@ namespace EvtaLiaware.Pdfium
         {
             // Only UTC values are converted; Local and Unspecified are formatted as they are.
             var localDate = date.Kind == DateTimeKind.Utc ? date.ToLocalTime() : date;
-            var offset = GetTimeZoneOffset();
-            var dateString = localDate.ToString("yyyyMMddHHmmss");
+            var offset = GetTimeZoneOffset() + (TimeZoneInfo.Local.GetUtcOffset(localDate) - TimeZoneInfo.Local.BaseUtcOffset);
+            var dateString = localDate.ToString("yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture);
             // Gives e.g. "D:20240102030405+05'30'" for +5:30, and "Z00'00'" for a zero offset.
             var offsetString = offset.TotalMinutes == 0d
                 ? "Z00'00'"
@@ -34,7 +34,7 @@ namespace EvtaLiaware.Pdfium
         /// Only the year is required; the other fields may be short or absent, and a trailing "'"
         /// after the minutes of the offset is optional.
         /// </summary>
-        private const string REGEX_DATE = @"(D:)?(?<year>\d{4})(?<month>\d{0,2})(?<day>\d{0,2})(?<hour>\d{0,2})(?<minute>\d{0,2})(?<second>\d{0,2})(?<relation>\+|\-|\Z)?(?<off_hour>\d{0,2})?('(?<off_min>\d{0,2})')?";
+        private const string REGEX_DATE = @"(D:)?(?<year>\d{4})(?<month>\d{0,2})(?<day>\d{0,2})(?<hour>\d{0,2})(?<minute>\d{0,2})(?<second>\d{0,2})(?<relation>\+|\-|\Z)?(?<off_hour>\d{0,2})?('(?<off_min>\d{0,2})'?)?";
 
         public DateTime Convert(string text)
         {
@@ -64,9 +64,8 @@ namespace EvtaLiaware.Pdfium
 
             var relation = m.Groups["relation"].Value;
 
-            // Built in the current culture's calendar, so the same digits can give a different
-            // date under a non-Gregorian culture.
-            var dateBase = new DateTime(year, month, day, hour, minute, second, System.Globalization.CultureInfo.CurrentCulture.Calendar);
+            // Built in the Gregorian calendar, whatever the current culture.
+            var dateBase = new DateTime(year, month, day, hour, minute, second);
 
             // The offset is subtracted to reach UTC: "+02'00'" moves 12:00 back to 10:00, though
             // the result's Kind stays Unspecified.

@@ -8,7 +8,7 @@ namespace Iron.Ocr.Extensions
     /// </summary>
     internal class DateTimeConvertor
     {
-        private const string PdfDatePattern = @"(D:)?(?<year>\d{4})(?<month>\d{0,2})(?<day>\d{0,2})(?<hour>\d{0,2})(?<minute>\d{0,2})(?<second>\d{0,2})(?<relation>\+|\-|\Z)?(?<off_hour>\d{0,2})?('(?<off_min>\d{0,2})')?";
+        private const string PdfDatePattern = @"(D:)?(?<year>\d{4})(?<month>\d{0,2})(?<day>\d{0,2})(?<hour>\d{0,2})(?<minute>\d{0,2})(?<second>\d{0,2})(?<relation>\+|\-|\Z)?(?<off_hour>\d{0,2})?('(?<off_min>\d{0,2})'?)?";
 
         [Obsolete("Use GetTimeZoneOffset(DateTime). This overload ignores DST and is no longer consulted by Convert.")]
         public virtual TimeSpan GetTimeZoneOffset() => TimeZoneInfo.Local.BaseUtcOffset;
@@ -52,7 +52,7 @@ namespace Iron.Ocr.Extensions
 
         /// <summary>
         /// Returns a UTC DateTime. Missing month, day, hour, minute or second fields parse as 0; a
-        /// zero month or day makes the DateTime constructor throw ArgumentOutOfRangeException.
+        /// zero month or day is taken as 1.
         /// </summary>
         public DateTime PdfDateStrToDateTime(string pdfDateStr)
         {
@@ -74,7 +74,7 @@ namespace Iron.Ocr.Extensions
             int.TryParse(match.Groups["second"].Value, System.Globalization.NumberStyles.Integer, culture, out int sec);
             var relationStr = match.Groups["relation"].Value;
 
-            var date = new DateTime(year, month, day, hour, min, sec);
+            var date = new DateTime(year, Math.Max(month, 1), Math.Max(day, 1), hour, min, sec);
 
             int.TryParse(match.Groups["off_hour"].Value, System.Globalization.NumberStyles.Integer, culture, out int offHour);
             int.TryParse(match.Groups["off_min"].Value, System.Globalization.NumberStyles.Integer, culture, out int offMinute);
