@@ -1335,11 +1335,11 @@ namespace EvtaLiaware.Pdfium
                     {
                         // NOTE: In this scenario we care about preserving the page aspect ratio
                         //       and are rescaling either the image size or the image width
-                        var imageHeightToWidthFasterThanImageWidthToHeight = defaultHeightPx > defaultWidthPx;
+                        var imageHeightToWidthFasterThanImageWidthToHeight = maxHeightPx.Value / defaultHeightPx < maxWidthPx.Value / defaultWidthPx;
                         if (imageHeightToWidthFasterThanImageWidthToHeight)
                         {
-                            // When the image height grows the width gets bigger prior to when the height becomes
-                            // bigger than the width, so we're going to base our rescale method off the image height
+                            // When the height limit needs the smaller scale factor it is the tighter one,
+                            // so we're going to base our rescale method off the image height
                             imageHeightPx = (int)maxHeightPx;
                             imageWidthPx = sourceAspectRatio * maxHeightPx.Value;
                         }
