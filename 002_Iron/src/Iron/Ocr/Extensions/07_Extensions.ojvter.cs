@@ -49,6 +49,7 @@ namespace Iron.Ocr.Extensions
                             resultRects.Add(finalRect);
                             resultRects.Remove(rect1);
                             resultRects.Remove(rect2);
+                            break;
                         }
                     }
                 }
@@ -80,7 +81,7 @@ namespace Iron.Ocr.Extensions
                 PytorchReadResult textResultExtractModelResult = predictTextExtractResult(textBox.textImage, textModel, "");
                 PytorchReadResult textResultExtractModelResultBold = predictTextExtractResult(resizedImage, textModel, "");
 
-                for (int j = 0; j < textResultExtractModelResult.textLines.Length; j++)
+                for (int j = 0; j < Math.Min(textResultExtractModelResult.textLines.Length, textResultExtractModelResultBold.textLines.Length); j++)
                 {
                     TextRecognizeResult recognizeResult2 = textResultExtractModelResultBold.textLines.ElementAt(j);
 
@@ -235,11 +236,11 @@ namespace Iron.Ocr.Extensions
         {
             if (text.First() == '@' || text.First() == '#')
             {
-                if (text.First() == '@' && text.Last() != 'r' && text[text.Count() - 2] != 'r')
+                if (text.First() == '@' && text.Last() != 'r' && (text.Count() < 2 || text[text.Count() - 2] != 'r'))
                 {
                     text = $"{text}{ConstantValue.regularChar}";
                 }
-                else if (text.First() == '#' && text.Last() != 'b' && text[text.Count() - 2] != 'b')
+                else if (text.First() == '#' && text.Last() != 'b' && (text.Count() < 2 || text[text.Count() - 2] != 'b'))
                 {
                     text = $"{text}{ConstantValue.boldChar}";
                 }
