@@ -13,6 +13,7 @@ namespace Iron.Ocr.Extensions
     {
         private readonly IStreamRemote _data;
         private readonly IStreamRemote _events;
+        private Native.Delegates.propagator_on_available_fn _propagator;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="AvxStreamObject" /> class.
@@ -88,7 +89,7 @@ namespace Iron.Ocr.Extensions
             // Registered after the read is queued, so a cancel that fires before the header
             // arrives can call CancelRead on a pending read. If the token is already cancelled by
             // now, the callback runs inline.
-            ct.Register(() =>
+            using var registration = ct.Register(() =>
             {
                 // Skips the native cancel once the header has already completed the task, so a
                 // late cancellation does not cancel a later read.
@@ -115,12 +116,12 @@ namespace Iron.Ocr.Extensions
         /// <param name="ctx">Context object</param>
         public unsafe void ReadHeader(Action<IntPtr> propagator, IntPtr ctx = default)
         {
-            // The function pointer is taken from a delegate that nothing here keeps a reference
-            // to, so the delegate must stay reachable until the native side invokes it.
+            // The function pointer is taken from a delegate that is kept in a field, so the
+            // delegate stays reachable until the native side invokes it.
             var description = new Native.Models.AvxStreamCallback
             {
                 handler = (delegate*<void*, void>)(void*)Marshal.GetFunctionPointerForDelegate<Native.Delegates.propagator_on_available_fn>(
-                    new Native.Delegates.propagator_on_available_fn(data => propagator((IntPtr)data))),
+                    _propagator = new Native.Delegates.propagator_on_available_fn(data => propagator((IntPtr)data))),
                 context = (void*)ctx
             };
 
