@@ -120,6 +120,8 @@ public
         {
             ThrowIfDisposed();
             int pageNumber;
+            if (!IsPdf)
+                return 0;
             IronException.ThrowIfNativeError(
                 IronOcrNative.itsoec_get_pageNumber(
                     (IronOcrNative.itsoec*)_wrappedPointer,
