@@ -47,6 +47,7 @@ namespace Iron.Ocr.Extensions
         {
             input = input.Trim().Replace("\u0020", ""); // spaces
             input = Regex.Replace(input, @"\t|\n|\r", ""); // control chars
+            input = input.Replace(PaddingMarker, ""); // padding
             input = input.ToUpper();
             if (input.Length == 0) return new Byte[0];
             Int32 n = input.Length;
