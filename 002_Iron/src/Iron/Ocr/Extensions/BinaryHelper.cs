@@ -69,7 +69,7 @@ namespace Iron.Ocr.Extensions
         {
             List<byte> alphaValues = new List<byte>(img.Width * img.Height);
 
-            using (var tmp = img ?? img.CloneAs<Rgba32>())
+            using (var tmp = img.CloneAs<Rgba32>())
             {
                 tmp.ProcessPixelRows(accessor =>
                 {

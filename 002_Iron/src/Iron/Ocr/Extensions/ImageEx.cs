@@ -71,14 +71,14 @@ namespace Iron.Ocr.Extensions
         /// This method collects the alpha value of every pixel into a single dimension byte array of the image.
         /// </summary>
         /// <remarks>
-        /// One byte per pixel, 1 row stride with no padding. The image is disposed afterwards.
+        /// One byte per pixel, 1 row stride with no padding. The image stays usable afterwards.
         /// </remarks>
         internal static byte[] ToRawPixelByteArray(this SixLabors.ImageSharp.Image<SixLabors.ImageSharp.PixelFormats.Rgba32> image)
         {
             var colectionPixel = new List<byte>(image.Width * image.Height);
-            // The using block disposes the image passed in, so callers must not use it after this
+            // The using block disposes only a clone, so the image passed in stays usable after this
             // call.
-            using (var clone = image ?? image.CloneAs<SixLabors.ImageSharp.PixelFormats.Rgba32>())
+            using (var clone = image.CloneAs<SixLabors.ImageSharp.PixelFormats.Rgba32>())
             {
                 clone.ProcessPixelRows(pxr =>
                 {
