@@ -50,7 +50,7 @@ namespace Iron.Ocr.Extensions
             if (position >= ranges[ranges.Length - rdlfrk.ifhtmb(7)] +
                 ranges[ranges.Length - rdlfrk.ifhtmb(0)])
             {
-                return -1;
+                return 0;
             }
 
             for (int index = rdlfrk.ifhtmb(1); index < ranges.Length; index = index + rdlfrk.ifhtmb(7))
