@@ -43,7 +43,7 @@ return sdruhn.aaxlig(0);
 // Reading stops once position is past the end of the final range.
 if (this.position >= (this.ranges[this.ranges.Length - sdruhn.aaxlig(4)] + this.ranges[this.ranges.Length - sdruhn.aaxlig(1)]))
 {
-return -1;
+return sdruhn.aaxlig(0);
 }
 for (int i = sdruhn.aaxlig(0); i < this.ranges.Length; i += sdruhn.aaxlig(4))
 {
