@@ -129,58 +129,66 @@ namespace Iron.Ocr.Extensions
                     StringResources.Get(31834));
             }
 
-            // Login needs an open session, so the session is opened first. A wrong PIN throws
-            // here, before any key search.
-            _session = _slot.OpenSession((Net.Pkcs11Interop.Common.SessionType)NumberResources.Get(1));
-            _session.Login((Net.Pkcs11Interop.Common.CKU)NumberResources.Get(1), TokenPin);
-
-            var keySearchTemplate = new List<Net.Pkcs11Interop.HighLevelAPI.IObjectAttribute>
+            try
             {
-                _factories.ObjectAttributeFactory.Create(
-                    (Net.Pkcs11Interop.Common.CKA)NumberResources.Get(0), 
-                    (Net.Pkcs11Interop.Common.CKO)NumberResources.Get(6)),
-                _factories.ObjectAttributeFactory.Create(
-                    (Net.Pkcs11Interop.Common.CKA)NumberResources.Get(1162), 
-                    NumberResources.Get(1) != 0)
-            };
+                // Login needs an open session, so the session is opened first. A wrong PIN throws
+                // here, before any key search.
+                _session = _slot.OpenSession((Net.Pkcs11Interop.Common.SessionType)NumberResources.Get(1));
+                _session.Login((Net.Pkcs11Interop.Common.CKU)NumberResources.Get(1), TokenPin);
 
-            var keys = _session.FindAllObjects(keySearchTemplate);
-            // If the token has several matching private keys, the first one returned is used.
-            _privateKeyHandle = System.Linq.Enumerable.FirstOrDefault(keys);
+                var keySearchTemplate = new List<Net.Pkcs11Interop.HighLevelAPI.IObjectAttribute>
+                {
+                    _factories.ObjectAttributeFactory.Create(
+                        (Net.Pkcs11Interop.Common.CKA)NumberResources.Get(0), 
+                        (Net.Pkcs11Interop.Common.CKO)NumberResources.Get(6)),
+                    _factories.ObjectAttributeFactory.Create(
+                        (Net.Pkcs11Interop.Common.CKA)NumberResources.Get(1162), 
+                        NumberResources.Get(1) != 0)
+                };
 
-            if (_privateKeyHandle == null)
-            {
-                throw new Exception(StringResources.Get(31848));
+                var keys = _session.FindAllObjects(keySearchTemplate);
+                // If the token has several matching private keys, the first one returned is used.
+                _privateKeyHandle = System.Linq.Enumerable.FirstOrDefault(keys);
+
+                if (_privateKeyHandle == null)
+                {
+                    throw new Exception(StringResources.Get(31848));
+                }
+
+                var certSearchTemplate = new List<Net.Pkcs11Interop.HighLevelAPI.IObjectAttribute>
+                {
+                    _factories.ObjectAttributeFactory.Create(
+                        (Net.Pkcs11Interop.Common.CKA)NumberResources.Get(0), 
+                        (Net.Pkcs11Interop.Common.CKO)NumberResources.Get(1))
+                };
+
+                var certs = _session.FindAllObjects(certSearchTemplate);
+                // The last certificate object returned is used.
+                var certHandle = System.Linq.Enumerable.LastOrDefault(certs);
+
+                var certValueAttr = _session.GetAttributeValue(
+                    certHandle,
+                    new List<Net.Pkcs11Interop.Common.CKA>(NumberResources.Get(1)) 
+                    { 
+                        (Net.Pkcs11Interop.Common.CKA)NumberResources.Get(30) 
+                    });
+
+                // Only one attribute was requested, so the result list holds just that value.
+                byte[] certBytes = certValueAttr[NumberResources.Get(0)].GetValueAsByteArray();
+
+                if (certBytes == null || certBytes.Length == 0)
+                {
+                    throw new Exception(StringResources.Get(31766));
+                }
+
+                var certParser = new Org.BouncyCastle.X509.X509CertificateParser();
+                SignerCert = certParser.ReadCertificate(certBytes);
             }
-
-            var certSearchTemplate = new List<Net.Pkcs11Interop.HighLevelAPI.IObjectAttribute>
+            catch
             {
-                _factories.ObjectAttributeFactory.Create(
-                    (Net.Pkcs11Interop.Common.CKA)NumberResources.Get(0), 
-                    (Net.Pkcs11Interop.Common.CKO)NumberResources.Get(1))
-            };
-
-            var certs = _session.FindAllObjects(certSearchTemplate);
-            // The last certificate object returned is used.
-            var certHandle = System.Linq.Enumerable.LastOrDefault(certs);
-
-            var certValueAttr = _session.GetAttributeValue(
-                certHandle,
-                new List<Net.Pkcs11Interop.Common.CKA>(NumberResources.Get(1)) 
-                { 
-                    (Net.Pkcs11Interop.Common.CKA)NumberResources.Get(30) 
-                });
-
-            // Only one attribute was requested, so the result list holds just that value.
-            byte[] certBytes = certValueAttr[NumberResources.Get(0)].GetValueAsByteArray();
-
-            if (certBytes == null || certBytes.Length == 0)
-            {
-                throw new Exception(StringResources.Get(31766));
+                Cleanup();
+                throw;
             }
-
-            var certParser = new Org.BouncyCastle.X509.X509CertificateParser();
-            SignerCert = certParser.ReadCertificate(certBytes);
             // Set only after the certificate parses, so GetCertificate and Sign refuse to run on a
             // partly set-up signer.
             IsInitialized = NumberResources.Get(1) != 0;
@@ -270,6 +278,14 @@ namespace Iron.Ocr.Extensions
             try
             {
                 _session?.Logout();
+            }
+            catch
+            {
+                // Not logged in, e.g. after a wrong PIN
+            }
+
+            try
+            {
                 _session?.Dispose();
                 _pkcs11Library?.Dispose();
             }
