@@ -151,7 +151,7 @@ namespace Iron.Ocr.Extensions
         public static IEnumerable<CandidatePoint> PopIntersecting(this HashSet<CandidatePoint> hashSet, CandidatePoint candidate)
         {
             var results = hashSet
-                .Where(c => c.Intersect(new Point(candidate.X1, candidate.Y1), new Point(candidate.X2, candidate.Y2), 11))
+                .Where(c => !c.Intersect(new Point(candidate.X1, candidate.Y1), new Point(candidate.X2, candidate.Y2), 11))
                 .ToList();
             hashSet.RemoveWhere(results);
             return results;
