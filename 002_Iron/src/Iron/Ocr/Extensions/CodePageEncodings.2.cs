@@ -20,6 +20,10 @@ namespace Iron.Ocr.Extensions
         /// </summary>
         private static readonly CodePageEncodings instance = lazyInstance.Value;
 
+        static CodePageEncodings()
+        {
+        }
+
         private CodePageEncodings()
         {
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);

@@ -17,6 +17,10 @@ public static Encoding GetEncoding(string name) => Encoding.GetEncoding(name);
 
 private static readonly CodePageEncodings instance = lazyInstance.Value;
 
+static CodePageEncodings()
+{
+}
+
 public static CodePageEncodings Instance
 {
 get { return instance; }
