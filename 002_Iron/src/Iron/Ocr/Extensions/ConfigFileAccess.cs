@@ -37,7 +37,7 @@ namespace Iron.Ocr.Extensions
             foreach (var fileName in ConfigFileTypes.XmlFileNames)
                 if (File.Exists(fileName))
                 {
-                    value = PullValueFromConfigFile(key, fileName, ConfigFileType.Json);
+                    value = PullValueFromConfigFile(key, fileName, ConfigFileType.Xml);
                     if (!string.IsNullOrWhiteSpace(value)) return true;
                 }
 
@@ -196,7 +196,7 @@ namespace Iron.Ocr.Extensions
 
             try
             {
-                XmlReader xmlReader = XmlReader.Create(configFilePath);
+                using XmlReader xmlReader = XmlReader.Create(configFilePath);
 
                 // Every element named "add" is checked wherever it sits, and a later match
                 // overwrites an earlier one. The last matching key in the file wins.
