@@ -57,7 +57,7 @@ namespace Iron.Ocr.Extensions
         {
             value = "";
             if (File.Exists(Path.Combine(parentFullName, configXmlFileName)))
-                value = ConfigFileAccess.PullValueFromConfigFile(key, Path.Combine(parentFullName, configXmlFileName), ConfigFileType.Json);
+                value = ConfigFileAccess.PullValueFromConfigFile(key, Path.Combine(parentFullName, configXmlFileName), ConfigFileType.Xml);
             // An empty value counts as not found, so the search moves on to the next file.
             return string.IsNullOrEmpty(value) is false;
         }
