@@ -21,8 +21,8 @@ namespace Iron.Ocr.Extensions
             {
                 return fileType switch
                 {
-                    oxyimn.Json => "config",
-                    oxyimn.Xml => "json",
+                    oxyimn.Json => "json",
+                    oxyimn.Xml => "config",
                     _ => default,
                 };
             }
