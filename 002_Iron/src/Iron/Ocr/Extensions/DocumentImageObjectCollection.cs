@@ -130,7 +130,10 @@ namespace Iron.Ocr.Extensions
 		public new void Add(oxyixo imageObject)
 		{
 			// Stamps this collection's document on the object before it joins the list.
-			imageObject.DocumentId = documentId;
+			if (documentId != null)
+			{
+				imageObject.DocumentId = documentId;
+			}
 			base.Add(imageObject);
 		}
 
@@ -149,8 +152,9 @@ namespace Iron.Ocr.Extensions
 
 		public new bool Remove(oxyixo imageObject)
 		{
+			if (!Contains(imageObject)) return false;
 			// The engine is told first, while the object still holds its document id.
-			engine.RemoveImageObject(documentId, imageObject);
+			engine?.RemoveImageObject(documentId, imageObject);
 			imageObject.DocumentId = null;
 			// Object numbers above the removed one shift down by one to close the gap. Removing 3
 			// from 1..5 turns 4 and 5 into 3 and 4.

@@ -126,9 +126,10 @@ namespace Iron.Ocr.Extensions
 
 		public new bool Remove(DocumentPathObject pathObject)
 		{
+			if (!Contains(pathObject)) return false;
 			// Removed from the engine before the local id is cleared, since the engine call needs
 			// the document id.
-			engine.RemovePathObject(documentId, pathObject);
+			engine?.RemovePathObject(documentId, pathObject);
 			pathObject.DocumentId = null;
 			foreach (DocumentPathObject item in (ObservableCollection<DocumentPathObject>)this)
 			{

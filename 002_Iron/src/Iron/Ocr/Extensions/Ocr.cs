@@ -144,10 +144,11 @@ namespace Iron.Ocr.Extensions
 
         public new bool Remove(DocumentObject removed)
         {
+            if (!Contains(removed)) return false;
             // The native object is removed first, while the item still carries its document id,
             // then the id is dropped so later setter calls on a detached item are not pushed back
             // to the document.
-            m_doc.RemoveImageObject(m_id, removed);
+            m_doc?.RemoveImageObject(m_id, removed);
             removed.DocumentId = null;
             // Object numbers stay dense after a removal: every item numbered above the removed one
             // shifts down by one. For example, removing number 2 from 0, 1, 2, 3, 4 renumbers 3
@@ -554,10 +555,11 @@ namespace Iron.Ocr.Extensions
 
         public new bool Remove(DocumentPathObject removed)
         {
+            if (!Contains(removed)) return false;
             // The native path is removed first, while the item still carries its document id, then
             // the id is dropped so style setters on a detached path no longer write to the
             // document.
-            m_doc.RemovePathObject(m_id, removed);
+            m_doc?.RemovePathObject(m_id, removed);
             removed.DocumentId = null;
             // Paths numbered above the removed one shift down by one, so the numbers stay a dense
             // run matching the document's order.

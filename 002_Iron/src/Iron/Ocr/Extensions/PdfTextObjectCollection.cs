@@ -220,9 +220,10 @@ namespace Iron.Ocr.Extensions
 
         public new bool Remove(PdfTextObject item)
         {
+            if (!Contains(item)) return false;
             // Removing also deletes the object from the document and unlinks the item so that
             // later edits stay local.
-            _parentDocument.RemoveTextObject(_documentId, item);
+            _parentDocument?.RemoveTextObject(_documentId, item);
             item.DocumentId = null;
 
             foreach (var otherObjs in this)

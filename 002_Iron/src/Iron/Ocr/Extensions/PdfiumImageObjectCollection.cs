@@ -124,9 +124,10 @@ public class PdfiumImageObjectCollection : ObservableCollection<PdfiumImageObjec
     /// </summary>
     public bool Remove(PdfiumImageObject item)
     {
+        if (!Contains(item)) return false;
         // The item is removed from the engine first and then detached, so later edits to it are no
         // longer sent.
-        _PdfiumWrapper.RemoveImageObject(_docId, item);
+        _PdfiumWrapper?.RemoveImageObject(_docId, item);
         item.DocumentId = null;
         // Object numbers above the removed one shift down by one to keep numbering contiguous. For
         // example, removing 2 from 0..4 leaves 0..3.

@@ -88,10 +88,11 @@ namespace Iron.Ocr.Extensions
 
         public new bool Remove(ueucmk textObject)
         {
+            if (!Contains(textObject)) return false;
             // Removes from the document first, then detaches the object so later property sets
             // stop pushing updates. Higher object numbers then shift down by one: removing 2 from
             // 1, 2, 3 turns 3 into 2.
-            owner.RemoveTextObject(ownerId, textObject);
+            owner?.RemoveTextObject(ownerId, textObject);
             textObject.DocumentId = null;
             foreach (var item in this)
                 if (item.ObjNum > textObject.ObjNum)

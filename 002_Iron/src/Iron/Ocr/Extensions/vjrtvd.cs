@@ -94,12 +94,12 @@ namespace Iron.Ocr.Extensions
         public new void RemoveAt(int index) => Remove(base[index]);
         /// <summary>
         /// Removes the item from the document first, then lowers every higher ObjNum by one so the
-        /// numbers stay contiguous. This renumbering happens even when the item is not in this
-        /// collection.
+        /// numbers stay contiguous. An item not in this collection is left alone.
         /// </summary>
         public new bool Remove(vjrtvc item)
         {
-            _document.RemovePathObject(_documentId, item);
+            if (!Contains(item)) return false;
+            _document?.RemovePathObject(_documentId, item);
             item.DocumentId = null;
             foreach (var p in this)
             {
