@@ -342,7 +342,7 @@ namespace Iron.Ocr.Extensions
             data.BoundingBoxLeft = BoundingBox.Left;
             data.BoundingBoxRight = BoundingBox.Right;
             data.BoundingBoxTop = BoundingBox.Top;
-            data.BoundingBoxBottom = BoundingBox.Bottom;
+            data.BoundingBoxBottom = BoundingBox.Top - BoundingBox.Height;
             data.MatrixA = Matrix.A;
             data.MatrixB = Matrix.B;
             data.MatrixC = Matrix.C;
