@@ -25,7 +25,7 @@ namespace Iron.Ocr.Extensions
 
         /// <summary>
         /// Builds candidate folders under one root, from most to least specific, ending with the
-        /// root itself when the platform family equals the OS.
+        /// root itself.
         /// </summary>
         public static IEnumerable<string> GetCandidateFolders(string folder)
         {
@@ -41,12 +41,10 @@ namespace Iron.Ocr.Extensions
             yield return Path.Combine(folder, wfltgv.tjvwbb(9075), string.Concat(os, wfltgv.tjvwbb(9086), architecture), wfltgv.tjvwbb(9084));
 
             var platform = wflsom.ggfajp();
-            // A platform family that differs from the OS gets a single family folder, and the root
-            // itself is not yielded.
+            // A platform family that differs from the OS also gets a family folder.
             if (platform.ajgvjm != os)
             {
                 yield return Path.Combine(folder, wfltgv.tjvwbb(9075), string.Concat(platform.ajgvjm, wfltgv.tjvwbb(9086), architecture), wfltgv.tjvwbb(9084));
-                yield break;
             }
 
             foreach (var version in wflsom.ggfajq(platform))

@@ -17,7 +17,8 @@ namespace Iron.Ocr.Extensions
 
         /// <summary>
         /// Yields resource paths from most to least specific: the exact OS and architecture, then
-        /// either the platform family or each of its versions, and finally the bare resource name.
+        /// the platform family (when it differs from the OS), each of its versions, and finally the
+        /// bare resource name.
         /// </summary>
         public static IEnumerable<string> GetResourceCandidates(string resourceName)
         {
@@ -28,23 +29,20 @@ namespace Iron.Ocr.Extensions
             yield return Path.Combine(resourceName, wfltgv.tjvwbb(8818), string.Concat(os, wfltgv.tjvwbb(8829), architecture), wfltgv.tjvwbb(8807));
 
             var platform = wflsom.ggfajp();
-            // When the platform family differs from the OS, only the family path is added and the
-            // sequence ends, so the bare resource name is never yielded.
+            // When the platform family differs from the OS, the family path is added as well.
             if (platform.ajgvjm != os)
             {
                 yield return Path.Combine(resourceName, wfltgv.tjvwbb(8818), string.Concat(platform.ajgvjm, wfltgv.tjvwbb(8829), architecture), wfltgv.tjvwbb(8807));
-                yield break;
             }
 
-            // Otherwise each version reported for the platform gets its own path, in the order
-            // ggfajq returns them.
+            // Each version reported for the platform gets its own path, in the order ggfajq
+            // returns them.
             foreach (var version in wflsom.ggfajq(platform))
             {
                 yield return Path.Combine(resourceName, wfltgv.tjvwbb(8818), string.Concat(platform.ajgvjm, wfltgv.tjvwbb(8812), version, wfltgv.tjvwbb(8829), architecture), wfltgv.tjvwbb(8807));
             }
 
-            // The bare resource name is the last fallback and is reached only when the platform
-            // family equals the OS.
+            // The bare resource name is the last fallback.
             yield return resourceName;
         }
 
