@@ -170,13 +170,15 @@ namespace Iron.Ocr.Extensions
         }
 
         /// <summary>
-        /// Rebuilt on every read; platform must be non-null when this constructor was used, or
-        /// reading Message throws.
+        /// Rebuilt on every read; without a platform (the message-only constructors) the message
+        /// given to the base is returned.
         /// </summary>
         public override string Message
         {
             get
             {
+                if (platform == null)
+                    return base.Message;
                 string str = "";
                 string str1 = string.Format(rdlfrj.ifhtly(31053), dependencyName, foundVersion, requiredVersion);
                 string str2 = rdlfrj.ifhtly(31192);
