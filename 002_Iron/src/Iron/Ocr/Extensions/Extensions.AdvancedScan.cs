@@ -405,14 +405,14 @@ internal partial class AdvancedScanReader
 				}
 			}
 			text += pageResult.kcqkuh;
-			// totalConfidence and boxes are not reset between pages, so each page adds the running
-			// average over all words read so far. Example: page one words 0.8 and 1.0 add 0.9;
-			// page two word 0.6 adds (2.4 / 3) = 0.8; the final value is 1.7 / 2 = 0.85.
-			confidenceSum += totalConfidence / (double)boxes.Count;
+			// totalConfidence and boxes are not reset between pages, so they cover every kept word
+			// read so far. Example: page one words 0.8 and 1.0 and page two word 0.6 give
+			// 2.4 / 3 = 0.8.
+			confidenceSum = totalConfidence;
 			pageNumbers.Add(pageNumber);
 			pageNumber += xjirwm.pdciqk(1);
 		}
-		double averageConfidence = confidenceSum / (double)pages.Length;
+		double averageConfidence = confidenceSum / (double)boxes.Count;
 		bool hasMultiplePages = pageNumbers.Count > xjirwm.pdciqk(1);
 		IronOcr.OcrPhotoResult result;
 		if (hasMultiplePages)
@@ -445,21 +445,22 @@ internal partial class AdvancedScanReader
 		{
 			Mat plateImage = plateImages[i];
 			Mat resizedPlate = this.UpscaleSmallImage(plateImage);
-			xjirvo plateResult = this.hhphwb(plateImage);
+			xjirvo plateResult = this.hhphwb(resizedPlate);
+			resizedPlate.Dispose();
 			text += plateResult.kcqkuh;
 			// text is cumulative, so the second entry holds the first and second plates' text
 			// together.
 			plateTexts.Add(text);
 			xjirvp[] regions = plateResult.kcqkug;
+			totalConfidence = (double)xjirwm.pdciqn(1);
 			for (int j = xjirwm.pdciqk(0); j < regions.Length; j += xjirwm.pdciqk(1))
 			{
 				xjirvp region = regions[j];
 				totalConfidence += region.vtgoyy;
 			}
-			// Like the photo path, totalConfidence carries over between plates, so each plate adds
-			// a running average. A plate with no regions divides by zero and yields NaN or
-			// infinity.
-			confidenceSum += totalConfidence / (double)plateResult.kcqkug.Length;
+			// totalConfidence is reset for each plate, so each plate adds its own average. A plate
+			// with no regions adds nothing.
+			confidenceSum += plateResult.kcqkug.Length > xjirwm.pdciqk(0) ? totalConfidence / (double)plateResult.kcqkug.Length : (double)xjirwm.pdciqn(1);
 		}
 		// With no plates detected this is 0 / 0, giving NaN.
 		double averageConfidence = confidenceSum / (double)plates.Item2.Length;
@@ -544,10 +545,9 @@ internal partial class AdvancedScanReader
 			Mat page = pageArray[j];
 			xjirby structure = this.DetectTableStructure(page);
 			xjirca layout = this.hhphxv(structure, page);
-			// Sorted by confidence first and X second, so text order follows confidence rather
-			// than reading order.
+			// Sorted by Y first and X second, so text order follows position on the page.
 			List<xjirvp> words = (from candidate in this.hhphxu(layout, defaultRecognizer, languageRecognizers, languageNames)
-				orderby candidate.vtgoyy, candidate.vtgoyw.BoundingRect().X
+				orderby candidate.vtgoyw.BoundingRect().Y, candidate.vtgoyw.BoundingRect().X
 				select candidate).ToList<xjirvp>();
 			foreach (xjirvp word in words)
 			{
