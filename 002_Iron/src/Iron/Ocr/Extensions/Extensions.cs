@@ -268,7 +268,11 @@ namespace Iron.Ocr.Extensions
             if (_nativePointer != IntPtr.Zero)
             {
                 if (_nativeData.vcugmq != IntPtr.Zero)
+                {
+                    for (var n = 0; n < _nativeData.vcugmo; n++)
+                        Marshal.FreeHGlobal(Marshal.ReadIntPtr(_nativeData.vcugmq, n * IntPtr.Size));
                     Marshal.FreeHGlobal(_nativeData.vcugmq);
+                }
                 if (_nativeData.vcugmp != IntPtr.Zero)
                     Marshal.FreeHGlobal(_nativeData.vcugmp);
                 if (_nativeData.vcugmj != IntPtr.Zero)
@@ -432,10 +436,9 @@ namespace Iron.Ocr.Extensions
 
         public bool ulwuml
         {
-            // The flag property reads a single bit of ulwumh. The setter only ever ORs that bit
-            // in.
+            // The flag property reads a single bit of ulwumh. The setter sets or clears that bit.
             get => ulwumh.HasFlag((vjrtwz)vjruap.xybvfi(1));
-            set => ulwumh |= (vjrtwz)vjruap.xybvfi(1);
+            set => ulwumh = value ? ulwumh | (vjrtwz)vjruap.xybvfi(1) : ulwumh & ~(vjrtwz)vjruap.xybvfi(1);
         }
 
         public string ulwumm
