@@ -3,8 +3,8 @@
 namespace Iron.Ocr.Extensions;
 
 /// <summary>
-/// Size arrays per character, one entry per size step. The index reaches 78 in MeasureText, so each
-/// array must have at least 79 entries.
+/// Size arrays per character, one entry per size step. The index reaches 76 in MeasureText, so each
+/// array must have at least 77 entries.
 /// </summary>
 internal class CharacterSizeTable
 {

@@ -60,8 +60,8 @@ internal class FontSizeEstimator
     internal float MeasureText(string dimension, string content, float fontSize)
     {
         float num = 0f;
-        // fontSize - 8, clamped to 8..78. For example, fontSize 20 reads index 12.
-        int num2 = Math.Min(78, Math.Max(8, (int)fontSize - 8));
+        // fontSize - 14, clamped to 0..76. For example, fontSize 20 reads index 6.
+        int num2 = Math.Min(76, Math.Max(0, (int)fontSize - 14));
         string text = content;
         foreach (char c in text)
         {
