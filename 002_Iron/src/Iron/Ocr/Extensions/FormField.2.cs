@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 
 namespace Iron.Ocr.Extensions
@@ -47,8 +48,8 @@ namespace Iron.Ocr.Extensions
             this.ObjNum = objNum;
             this._Value = "";
             this._Name = name;
-            _AlternateName = name;
-            _DefaultValue = alternateName;
+            _AlternateName = alternateName;
+            _DefaultValue = null;
             _Widgets.AddRange(widgets);
             _Widgets.ForEach(m =>
             {
@@ -352,9 +353,9 @@ namespace Iron.Ocr.Extensions
         {
             // Color channels are scaled to 0..1. For example, name "Tx", page 2 and color
             // (255,0,0) give "[/Tx 2 /MK<</BC[1 0 0]/BG[0 0 0]/CA<844C>>>>]". String.Format is
-            // given no format provider here, so the fractions follow the current culture's decimal
+            // given the invariant culture here, so the fractions always use a period as the decimal
             // separator.
-            string converted = String.Format("[/{0} {1} /MK<</BC[{2} {3} {4}]/BG[0 0 0]/CA<844C>>>>]", name, pageIndex, color.R / 255f, color.G / 255f, color.B / 255f);
+            string converted = String.Format(CultureInfo.InvariantCulture, "[/{0} {1} /MK<</BC[{2} {3} {4}]/BG[0 0 0]/CA<844C>>>>]", name, pageIndex, color.R / 255f, color.G / 255f, color.B / 255f);
             // Assigning through Value rather than _Value makes the change reach the document cache
             // when one is attached.
             Value = converted;
