@@ -16,6 +16,7 @@ namespace Iron.Ocr.Extensions
         private NativeFormField nativeField;
         private nint pointer = IntPtr.Zero;
         private List<string> options = new List<string>();
+        private bool ownsPointer;
 
         /// <summary>
         /// Each conversion frees the previous native copy, so an earlier pointer becomes invalid.
@@ -107,17 +108,25 @@ namespace Iron.Ocr.Extensions
         }
 
         /// <summary>
-        /// Frees the option arrays and strings allocated by GetPointer; pointer, not a managed
+        /// Frees the option arrays and strings allocated by GetPointer, and the struct block when
+        /// GetPointer allocated it; pointer, not a managed
         /// flag, decides whether anything is freed.
         /// </summary>
         public void DeletePointer()
         {
             if (pointer != IntPtr.Zero)
             {
-                // Only the option pointer array is freed; the option strings it points to are not
-                // released here.
+                // The option strings are freed first, then the option pointer array.
                 if (nativeField.Options != IntPtr.Zero)
                 {
+                    for (int i = 0; i < nativeField.OptionCount; i++)
+                    {
+                        nint option = Marshal.ReadIntPtr(nativeField.Options, i * IntPtr.Size);
+                        if (option != IntPtr.Zero)
+                        {
+                            Marshal.FreeHGlobal(option);
+                        }
+                    }
                     Marshal.FreeHGlobal(nativeField.Options);
                 }
                 if (nativeField.OptionLengths != IntPtr.Zero)
@@ -136,7 +145,12 @@ namespace Iron.Ocr.Extensions
                 {
                     Marshal.FreeHGlobal(nativeField.AlternateName);
                 }
+                if (ownsPointer)
+                {
+                    Marshal.FreeHGlobal(pointer);
+                }
             }
+            ownsPointer = false;
             // Every pointer field is cleared so a repeated Dispose or DeletePointer never frees
             // twice.
             pointer = IntPtr.Zero;
@@ -205,9 +219,10 @@ namespace Iron.Ocr.Extensions
             nativeField = native;
             if (!target.HasValue)
             {
-                // With no target the struct block is allocated here, yet DeletePointer never frees
+                // With no target the struct block is allocated here and DeletePointer frees
                 // this block; a supplied target stays with the caller.
                 target = Marshal.AllocHGlobal(Marshal.SizeOf<NativeFormField>(native));
+                ownsPointer = true;
             }
             pointer = target.Value;
             // fDeleteOld is false because the target holds no earlier struct to release.
