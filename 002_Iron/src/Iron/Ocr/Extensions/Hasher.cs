@@ -60,6 +60,11 @@ namespace Iron.Ocr.Extensions
         {
             _msg = input;
 
+            _a0 = 0x67452301;
+            _b0 = 0xefcdab89;
+            _c0 = 0x98badcfe;
+            _d0 = 0x10325476;
+
             byte[] msg = SetupMessageBlock();
 
             for (uint offset = 0; offset < msg.Length * 8 / 512; offset++)

@@ -51,9 +51,12 @@ namespace Iron.Ocr.Extensions
 
         public byte[] xggsao(byte[] data)
         {
-            // Chaining state lives in fields and is never reset, so an instance hashes correctly
-            // only once; each digest needs a new object.
+            // Chaining state lives in fields and is reset here, so an instance can hash again.
             _input = data;
+            _stateA = 0x67452301;
+            _stateB = 0xefcdab89;
+            _stateC = 0x98badcfe;
+            _stateD = 0x10325476;
             byte[] padded = PadInput();
             UInt32 wordCount;
             byte[] digest;

@@ -24,6 +24,11 @@ namespace Iron.Ocr.Extensions
         public byte[] aelcwf(byte[] bytesToHash)
         {
             this.input = bytesToHash;
+            // Start every hash from the same state words as a fresh instance.
+            this.stateA = 0;
+            this.stateB = 0;
+            this.stateC = 0;
+            this.stateD = 0;
             byte[] bufferTohash = this.PadInput();
             uint count = (uint)(bufferTohash.Length * xjirwm.pdciqk(10)) / (uint)xjirwm.pdciqk(24);
             for (uint i = (uint)xjirwm.pdciqk(0); i < count / ((uint)xjirwm.pdciqk(23)); i += (uint)xjirwm.pdciqk(1))
