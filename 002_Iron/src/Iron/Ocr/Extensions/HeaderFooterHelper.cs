@@ -49,8 +49,8 @@ namespace Iron.Ocr.Extensions
 		}
 
 		/// <summary>
-		/// Inserts header and footer markup into the template without escaping. Quote characters in
-		/// it can therefore change the surrounding attribute.
+		/// Inserts header and footer markup into the template, with single quotes encoded as
+		/// character references so they stay inside the surrounding attribute.
 		/// </summary>
 		internal static string BuildHeaderFooterHtml(string header, string footer, double width, int headerHeight, int footerHeight, Color headerDivider, Color footerDivider)
 		{
@@ -59,9 +59,9 @@ namespace Iron.Ocr.Extensions
 			string headerBorder = ((headerDivider == (Color)null) ? ojvtzh.wdvcvz(61128) : (ojvtzh.wdvcvz(61149) + headerDivider.ToHtmlCssColorCode()));
 			string footerBorder = ((footerDivider == (Color)null) ? ojvtzh.wdvcvz(61128) : (ojvtzh.wdvcvz(61149) + footerDivider.ToHtmlCssColorCode()));
 			// Header and footer go in first, so tokens inside them are also replaced by the later
-			// steps. width.ToString uses the current culture, which may produce a decimal comma.
-			string text = ojvtzh.wdvcvz(61133).Replace(ojvtzh.wdvcvz(62519), header).Replace(ojvtzh.wdvcvz(62496), footer)
-				.Replace(ojvtzh.wdvcvz(62505), width.ToString())
+			// steps. width.ToString uses the invariant culture, so the decimal separator is a point.
+			string text = ojvtzh.wdvcvz(61133).Replace(ojvtzh.wdvcvz(62519), header?.Replace("'", "&#39;")).Replace(ojvtzh.wdvcvz(62496), footer?.Replace("'", "&#39;"))
+				.Replace(ojvtzh.wdvcvz(62505), width.ToString(CultureInfo.InvariantCulture))
 				.Replace(ojvtzh.wdvcvz(62545), headerHeight.ToString())
 				.Replace(ojvtzh.wdvcvz(62529), footerHeight.ToString())
 				.Replace(ojvtzh.wdvcvz(62577), headerBorder)
