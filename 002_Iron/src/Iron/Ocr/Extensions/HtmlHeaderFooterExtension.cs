@@ -27,7 +27,7 @@ namespace Iron.Ocr.Extensions
         /// </summary>
         internal static string ApplySubstitution(this string someHTML, int prPageIndex, int prPageOffset, int prPageCount, string prPdfTitle, string prHtmlTitle, string prUrl)
         {
-            string result = someHTML.Replace(Strings.HTML_PAGE, string.Format(Strings.NP + "d", prPageIndex + prPageOffset - 1));
+            string result = someHTML.Replace(Strings.HTML_PAGE, string.Format(Strings.NP + "d", prPageIndex + prPageOffset + 1));
             result = result.Replace(Strings.HTML_TOTAL_PAGES, string.Format(Strings.NP + "d", prPageCount + prPageOffset));
             result = result.Replace(Strings.HTML_URL, prUrl);
             result = result.Replace(Strings.HTML_HTML_TITLE, prHtmlTitle);
@@ -55,9 +55,9 @@ namespace Iron.Ocr.Extensions
             string footerTextColor = footerColor == null ? string.Empty : Strings.NRBGA_4C + footerColor.ToHtmlCssColorCode();
 
             string frames = Strings.NRHTML_BODY_4DOUTER_X_3E
-                .Replace(Strings.HTML_HEADER, header)
-                .Replace(Strings.HTML_FOOTER, footer)
-                .Replace(Strings.HTML_WIDTH, width.ToString())
+                .Replace(Strings.HTML_HEADER, header?.Replace("'", "&#39;"))
+                .Replace(Strings.HTML_FOOTER, footer?.Replace("'", "&#39;"))
+                .Replace(Strings.HTML_WIDTH, width.ToString(CultureInfo.InvariantCulture))
                 .Replace(Strings.HTML_HEADER_HEIGHT, headerHeight.ToString())
                 .Replace(Strings.HTML_FOOTER_HEIGHT, footerHeight.ToString())
                 .Replace(Strings.HTML_HEADER_DIVIDER, headerTextColor)
