@@ -51,10 +51,13 @@ namespace Iron.Ocr.Extensions
         private static Rect CombineBoundingBox(List<Rect> characters)
         {
             var points = new List<Point>();
-            // Only two corners are used: the top-left of the box with the smallest X (ties go to
-            // the smaller Y) and the bottom-right of the box with the largest X.
-            points.Add(characters.OrderBy(b => b.X).ThenBy(b => b.Y).First().TopLeft);
-            points.Add(characters.OrderBy(b => b.X).Last().BottomRight);
+            // The top-left and bottom-right corners of every box are used, so the result covers
+            // them all.
+            foreach (var character in characters)
+            {
+                points.Add(character.TopLeft);
+                points.Add(character.BottomRight);
+            }
             var characterRect = Cv2.BoundingRect(points);
 
             return characterRect;
@@ -229,9 +232,9 @@ namespace Iron.Ocr.Extensions
                         }
                     }
 
-                    else if (initialCharacters.Count() % 7 == 4)
+                    else
                     {
-                        // When the remainder is four, all boxes except the last are cut into
+                        // For any other remainder, all boxes except the last are cut into
                         // chunks of seven.
                         foreach (var character in initialCharacters)
                         {
@@ -267,6 +270,11 @@ namespace Iron.Ocr.Extensions
                         }
                     }
 
+                    if (mergeGroup.Any())
+                    {
+                        charactersToAdd.Add(CombineBoundingBox(mergeGroup));
+                    }
+
                     // These chunk boxes replace the boxes that were removed from words while the
                     // group was built.
                     words.AddRange(charactersToAdd);
@@ -289,7 +297,7 @@ namespace Iron.Ocr.Extensions
                     // detected again.
                     var pad_x = Math.Max(existMask.X - 40, 0);
                     var pad_y = Math.Max(existMask.Y - 20, 0);
-                    var pad_w = existMask.Width + 35;
+                    var pad_w = Math.Max(existMask.Width + 35, existMask.X + existMask.Width - pad_x);
                     var pad_h = existMask.Height + 40;
                     var pt1 = new Point(pad_x, pad_y);
                     var pt2 = new Point(pad_x + pad_w, pad_y + pad_h);
@@ -307,8 +315,8 @@ namespace Iron.Ocr.Extensions
                 var y = Math.Max(customWord.Y - 40, 0);
                 // Width and height are clamped so the padded box stays inside the image. X and Y
                 // are already held at 0 or above.
-                var width = Math.Min(customWord.Width + 35, realImage2.Width - x);
-                var height = Math.Min(customWord.Height + 35, realImage2.Height - y);
+                var width = Math.Min(Math.Max(customWord.Width + 35, customWord.X + customWord.Width - x), realImage2.Width - x);
+                var height = Math.Min(Math.Max(customWord.Height + 35, customWord.Y + customWord.Height - y), realImage2.Height - y);
 
                 var masking = new Rect(x, y, width, height);
 
