@@ -17,6 +17,7 @@ internal class ImageConversionExtensions
 		}
 
 		var bitsPerPixel = source.BitsPerPixel;
+		var ownsSource = bitsPerPixel != 32;
 		if (bitsPerPixel != 32)
 		{
 			// Bitmaps of any other depth are decoded again from their bytes; this new bitmap, not
@@ -44,8 +45,11 @@ internal class ImageConversionExtensions
 		}
 		finally
 		{
-			// When no re-decode happened, this disposes the bitmap the caller passed in.
-			source?.Dispose();
+			// Only a re-decoded bitmap is disposed; the bitmap the caller passed in is left open.
+			if (ownsSource)
+			{
+				source?.Dispose();
+			}
 		}
 	}
 
@@ -61,7 +65,7 @@ internal class ImageConversionExtensions
 		{
 			if (source is Image<Rgba32> img)
 			{
-				image = img;
+				image = img.Clone();
 			}
 			else
 			{
@@ -121,8 +125,7 @@ internal class ImageConversionExtensions
 		}
 		finally
 		{
-			// If the caller passed an Image<Rgba32>, this disposes that same image, whose metadata
-			// and background may have been changed above.
+			// This disposes the working copy; the caller's image is left as it was.
 			image?.Dispose();
 		}
 	}
