@@ -83,7 +83,7 @@ namespace Iron.Ocr.Extensions
         {
             using (var stream = new MemoryStream()) {
                 // The result is a complete BMP file with its headers, not bare pixel rows.
-                image.Save(stream, new BmpEncoder());
+                image.Save(stream, new BmpEncoder { BitsPerPixel = BmpBitsPerPixel.Pixel32 });
                 return (stream.ToArray());
             }
         }
