@@ -343,6 +343,7 @@ namespace Iron.Ocr.Extensions
                 shape[ueuctc.gpdtll(1)] = InputSize.Value.Height;
                 shape[ueuctc.gpdtll(4)] = InputSize.Value.Width;
                 session.fjedmu(new ueucqx(shape));
+                this.InputShape = session.wtffxe.wqgqpn.mkmsmf;
             }
         }
     }
