@@ -408,6 +408,10 @@ namespace Iron.Ocr.Extensions
         {
             // Only the sweep range comes from the caller; the other search settings are fixed.
             IntPtr value = DynamicTesseract.LibLeptonica.koievv(giwmvl, pdckmw.xuucvq(0), sweepRange, pdckmw.xuucvs( 9), pdckmw.xuucvq(0), pdckmw.xuucvq(0), out var skewAngle, out var skewConfidence);
+            if (value == IntPtr.Zero)
+            {
+                throw new DynamicTesseract.DynamicTesseractException(pdckmv.xuucvn(53816));
+            }
 
             angle = skewAngle;
             confidence = skewConfidence;
