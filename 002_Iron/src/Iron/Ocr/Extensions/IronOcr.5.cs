@@ -498,6 +498,7 @@ namespace Iron.Ocr.Extensions
 
         internal PageSize(double sourceWidth, double sourceHeight, PageSizeUnit unit, int sizeId)
         {
+            this.SizeId = sizeId;
             this.SourceWidth = sourceWidth;
             this.SourceHeight = sourceHeight;
             this.Width = PageSizeConverter.ToBaseSize(this.SourceWidth);
