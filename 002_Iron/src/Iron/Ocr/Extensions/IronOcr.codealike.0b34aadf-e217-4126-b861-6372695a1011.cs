@@ -218,10 +218,10 @@ namespace Iron.Ocr.Extensions
         /// </summary>
         internal static float ithdez(int size, int index)
         {
-            // Clamps size into the range 4 to 38 inclusive. After clamping, only sizes 4 through
-            // 13 have a row in the table. Any other value makes the dictionary indexer throw
-            // KeyNotFoundException.
-            size = Math.Max(0x04, Math.Min(0x26, size));
+            // Clamps size into the range 4 to 13 inclusive. After clamping, only sizes 4 through
+            // 13 are possible, and each has a row in the table, so the dictionary indexer does not
+            // throw KeyNotFoundException.
+            size = Math.Max(0x04, Math.Min(0x0d, size));
             // An index outside 8 to 12 throws IndexOutOfRangeException.
             return sizeRatioTable[size][index - 0x08];
         }
