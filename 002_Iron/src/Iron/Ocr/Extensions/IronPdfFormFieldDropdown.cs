@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using EvtaLiaware;
 
@@ -173,7 +174,7 @@ namespace Iron.Ocr.Extensions
 		public void SetDefaultAppearance(string fontName, int fontSize, Color color)
 		{
 			string format = EncodedStrings.Get(18476);
-			DefaultAppearance = string.Format(format, fontName, fontSize, color.R / 255f, color.G / 255f, color.B / 255f);
+			DefaultAppearance = string.Format(CultureInfo.InvariantCulture, format, fontName, fontSize, color.R / 255f, color.G / 255f, color.B / 255f);
 		}
 
 		public string DefaultValue
