@@ -62,6 +62,7 @@ namespace Iron.Ocr.Extensions
         public nint GetPointer(nint? ptr = null)
         {
             DeletePointer();
+            FreeNativeValues();
             vjrtxm settings;
             // epfbal is set to 1 to mark that this struct was filled here; FreeNativeValues
             // returns early while it is still 0.
