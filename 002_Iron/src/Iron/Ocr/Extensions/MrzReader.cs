@@ -251,11 +251,10 @@ namespace Iron.Ocr.Extensions
         private static Rectangle CreateEnclosingRect(List<Rectangle> wordAreas)
         {
             // First() throws on an empty list, so at least one area is required. Right and bottom
-            // are the largest edges. The left edge comes from the topmost area and the top edge
-            // from the leftmost area.
+            // are the largest edges. Left and top are the smallest edges.
             List<Point> points = new()
             {
-                new Point(wordAreas.OrderBy(x => x.Top).ThenBy(x => x.Left).First().Left, wordAreas.OrderBy(x => x.Left).ThenBy(x => x.Top).First().Top),
+                new Point(wordAreas.OrderBy(x => x.Left).First().Left, wordAreas.OrderBy(x => x.Top).First().Top),
                 new Point(wordAreas.OrderBy(x => x.Right).Last().Right, wordAreas.OrderBy(x => x.Bottom).Last().Bottom)
             };
 
@@ -355,8 +354,8 @@ namespace Iron.Ocr.Extensions
             // The null provider means the current culture parses the two-digit year. When parsing
             // fails, the out value is DateTime.MinValue, so the field reads 01.01.0001 instead of
             // being empty.
-            _ = DateTime.TryParseExact(ctx.BirthDay, "yyMMdd", null, DateTimeStyles.None, out var date1);
-            _ = DateTime.TryParseExact(deadLine, "yyMMdd", null, DateTimeStyles.None, out var date2);
+            _ = DateTime.TryParseExact(ctx.BirthDay.Substring(0, 6), "yyMMdd", null, DateTimeStyles.None, out var date1);
+            _ = DateTime.TryParseExact(deadLine.Substring(0, 6), "yyMMdd", null, DateTimeStyles.None, out var date2);
 
             var result = new PassportInfo(ctx.Name, surname, country, id, date1.ToString("dd.MM.yyyy"), date2.ToString("dd.MM.yyyy"));
 
@@ -417,7 +416,7 @@ namespace Iron.Ocr.Extensions
             // sequence.
             if (!mrzString4_R.Contains(sequence))
             {
-                for (int i = 25; i < 42; i++)
+                for (int i = 25; i < 25 + sequence.Length; i++)
                 {
                     mrzThirdLine[i] = sequence[counter2];
                     counter2 += 1;
