@@ -304,6 +304,7 @@ namespace Iron.Ocr.Extensions
 			_form = ((IUpdateFormFields)source).Form;
 			_name = source.Name;
 			_flags = source.Flags;
+			_ff = source.Ff;
 			_fieldName = source.FieldName;
 			ObjNum = source.ObjNum;
 			_pdfDocumentId = source.PdfDocumentId;
