@@ -37,7 +37,7 @@ namespace Iron.Ocr.Extensions
             switch (GetOSPackageManager())
             {
                 case (OSVersion.OSPackageManager.Apt):
-                    return AlpineLinuxOsVersion();
+                    return AptOsVersion();
                 case (OSVersion.OSPackageManager.Dnf):
                     return AptOsVersion();
                 case (OSVersion.OSPackageManager.Brew):
