@@ -185,14 +185,15 @@ namespace Iron.Ocr.Extensions
         }
 
         /// <summary>
-        /// The text is rebuilt from the fields on every read and never returns the message passed
-        /// to the base constructors. When only a message was given, the fields are null, and the
-        /// summary prints with blanks where the name and versions go.
+        /// The text is rebuilt from the fields on every read. When only a message was given, the
+        /// fields are null, and the message passed to the base constructors is returned instead.
         /// </summary>
         public override string Message
         {
             get
             {
+                if (_productName == null && _currentVersion == null && _requiredVersion == null)
+                    return base.Message;
                 // For example, name "Engine", current 4.0 and required 5.1 give "Engine 4.0 is
                 // installed in your NuGet cache, but it must be upgraded to 5.1 before load."
                 string summary = string.Format("{0} {1} is installed in your NuGet cache, but it must be upgraded to {2} before load.", _productName, _currentVersion, _requiredVersion);
