@@ -77,6 +77,7 @@ namespace Iron.Ocr.Extensions
         /// <param name="pageIndex"> The page index. </param>
         internal OcrPage(double printHeight, double printWidth, xjirsp rotation, int pageIndex)
         {
+            PageIndex = pageIndex;
             PrintHeight = printHeight;
             PrintWidth = printWidth;
             Height = xjirri.mfccbw(PrintHeight);
