@@ -447,7 +447,14 @@ namespace Iron.Ocr.Extensions
             // Birth date reading is anchored to where the expiry text occurs in the second line,
             // not to a fixed column. If the expiry block is found at 39 with length 9, reading
             // starts at 39 + 9 + 4 = 52 and covers indexes 52 to 60.
-            int index = mrzLines[1].IndexOf(expirationDay) + expirationDay.Length + 4;
+            int expiryStart = mrzLines[1].IndexOf(expirationDay);
+            if (expiryStart < 0)
+            {
+                // The converted text may differ from the raw line; use the position it was read from.
+                expiryStart = 27 + sxndbp.Length + 1;
+            }
+
+            int index = expiryStart + expirationDay.Length + 4;
 
             for (int i = index; i < index + 9; i += 1)
             {
