@@ -149,6 +149,11 @@ namespace Iron.Ocr.Extensions
         result.Add(page);
       }
 
+      if (!ReferenceEquals(document, data))
+      {
+        p.CloseDocument(document);
+      }
+
       return result;
     }
 
