@@ -20,8 +20,8 @@ namespace Iron.Ocr.Extensions
             // Only the DateTime kind matching the looked-up value is converted to local time. Any
             // other kind is formatted as it stands.
             System.DateTime dateTime = (int)value.Kind == rdlfrk.ifhtmb(0) ? value.ToLocalTime() : value;
-            System.TimeSpan timeSpan = GetUtcOffset();
-            string dateText = dateTime.ToString(rdlfrj.ifhtly(1689));
+            System.TimeSpan timeSpan = GetUtcOffset() + (TimeZoneInfo.Local.GetUtcOffset(dateTime) - TimeZoneInfo.Local.BaseUtcOffset);
+            string dateText = dateTime.ToString(rdlfrj.ifhtly(1689), System.Globalization.CultureInfo.InvariantCulture);
             string offsetText;
             string pdfDate;
             // A zero offset gets its own suffix instead of signed digits.
@@ -58,18 +58,19 @@ namespace Iron.Ocr.Extensions
                 throw new FormatException(rdlfrj.ifhtly(1129) + value + rdlfrj.ifhtly(1065));
             }
             // The year is mandatory and parsed strictly. The other parts fall back to 0 when
-            // empty. A value with no month or day therefore makes the DateTime constructor throw
-            // ArgumentOutOfRangeException, since 0 is not a valid month or day.
+            // empty, except month and day, which fall back to 1 since 0 is not a valid month or day.
             int year = int.Parse(match.Groups[rdlfrj.ifhtly(1038)].Value);
             int.TryParse(match.Groups[rdlfrj.ifhtly(1266)].Value, out var month);
             int.TryParse(match.Groups[rdlfrj.ifhtly(1272)].Value, out var day);
+            if (month == 0) month = 1;
+            if (day == 0) day = 1;
             int.TryParse(match.Groups[rdlfrj.ifhtly(1252)].Value, out var hour);
             int.TryParse(match.Groups[rdlfrj.ifhtly(1249)].Value, out var minute);
             int.TryParse(match.Groups[rdlfrj.ifhtly(1256)].Value, out var second);
             int.TryParse(match.Groups[rdlfrj.ifhtly(1239)].Value, out var offsetHours);
             int.TryParse(match.Groups[rdlfrj.ifhtly(1240)].Value, out var offsetMinutes);
             string relation = match.Groups[rdlfrj.ifhtly(1216)].Value;
-            DateTime dateTime = new DateTime(year, month, day, hour, minute, second, System.Globalization.CultureInfo.CurrentCulture.Calendar);
+            DateTime dateTime = new DateTime(year, month, day, hour, minute, second, System.Globalization.CultureInfo.InvariantCulture.Calendar);
             System.TimeSpan timeSpan;
             // The stated offset is reversed and added back to the local time to reach UTC. For
             // example, 12:00 at +02'00' becomes 10:00. With no relation, the time is used
