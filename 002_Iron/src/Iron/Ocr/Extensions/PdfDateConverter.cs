@@ -13,7 +13,7 @@ internal class PdfDateConverter
 
 	/// <summary>
 	/// Virtual so a subclass can supply a fixed offset. BaseUtcOffset ignores daylight saving, so
-	/// summer dates get the standard offset.
+	/// ToPdfDate adds the date's daylight-saving difference to it.
 	/// </summary>
 	public virtual TimeSpan GetUtcOffset()
 	{
@@ -25,8 +25,8 @@ internal class PdfDateConverter
 		// UTC input is shifted to local time first, so the date part agrees with the local offset
 		// appended after it.
 		DateTime localDate = ((date.Kind == DateTimeKind.Utc) ? date.ToLocalTime() : date);
-		TimeSpan offset = GetUtcOffset();
-		string datePart = localDate.ToString(ojvtzh.wdvcvz(57692));
+		TimeSpan offset = GetUtcOffset() + (TimeZoneInfo.Local.GetUtcOffset(localDate) - TimeZoneInfo.Local.BaseUtcOffset);
+		string datePart = localDate.ToString(ojvtzh.wdvcvz(57692), CultureInfo.InvariantCulture);
 		string offsetPart;
 		if (offset.TotalMinutes == ojvtzi.wdvcwg(1))
 		{
@@ -66,11 +66,11 @@ internal class PdfDateConverter
 		string relation = match.Groups[ojvtzh.wdvcvz(61059)].Value;
 		// Values outside the calendar's ranges, such as month 13, make this constructor throw
 		// ArgumentOutOfRangeException.
-		DateTime dateTime = new DateTime(year, Math.Max(month, 1), Math.Max(day, 1), hour, minute, second, CultureInfo.CurrentCulture.Calendar);
+		DateTime dateTime = new DateTime(year, Math.Max(month, 1), Math.Max(day, 1), hour, minute, second, CultureInfo.InvariantCulture.Calendar);
 		TimeSpan timeSpan;
 		if (relation == ojvtzh.wdvcvz(61112))
 		{
-			timeSpan = new TimeSpan(offsetHours * -1, offsetMinutes, ojvtzi.wdvcwd(0));
+			timeSpan = new TimeSpan(offsetHours * -1, offsetMinutes * -1, ojvtzi.wdvcwd(0));
 		}
 		else if (relation == ojvtzh.wdvcvz(61114))
 		{
