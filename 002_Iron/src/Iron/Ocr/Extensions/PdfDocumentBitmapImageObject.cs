@@ -168,8 +168,8 @@ namespace Iron.Ocr.Extensions
 
             pagedata.bounds_left = BoundingBox.Left;
             pagedata.bounds_right = BoundingBox.Right;
-            pagedata.bounds_top = BoundingBox.Top;
-            pagedata.bounds_bottom = BoundingBox.Bottom;
+            pagedata.bounds_top = BoundingBox.Bottom;
+            pagedata.bounds_bottom = BoundingBox.Top;
             pagedata.matrix_a = Matrix.A;
             pagedata.matrix_b = Matrix.B;
             pagedata.matrix_c = Matrix.C;
