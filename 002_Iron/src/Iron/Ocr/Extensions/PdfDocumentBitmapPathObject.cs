@@ -115,11 +115,16 @@ namespace Iron.Ocr.Extensions
         /// <inheritdoc />
         public void DeletePointer()
         {
-            // Unlike the image wrapper, the point array allocated in GetPointer is not freed here.
+            // The point array allocated in GetPointer is freed here along with the record.
             if (intPtr != System.IntPtr.Zero)
             {
                 if (m_metadata.success != 0)
                 {
+                    if (m_metadata.points != System.IntPtr.Zero)
+                    {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal(m_metadata.points);
+                        m_metadata.points = System.IntPtr.Zero;
+                    }
                     if (!m_owned)
                     {
                         System.Runtime.InteropServices.Marshal.FreeHGlobal(intPtr);
@@ -160,8 +165,8 @@ namespace Iron.Ocr.Extensions
 
             pagedata.bounds_left = BoundingBox.Left;
             pagedata.bounds_right = BoundingBox.Right;
-            pagedata.bounds_top = BoundingBox.Top;
-            pagedata.bounds_bottom = BoundingBox.Bottom;
+            pagedata.bounds_top = BoundingBox.Bottom;
+            pagedata.bounds_bottom = BoundingBox.Top;
 
             // Set before the array is built so the native count matches the number of elements
             // written.
