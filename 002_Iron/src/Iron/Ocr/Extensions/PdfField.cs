@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using EvtaLiaware;
 
@@ -234,7 +235,7 @@ internal class PdfField : IPdfCheckboxField, IPdfSelectableField, IPdfFormField,
         {
             // The comparison ignores case and surrounding whitespace. " OFF " counts as 0, "Yes"
             // counts as 1, and any text not in this list counts as 1.
-            string text = Value.ToLower().Trim();
+            string text = Value?.ToLower().Trim();
             if (string.IsNullOrWhiteSpace(text) || text == "off" || text == "n/a" || text == "no" || text == "false")
             {
                 return 0;
@@ -410,7 +411,7 @@ internal class PdfField : IPdfCheckboxField, IPdfSelectableField, IPdfFormField,
         string format = ProtectedStrings.Get(14165);
         // Colour channels are scaled to 0..1. For example, R = 255 gives 1 and R = 128 gives about
         // 0.502.
-        DefaultAppearance = string.Format(format, fontName, fontSize, color.R / 255f, color.G / 255f, color.B / 255f);
+        DefaultAppearance = string.Format(CultureInfo.InvariantCulture, format, fontName, fontSize, color.R / 255f, color.G / 255f, color.B / 255f);
     }
 
     private List<IPdfWidget> _Widgets = new List<IPdfWidget>();

@@ -75,7 +75,7 @@ namespace Iron.Ocr.Extensions
             {
                 // Returns 0 for an empty value, either checkbox value (case-insensitive) or a tab
                 // form; any other value gives 1.
-                var lower = xywhti.ToLower().Trim();
+                var lower = xywhti?.ToLower().Trim();
                 if (string.IsNullOrWhiteSpace(lower) || lower == ueucse.whiteCheckBoxValue.ToLower() || lower == ueucse.blackCheckBoxValue.ToLower() || lower == "\t" || lower == "&#9;")
                     return 0;
                 return 1;
