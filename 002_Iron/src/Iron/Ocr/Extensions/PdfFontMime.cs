@@ -377,14 +377,14 @@ namespace Iron.Ocr.Extensions
           "font/sfnt;type=cff",
           "application/font-woff2",
           "font/sfnt;type=ttf",
-          "Arimo Italic",
-          "Array-BoldItalic",
-          "Browallia New Bold Italic",
-          "BatangChe",
-          "Browallia New",
-          "Browallia New Bold",
-          "Array-Italic-BoldItalic",
-          "EucrosiaUPC Bold"
+          "application/font-woff",
+          "image/svg+xml",
+          "font/collection",
+          "font/collection",
+          "application/x-font-type1",
+          "application/x-font-type1",
+          "application/x-font-afm",
+          "application/x-font-pfm"
         };
 
         /// <summary>
