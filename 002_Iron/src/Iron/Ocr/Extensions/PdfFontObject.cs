@@ -250,6 +250,7 @@ namespace Iron.Ocr.Extensions
         public PdfFontObject Replace(string fontName)
         {
             var normalizedFontName = xjirqv.ghrwyx(fontName);
+            if (normalizedFontName == null) throw new ArgumentException(nameof(fontName));
             // The engine gives back a new object number; ObjNum must be updated or later calls
             // would target the old, no longer referenced font.
             ObjNum = pdfClient.ReplaceFont(PdfDocumentId, ObjNum, normalizedFontName);
