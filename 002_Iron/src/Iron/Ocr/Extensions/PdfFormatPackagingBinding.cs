@@ -27,9 +27,9 @@ internal static class IronPdfFormatPackagingBinding
             start2 = start;
         else if (start == 0 & start2 == -1) 
             start2 = 0; 
-        else
+        else if (start2 < start)
             start2 = start;
-        // Every branch leaves start2 equal to start, so the returned end always equals start.
+        // An end before start is raised to start; a larger end is kept as given.
         // Validity depends only on start being non-negative.
         bool valid = start >= 0;
         return (start2, valid);
@@ -93,10 +93,12 @@ internal static class IronPdfFormatPackagingBinding
         // Both paths are resolved against the current directory before they are compared.
         var pathBProvidedByCaller = Path.GetFullPath(folder);
 
-        // Trim any trailing directory separators for consistency
-        pathA = pathA.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
-        pathBProvidedByCaller = pathBProvidedByCaller.TrimEnd(Path.DirectorySeparatorChar,
-            Path.AltDirectorySeparatorChar);
+        // Trim any trailing directory separators, other than a root's own, for consistency
+        if (pathA.Length > Path.GetPathRoot(pathA).Length)
+            pathA = pathA.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+        if (pathBProvidedByCaller.Length > Path.GetPathRoot(pathBProvidedByCaller).Length)
+            pathBProvidedByCaller = pathBProvidedByCaller.TrimEnd(Path.DirectorySeparatorChar,
+                Path.AltDirectorySeparatorChar);
 
         // Check if both paths are on the same drive
         var driveRootA = Path.GetPathRoot(pathA);
