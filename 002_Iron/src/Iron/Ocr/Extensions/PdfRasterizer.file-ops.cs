@@ -189,8 +189,10 @@ namespace Iron.Ocr.Extensions
                     return header.Length >= 5 &&
                            ((header[0] == 0x3C && header[1] == 0x3F && header[2] == 0x78 &&
                              header[3] == 0x6D && header[4] == 0x6C) || // <?xml (UTF-8)
+                            (header[0] == 0x3C && header[1] == 0x73 && header[2] == 0x76 &&
+                             header[3] == 0x67) || // <svg
                             (header[0] == 0x3C && header[1] == 0x00 && // <?xml (UTF-16)
-                             header[2] == 0x01 && header[3] == 0x00 && header[4] == 0x05));
+                             header[2] == 0x3F && header[3] == 0x00 && header[4] == 0x78));
 
                 default:
                     return true; // Unknown format — allow (will fail at rasterization)
