@@ -53,18 +53,20 @@ namespace Iron.Ocr.Extensions
 
 		internal static string GetRelativePath(string input, string output)
 		{
-			// Trailing separators are trimmed so that "a/b/" and "a/b" split into the same
-			// segments.
-			input = Path.GetFullPath(input).TrimEnd(new char[]
+			// Trailing separators, other than a root's own, are trimmed so that "a/b/" and "a/b"
+			// split into the same segments.
+			input = Path.GetFullPath(input);
+			input = input.Length > Path.GetPathRoot(input).Length ? input.TrimEnd(new char[]
 			{
 				Path.DirectorySeparatorChar,
 				Path.AltDirectorySeparatorChar
-			});
-			output = Path.GetFullPath(output).TrimEnd(new char[]
+			}) : input;
+			output = Path.GetFullPath(output);
+			output = output.Length > Path.GetPathRoot(output).Length ? output.TrimEnd(new char[]
 			{
 				Path.DirectorySeparatorChar,
 				Path.AltDirectorySeparatorChar
-			});
+			}) : output;
 			// Paths under different roots have no relative form, so the absolute output is
 			// returned.
 			if (Path.GetPathRoot(input).ToUpperInvariant() != Path.GetPathRoot(output).ToUpperInvariant())
