@@ -25,8 +25,8 @@ namespace Iron.Ocr.Extensions
         /// starts at 0px high and, on load and on every resize, grows to its content's
         /// scrollHeight, capped by the height placeholder. Resetting the height to 0 first lets
         /// scrollHeight measure the content, so the frame can shrink as well as grow. The header
-        /// and footer HTML go into single-quoted srcdoc attributes, so they must contain no single
-        /// quote.
+        /// and footer HTML go into single-quoted srcdoc attributes, so their single quotes are
+        /// encoded as character references.
         /// </summary>
         private const string TextHeader_Or_Footer_Template = @"<script>
     function onHeaderFrameResize() {
@@ -102,7 +102,7 @@ namespace Iron.Ocr.Extensions
             var fDiv = footerDividerColor == null? "none" : $"1px solid {footerDividerColor.ToHtmlCssColorCode()}";
             
             // Template Inserted with iFrames for robust matching page style Width - See onHeaderFrameLoad
-            string zoomScript = TextHeader_Or_Footer_Template.Replace("^WIDTH^", width.ToString()).Replace("^HEADER^", headerText).Replace("^FOOTER^", content).Replace("^HEADER_HEIGHT^", headerCss.ToString()).Replace("^FOOTER_HEIGHT^", headerSize.ToString()).Replace("^HEADER_DIVIDER^", hDiv).Replace("^FOOTER_DIVIDER^", fDiv);
+            string zoomScript = TextHeader_Or_Footer_Template.Replace("^WIDTH^", width.ToString()).Replace("^HEADER^", headerText?.Replace("'", "&#39;")).Replace("^FOOTER^", content?.Replace("'", "&#39;")).Replace("^HEADER_HEIGHT^", headerCss.ToString(System.Globalization.CultureInfo.InvariantCulture)).Replace("^FOOTER_HEIGHT^", headerSize.ToString()).Replace("^HEADER_DIVIDER^", hDiv).Replace("^FOOTER_DIVIDER^", fDiv);
             // The width is in millimetres. headerCss caps the header frame's height and headerSize
             // caps the footer frame's height. A null headerText removes ^HEADER^, leaving the
             // header frame empty.
