@@ -124,10 +124,10 @@ public class PdfTextObjectCollection : ObservableCollection<PdfTextObject>, IPdf
 
     public bool Remove(PdfTextObject pdfImageObject)
     {
-        // The document is told first, and then the item is detached so later edits to it no longer
+        // The document, if any, is told first, and then the item is detached so later edits to it no longer
         // reach the document. Items with a higher ObjNum then shift down by one. For example,
         // removing 3 from 1..5 leaves 1, 2, 3, 4.
-        _PdfDocument.RemoveTextObject(_DocumentId, pdfImageObject);
+        _PdfDocument?.RemoveTextObject(_DocumentId, pdfImageObject);
         pdfImageObject.DocumentId = null;
         foreach (PdfTextObject item in this)
         {
