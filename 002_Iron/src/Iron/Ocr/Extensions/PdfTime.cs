@@ -8,13 +8,12 @@ namespace Iron.Ocr.Extensions
     internal class PdfTime
     {
         // Regex pattern for parsing PDF date-time strings
-        private const string PdfDateTimePattern = @"(D:)?(?<year>\d{4})(?<month>\d{0,2})(?<day>\d{0,2})(?<hour>\d{0,2})(?<minute>\d{0,2})(?<second>\d{0,2})(?<relation>\+|\-|\Z)?(?<off_hour>\d{0,2})?('(?<off_min>\d{0,2})')?";
+        private const string PdfDateTimePattern = @"(D:)?(?<year>\d{4})(?<month>\d{0,2})(?<day>\d{0,2})(?<hour>\d{0,2})(?<minute>\d{0,2})(?<second>\d{0,2})(?<relation>\+|\-|\Z)?(?<off_hour>\d{0,2})?('(?<off_min>\d{0,2})'?)?";
 
         // Retrieve the system's local time zone offset
         public virtual TimeSpan GetLocalTimeOffset()
         {
-            // BaseUtcOffset ignores daylight saving, so times written in summer still carry the
-            // zone's standard offset.
+            // The zone's standard offset; the daylight saving at the formatted date is added to it.
             return TimeZoneInfo.Local.BaseUtcOffset;
         }
 
@@ -26,9 +25,9 @@ namespace Iron.Ocr.Extensions
                 ? dateTimeValue.ToLocalTime()
                 : dateTimeValue;
 
-            TimeSpan deltaTime = GetLocalTimeOffset();
-            // The digits come from the current culture's calendar.
-            string creationTime = localTime.ToString("yyyyMMddHHmmss", CultureInfo.CurrentCulture);
+            TimeSpan deltaTime = GetLocalTimeOffset() + (TimeZoneInfo.Local.GetUtcOffset(localTime) - TimeZoneInfo.Local.BaseUtcOffset);
+            // The digits come from the invariant (Gregorian) calendar.
+            string creationTime = localTime.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture);
 
             // An offset of zero gives "Z". Otherwise the sign is taken from the total and both
             // parts are printed as absolute values, so +5:30 becomes "+05'30'" and -3:30 becomes
@@ -43,9 +42,8 @@ namespace Iron.Ocr.Extensions
         // Parse PDF date-time string
         public DateTime ParseDateTimeValueString(string dateTimeValue)
         {
-            // Only the year is required by the pattern. When a value holds just a year, month and
-            // day stay 0, and the DateTime constructor rejects them with
-            // ArgumentOutOfRangeException.
+            // Only the year is required by the pattern. When a value holds just a year, a missing
+            // month or day is taken as 1.
             var parser = new Regex(PdfDateTimePattern);
             var match = parser.Match(dateTimeValue);
 
@@ -64,15 +62,15 @@ namespace Iron.Ocr.Extensions
             int.TryParse(match.Groups["off_min"].Value, out int offMinute);
             string timeRelation = match.Groups["relation"].Value;
 
-            DateTime pdfTime = new DateTime(year, month, day, hour, minute, second, CultureInfo.CurrentCulture.Calendar);
+            DateTime pdfTime = new DateTime(year, Math.Max(month, 1), Math.Max(day, 1), hour, minute, second);
 
             TimeSpan deltaTime;
-            // The offset is added to the clock time as read. With no sign, or with "Z", the time
+            // The offset is subtracted from the clock time as read, giving UTC. With no sign, or with "Z", the time
             // is returned unchanged, and the result's Kind is always Unspecified.
             switch (timeRelation)
             {
                 case "-":
-                    deltaTime = new TimeSpan(-offHour, offMinute, 0);
+                    deltaTime = new TimeSpan(-offHour, -offMinute, 0);
                     break;
                 case "+":
                     deltaTime = new TimeSpan(offHour, offMinute, 0);
@@ -82,7 +80,7 @@ namespace Iron.Ocr.Extensions
                     break;
             }
 
-            return pdfTime + deltaTime;
+            return pdfTime - deltaTime;
         }
     }
 }
