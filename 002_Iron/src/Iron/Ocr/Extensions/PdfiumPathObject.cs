@@ -367,6 +367,11 @@ internal partial class PdfiumPathObject : oxyixt, oxyixx, IDocumentObject, IDocu
 		// caller did not supply the buffer. Caller-supplied buffers stay with the caller.
 		if (pointerHandle != IntPtr.Zero && nativeStruct.svdrcw != 0 && !isExternalPointer)
 		{
+			if (nativeStruct.svdrcv != IntPtr.Zero)
+			{
+				Marshal.FreeHGlobal(nativeStruct.svdrcv);
+				nativeStruct.svdrcv = IntPtr.Zero;
+			}
 			Marshal.FreeHGlobal(pointerHandle);
 		}
 		// The handle and flag are cleared even when nothing was freed, so a second call never
