@@ -243,10 +243,10 @@ namespace Iron.Ocr.Extensions
             originalWidth = 0;
             originalHeight = 0;
             region = RectangleF.Empty;
-            rotation = 1.0;
+            rotation = 0.0;
             contentArea = null;
             level = 17;
-            scaleFactor = 6f;
+            scaleFactor = 1f;
             width = 0;
             height = 0;
             depth = 0;
@@ -286,7 +286,10 @@ namespace Iron.Ocr.Extensions
                 try
                 {
                     IntPtr intPtr2 = LibLeptonica.hnqkns(Handle, 4u);
+                    IntPtr previous = Handle.Handle;
                     Handle = new HandleRef(this, intPtr2);
+                    if (previous != IntPtr.Zero && previous != intPtr2)
+                        LibLeptonica.hnqkno(ref previous);
                 }
                 catch (Exception)
                 {
@@ -611,6 +614,8 @@ namespace Iron.Ocr.Extensions
             value = LibLeptonica.hnqkop(Handle, 0, sweepRange, 0f, 0, 0, out y, out x);
             angle = y;
             confidence = x;
+            if (value == IntPtr.Zero)
+                throw new DynamicTesseract.DynamicTesseractException("Leptonica failed to find deskew angle");
             Rotation += angle;
             ReplaceHandle(value);
         }
@@ -890,7 +895,7 @@ namespace Iron.Ocr.Extensions
             // requested angle.
             if (Math.Abs(num - Math.Floor(num)) < 0.0099999997764825821)
             {
-                intPtr = LibLeptonica.hnqkos(Handle, (int)num);
+                intPtr = LibLeptonica.hnqkos(Handle, (((int)Math.Floor(num) % 4) + 4) % 4);
             }
             else
             {
