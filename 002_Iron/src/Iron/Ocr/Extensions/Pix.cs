@@ -271,9 +271,11 @@ namespace Iron.Ocr.Extensions
                 try
                 {
                     nint converted;
+                    nint original = Handle.Handle;
                     converted = DynamicTesseract.LibLeptonica.bvwylf(Handle, (uint)lnabdo.iciglu(8));
                     // The converted image takes the place of the current handle.
                     Handle = new System.Runtime.InteropServices.HandleRef(this, converted);
+                    DynamicTesseract.LibLeptonica.bvwylb(ref original);
                 }
                 catch (System.Exception)
                 {
@@ -435,7 +437,7 @@ namespace Iron.Ocr.Extensions
             // An explicit format always wins over the file extension.
             if (!format.HasValue)
             {
-                string extension = System.IO.Path.GetExtension(filename).ToLowerInvariant();
+                string extension = System.IO.Path.GetExtension(filename).TrimStart('.').ToLowerInvariant();
                 // The extension is lowercased before lookup. When no entry matches, a fallback
                 // format is used instead of failing.
                 if (!ImageFormatLookup.TryGetValue(extension, out actualFormat))
@@ -741,8 +743,11 @@ namespace Iron.Ocr.Extensions
 
             // Rotation accumulates the found angle, so repeated searches add up. The Deskew
             // overloads do not change Rotation.
-            Rotation += angle;
-            ReplaceHandle(deskewed);
+            if (deskewed != System.IntPtr.Zero)
+            {
+                Rotation += angle;
+                ReplaceHandle(deskewed);
+            }
         }
 
         /// <summary>
@@ -1126,7 +1131,7 @@ namespace Iron.Ocr.Extensions
             // quadrant rotation is used and newWidth and newHeight are ignored. Any other angle
             // goes through the general rotation with the requested size and fill.
             if (System.Math.Abs(quadrants - System.Math.Floor(quadrants)) < lnabdo.iciglx(36)) {
-                rotated = DynamicTesseract.LibLeptonica.bvwymf(Handle, (int)quadrants);
+                rotated = DynamicTesseract.LibLeptonica.bvwymf(Handle, (((int)System.Math.Floor(quadrants) % 4) + 4) % 4);
             }
             else
             {
