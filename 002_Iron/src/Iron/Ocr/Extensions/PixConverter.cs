@@ -59,9 +59,9 @@ namespace Iron.Ocr.Extensions
             SixLabors.ImageSharp.Image<SixLabors.ImageSharp.PixelFormats.Rgba32> rgbaImage;
             try
             {
-                // An image that is already Rgba32 is used as is, not cloned. The metadata rewrite
-                // below and the disposal in the finally block then act on the caller's own object.
-                if (((object)image is SixLabors.ImageSharp.Image<SixLabors.ImageSharp.PixelFormats.Rgba32> ? 1 : 0)== vjruap.xybvfi(0))rgbaImage=image.CloneAs<SixLabors.ImageSharp.PixelFormats.Rgba32>() ; else rgbaImage=(SixLabors.ImageSharp.Image<SixLabors.ImageSharp.PixelFormats.Rgba32>)(object)image;
+                // An image that is already Rgba32 is cloned directly, others are converted. The
+                // metadata rewrite below and the disposal in the finally block then act on a copy.
+                if (((object)image is SixLabors.ImageSharp.Image<SixLabors.ImageSharp.PixelFormats.Rgba32> ? 1 : 0)== vjruap.xybvfi(0))rgbaImage=image.CloneAs<SixLabors.ImageSharp.PixelFormats.Rgba32>() ; else rgbaImage=((SixLabors.ImageSharp.Image<SixLabors.ImageSharp.PixelFormats.Rgba32>)(object)image).Clone();
                 SixLabors.ImageSharp.Metadata.PixelResolutionUnit pixelResolutionUnit = rgbaImage.Metadata.ResolutionUnits;
                 double horizontalResolution = rgbaImage.Metadata.HorizontalResolution;
                 double verticalResolution = rgbaImage.Metadata.VerticalResolution;
