@@ -224,7 +224,9 @@ namespace Iron.Ocr.Extensions
                 try
                 {
                     var handle = LibLeptonica.hnyufg(this.Handle, (uint)vjruap.xybvfi(8));
+                    var previous = this.Handle.Handle;
                     this.Handle = new HandleRef(this, handle);
+                    if (handle != IntPtr.Zero && previous != IntPtr.Zero) LibLeptonica.hnyufc(ref previous);
                 }
                 catch (Exception)
                 {
@@ -679,6 +681,7 @@ namespace Iron.Ocr.Extensions
         public void Deskew(int sweepRange, out float skewAngle, out float skewConfidence)
         {
             var deskewed = LibLeptonica.hnyugd(Handle, vjruap.xybvfi(0), sweepRange, vjruap.xybvfk(0), vjruap.xybvfi(0), vjruap.xybvfi(0), out skewAngle, out skewConfidence);
+            if (deskewed == System.IntPtr.Zero) throw new DynamicTesseractException(vjruao.xybvff(28247));
             // Rotation is increased by the measured skew before the image is replaced.
             this.Rotation += skewAngle;
             ReplaceHandle(deskewed);
@@ -996,7 +999,7 @@ namespace Iron.Ocr.Extensions
             // path is used instead of the general one.
             if (Math.Abs(quarterTurns - Math.Floor(quarterTurns)) < vjruap.xybvfl(37))
             {
-                rotated = LibLeptonica.hnyugg(Handle, (int)quarterTurns);
+                rotated = LibLeptonica.hnyugg(Handle, (((int)Math.Floor(quarterTurns) % 4) + 4) % 4);
             }
             else
             {
