@@ -394,7 +394,12 @@ namespace Iron.Ocr.Extensions
                     // On success the colormap-free image replaces the handle. If the call throws,
                     // the failure is only logged and the colormapped image is kept.
                     IntPtr _pix = LibLeptonica.PixRemoveColormap(Ppix, 4u);
-                    Ppix = new System.Runtime.InteropServices.HandleRef(this, _pix);
+                    if (_pix != System.IntPtr.Zero)
+                    {
+                        IntPtr _old = Ppix.Handle;
+                        Ppix = new System.Runtime.InteropServices.HandleRef(this, _pix);
+                        LibLeptonica.PixDestroy(ref _old);
+                    }
                 }
                 catch (Exception)
                 {
@@ -933,6 +938,11 @@ namespace Iron.Ocr.Extensions
             _native = LibLeptonica.PixDeskewGeneral(Ppix, 0, sweepRange, 0f, 0, 0, out _angle, out _confidence);
             angle = _angle;
             confidence = _confidence;
+            if (_native == System.IntPtr.Zero)
+            {
+                throw new DynamicTesseractException(StringTable.Get(31437));
+            }
+
             TextRotation += angle;
             InitializePix(_native);
         }
@@ -1343,13 +1353,13 @@ namespace Iron.Ocr.Extensions
             double _d = ConstantTable.Float(4) * degreesClockwiseRotation / ConstantTable.Double(8);
 
             // The orthogonal path is taken only when _d lies just above a whole number. A value
-            // like 0.9999 gives 0.9999 - 0 = 0.9999 and goes to the general rotation. (int)_d
-            // truncates toward zero.
+            // like 0.9999 gives 0.9999 - 0 = 0.9999 and goes to the general rotation. The
+            // quarter-turn count is floored and wrapped into 0..3.
             if (Math.Abs(_d - Math.Floor(_d)) < ConstantTable.Double(36))
             {
                 _native = LibLeptonica.PixRotateOrth(
                     Ppix,
-                    (int)_d);
+                    (((int)Math.Floor(_d) % 4) + 4) % 4);
             }
             else
             {
