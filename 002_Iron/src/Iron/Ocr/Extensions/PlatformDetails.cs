@@ -138,10 +138,10 @@ namespace Iron.Ocr.Extensions
 
                 if (line.StartsWith("VERSION="))
                 {
-                    // The skip length counts the opening quote, so an unquoted VERSION value loses
-                    // its first character.
-                    var verRaw = line.Substring("VERSION=\"".Length);
-                    var verVal = verRaw.Trim('"', '\n').Replace(" Linux", string.Empty);
+                    // Quotes are trimmed and only the leading version number is kept, dropping any
+                    // suffix or codename in parentheses.
+                    var verRaw = line.Substring("VERSION=".Length);
+                    var verVal = verRaw.Trim('"', '\n').Replace(" Linux", string.Empty).Trim().Split(' ', '(')[0];
                     verVal = string.IsNullOrWhiteSpace(verVal) ? "0" : verVal;
                     // Version.TryParse needs at least two parts, so "11" becomes "11.0".
                     if (verVal.IndexOf(".", StringComparison.Ordinal) < 0) verVal += ".0";
