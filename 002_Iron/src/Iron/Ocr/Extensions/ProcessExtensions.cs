@@ -38,9 +38,18 @@ namespace Iron.Ocr.Extensions
                     // A false result from Start counts as a failure rather than being skipped.
                     if (!runningProcess.Start()) throw new System.InvalidOperationException(rdlfrj.ifhtly(10673));
 
+                    // Redirected pipes are drained while the process runs so it cannot block on a full buffer.
+                    System.Threading.Tasks.Task<string> errorTask = runningProcess.StartInfo.RedirectStandardError
+                        ? runningProcess.StandardError.ReadToEndAsync()
+                        : null;
+                    System.Threading.Tasks.Task<string> outputTask = runningProcess.StartInfo.RedirectStandardOutput
+                        ? runningProcess.StandardOutput.ReadToEndAsync()
+                        : null;
+
                     // Waits with no timeout, and the exit code can only be read once the process
                     // has exited.
                     runningProcess.WaitForExit();
+                    if (outputTask != null) outputTask.Wait();
 
                     // Only an exact match succeeds: with the expected code 0, an actual 1 throws
                     // with both codes and the standard error text.
@@ -49,7 +58,7 @@ namespace Iron.Ocr.Extensions
                                 rdlfrj.ifhtly(10666),
                                 expectedExitCode,
                                 runningProcess.ExitCode,
-                                runningProcess.StandardError.ReadToEnd()));
+                                errorTask != null ? errorTask.Result : string.Empty));
                 }
             }
             catch (Exception ex)
