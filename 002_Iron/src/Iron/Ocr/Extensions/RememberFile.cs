@@ -480,9 +480,12 @@ namespace Iron.Ocr.Extensions
             List<OcrInferResult> list = new List<OcrInferResult>(results);
             foreach (OcrInferResult item in results)
             {
+                if (!list.Contains(item))
+                {
+                    continue;
+                }
                 // Iterating over a snapshot lets items be removed from list during the loop. The
-                // outer loop runs over the unfiltered input, so a box already removed can still
-                // remove others.
+                // outer loop skips boxes already removed, so they cannot remove others.
                 foreach (OcrInferResult item2 in list.ToList().Where((OcrInferResult x) => x != item))
                 {
                     OpenCvSharp.Rect rect2 = item.Box;
@@ -505,12 +508,11 @@ namespace Iron.Ocr.Extensions
         }
 
         /// <summary>
-        /// Runs when the model loads. InputShape is taken from model metadata before any reshape,
-        /// so it keeps the metadata shape even when Input_size is given.
+        /// Runs when the model loads. InputShape is taken from model metadata after any reshape,
+        /// so it follows Input_size when one is given.
         /// </summary>
         private void OnLoadConfigure(IronOcrDataPack configure)
         {
-            InputShape = configure.Metadata.Input.Shape;
             if (Input_size.HasValue)
             {
                 IronOcrDataPack dataPack = configure;
@@ -522,6 +524,7 @@ namespace Iron.Ocr.Extensions
                 array[2] = Input_size.Value.Width;
                 dataPack.ReshapeInputSize(new TensorShape(array));
             }
+            InputShape = configure.Metadata.Input.Shape;
         }
     }
 
