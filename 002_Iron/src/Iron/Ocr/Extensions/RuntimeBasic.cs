@@ -96,7 +96,7 @@ namespace Iron.Ocr.Extensions
 
             if (System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
             {
-                OSVersion windowsOS = OSVersion.AlpineLinuxOsVersion();
+                OSVersion windowsOS = new OSVersion("Windows", "Windows", System.Environment.OSVersion.Version);
                 if (windowsOS != null) { return windowsOS; }
             }
                 
