@@ -138,7 +138,7 @@ namespace Iron.Ocr.Extensions
             {
                 if (platform.Version.Revision > 0) yield return platform.Version.ToString(4);
 
-                if (platform.Version.Minor > 0) yield return platform.Version.ToString(3);
+                if (platform.Version.Build >= 0) yield return platform.Version.ToString(3);
 
                 // Always yielded, so a non-null version gives at least one entry.
                 yield return platform.Version.ToString(2);
