@@ -390,6 +390,8 @@ namespace Iron.Ocr.Extensions
 
             foreach (TextDetection detections in detection)
             {
+                wordConfidence = 0.0;
+                int pageStart = rectangles.Count;
                 foreach (WordInformation information in detections.Words)
                 {
                     bool word = information.Text.Any(a => a != ' ');
@@ -401,7 +403,8 @@ namespace Iron.Ocr.Extensions
                     }
                 }
                 text += detections.Text;
-                result += wordConfidence / rectangles.Count;
+                if (rectangles.Count > pageStart)
+                    result += wordConfidence / (rectangles.Count - pageStart);
                 // This holds the page numbers 1..n in page order. The overload that takes it is
                 // used only when there is more than one page.
                 wordCounts.Add(wordCounter);
@@ -468,10 +471,13 @@ namespace Iron.Ocr.Extensions
 
                 charList.Add(text);
 
+                wordConfidence = 0.0;
+
                 foreach (WordInformation information in word.Words)
                     wordConfidence += information.Confidence;
 
-                result += wordConfidence / word.Words.Length;
+                if (word.Words.Length > 0)
+                    result += wordConfidence / word.Words.Length;
             }
 
             total = result / mats.Length;
@@ -754,12 +760,12 @@ namespace Iron.Ocr.Extensions
             {
                 // Both dimensions are divided by 7 with integer division, so 1400x1000 becomes
                 // 200x142.
-                if (current_width > 620 || current_height > 520)
+                if (current_width > 860 || current_height > 575)
                 {
                     result = mat.Resize(new OpenCvSharp.Size(current_width / 7, current_height / 7),
                         fx: 0, fy: 0, InterpolationFlags.Linear);
                 }
-                else if (current_width > 860 || current_height > 575)
+                else if (current_width > 620 || current_height > 520)
                 {
                     result = mat.Resize(new OpenCvSharp.Size(current_width / 4, current_height / 4),
                         fx: 0, fy: 0, InterpolationFlags.Linear);
@@ -809,12 +815,12 @@ namespace Iron.Ocr.Extensions
                 {
                     // Both dimensions are divided by 7 with integer division, so 1400x1000 becomes
                     // 200x142.
-                    if (current_width > 620 || current_height > 520)
+                    if (current_width > 860 || current_height > 575)
                     {
                         result = mat.Resize(new OpenCvSharp.Size(current_width / 7, current_height / 7),
                             fx: 0, fy: 0, InterpolationFlags.Linear);
                     }
-                    else if (current_width > 860 || current_height > 575)
+                    else if (current_width > 620 || current_height > 520)
                     {
                         result = mat.Resize(new OpenCvSharp.Size(current_width / 4, current_height / 4),
                             fx: 0, fy: 0, InterpolationFlags.Linear);
