@@ -147,6 +147,7 @@ namespace Iron.Ocr.Extensions
             for (int i = 0; i < str.Length; i += 1)
             {
                 i += i % seeds[1] == 0 ? 1 : 0;
+                if (i >= str.Length) break;
                 r += str[str.Length - 1 - i];
                 r *= (ulong)HashSeeds.Get(12);
             }
