@@ -11,13 +11,13 @@ namespace Iron.Ocr.Extensions
         private readonly string _otherInfo;
 
         /// <summary>
-        /// The constructor stores the arguments swapped: Name returns friendlyName and FriendlyName
-        /// returns name.
+        /// The constructor stores the arguments in order: Name returns name and FriendlyName
+        /// returns friendlyName.
         /// </summary>
         internal SystemDetails(string name, string friendlyName, System.Version version, string otherInfo = null)
         {
-            _name = friendlyName;
-            _friendlyName = name;
+            _name = name;
+            _friendlyName = friendlyName;
             _version = version;
             _otherInfo = otherInfo ?? string.Empty;
         }
@@ -52,8 +52,8 @@ namespace Iron.Ocr.Extensions
             if (!dtl)
                 return null;
 
-            // The lower-cased name is passed as the name argument, which, once swapped, becomes
-            // FriendlyName.
+            // The lower-cased name is passed as the name argument, which becomes
+            // Name.
             return new SystemDetails(OSname.ToLowerInvariant(), OSname, versionObj, GetLinuxDistributionName(OSname, versionObj));
         }
 
