@@ -148,7 +148,7 @@ namespace Iron.Ocr.Extensions
             name = null;
             version = null;
 
-            // Only lines beginning with either prefix are read, compared case-insensitively.
+            // Only lines beginning with the first prefix or containing the second are read, compared case-insensitively.
             const string unixFile = "/proc/version";
 
             if (File.Exists(unixFile))
@@ -158,7 +158,7 @@ namespace Iron.Ocr.Extensions
                 var prefix2 = "gcc version ";
                 var ok = false;
 
-                foreach (var line in lines.Where(x => x.StartsWith(prefix1, StringComparison.OrdinalIgnoreCase) || x.StartsWith(prefix2, StringComparison.OrdinalIgnoreCase)))
+                foreach (var line in lines.Where(x => x.StartsWith(prefix1, StringComparison.OrdinalIgnoreCase) || x.IndexOf(prefix2, StringComparison.OrdinalIgnoreCase) >= 0))
                 {
                     if (line.StartsWith(prefix1, StringComparison.OrdinalIgnoreCase))
                     {
@@ -170,10 +170,10 @@ namespace Iron.Ocr.Extensions
                         name = (string.IsNullOrEmpty(n)) ? "Unix" : n;
                     }
 
-                    if (line.StartsWith(prefix2, StringComparison.OrdinalIgnoreCase))
+                    if (line.IndexOf(prefix2, StringComparison.OrdinalIgnoreCase) >= 0)
                     {
-                        var remains = line.Substring(prefix2.Length);
-                        var version2 = remains.Trim(' ', '\t').Replace("(", string.Empty);
+                        var remains = line.Substring(line.IndexOf(prefix2, StringComparison.OrdinalIgnoreCase) + prefix2.Length);
+                        var version2 = remains.Trim(' ', '\t').Split(' ')[0].Replace("(", string.Empty);
                         // An empty remainder is parsed as 0.0.0.0.
                         version2 = version2 == "" ? "0.0.0.0" : version2;
                         if (version2.IndexOf(StringTable.Get(2758), StringComparison.OrdinalIgnoreCase) < 0) version2 = version2 + StringTable.Get(2752);
