@@ -3,7 +3,7 @@ using EvtaLiaware.Drawing;
 
 namespace Iron.Ocr.Extensions;
 
-internal class TableLine
+internal partial class TableLine
 {
     internal enum LineOrientation
     {
