@@ -463,6 +463,7 @@ namespace Iron.Ocr.Extensions
             {
             }
 
+            telemetryEvent.kbtngm = null;
             ReturnEvent(telemetryEvent);
         }
 

@@ -512,6 +512,7 @@ internal class lnaawi : IDisposable
         {
             ReturnProperties(item.bbqmcw);
         }
+        item.bbqmcw = null;
         ReturnEvent(item);
     }
 

@@ -377,6 +377,7 @@ namespace Iron.Ocr.Extensions
         {
             if (item.mksyvt != null)
                 ReturnDictionary(item.mksyvt);
+            item.mksyvt = null;
             ReturnEvent(item);
         }
         private void EnsureSendTimer()
