@@ -44,6 +44,8 @@ namespace Iron.Ocr.Extensions
 
                     foreach (List<Rect> contours in splittedContours)
                     {
+                        if (contourGroup.Count() == 0)
+                            break;
                         bool isHorizontalMerge = checkColumnMerge(contours, contourGroup, mergedBoundingRect.Height);
                         List<Rect> mergeList = new List<Rect>();
                         List<List<Rect>> wordSearchList = new List<List<Rect>>();
@@ -62,6 +64,8 @@ namespace Iron.Ocr.Extensions
                             {
                                 double currentHeightRatio = 0;
                                 double currentYRatio = 0;
+                                if (contourGroup.Count() == 0)
+                                    continue;
                                 mergedBoundingRect = MergeRectangles(contourGroup);
                                 isHorizontalMerge = checkColumnMerge(contours, contourGroup, mergedBoundingRect.Height);
                                 // Members whose right edge lies at or left of the item's
@@ -110,7 +114,7 @@ namespace Iron.Ocr.Extensions
                                 {
                                     if (item == contours.First())
                                     {
-                                        children = wordSearchList.First();
+                                        children = wordSearchList.FirstOrDefault() ?? new List<Rect>();
                                     }
                                     // wordSearchList is created anew for each split part and gains
                                     // at most one list per item, so this holds only once every
@@ -287,14 +291,14 @@ namespace Iron.Ocr.Extensions
         /// <summary>
         /// True when the boxes of contourGroup lying at or above the leftmost box of
         /// filteredContours span the given height to within 4 pixels, e.g. a height of 100 and a
-        /// span of 97. At least one member must qualify, or First throws.
+        /// span of 97. Fewer than two qualifying members give false.
         /// </summary>
         private static bool checkColumnMerge(List<Rect> filteredContours, List<Rect> contourGroup, double height)
         {
             // Holds the Y of the leftmost box, whatever the name says.
             double largestRectMinX = filteredContours.OrderBy(x => x.TopLeft.X).First().TopLeft.Y;
             List<Rect> searchArea = contourGroup.Where(x => x.TopLeft.Y <= largestRectMinX).ToList();
-            if (searchArea.Count == 1)
+            if (searchArea.Count <= 1)
                 return false;
             int minX = searchArea.OrderBy(x => x.TopLeft.Y).First().TopLeft.Y;
             int maxX = searchArea.OrderBy(x => x.BottomRight.Y).Last().BottomRight.Y;
