@@ -34,7 +34,7 @@ namespace Iron.Ocr.Extensions
             else
             {
                 int offsetY;
-                int offsetX = boxes.OrderBy(b => b.TopLeft.X).ThenBy(b => b.TopLeft.Y).First().TopLeft.X;
+                int offsetX = boxes.OrderBy(b => b.TopLeft.Y).ThenBy(b => b.TopLeft.X).First().TopLeft.X;
                 List<OpenCvSharp.Rect> leftBoxes = boxes.Where(b => b.TopLeft.X < offsetX).ToList();
                 foreach (OpenCvSharp.Rect box in leftBoxes)
                 {
@@ -54,15 +54,13 @@ namespace Iron.Ocr.Extensions
         }
 
         /// <summary>
-        /// The result is the bounding rectangle of exactly two points: the top-left of the leftmost
-        /// (then highest) box and the bottom-right of the box reaching furthest right. Its vertical
-        /// extent comes only from those two points. First and Last throw on an empty list.
+        /// The result is the bounding rectangle of every box's corners.
         /// </summary>
         private static Rect MergeBoxes(List<OpenCvSharp.Rect> boxes)
         {
             List<OpenCvSharp.Point> corners = new List<Point>();
-            corners.Add(boxes.OrderBy(b => b.TopLeft.X).ThenBy(b => b.TopLeft.Y).First().TopLeft);
-            corners.Add(boxes.OrderBy(b => b.BottomRight.X).Last().BottomRight);
+            corners.AddRange(boxes.Select(b => b.TopLeft));
+            corners.AddRange(boxes.Select(b => b.BottomRight));
             Rect bounds = Cv2.BoundingRect(corners);
             return bounds;
         }
@@ -103,14 +101,14 @@ namespace Iron.Ocr.Extensions
                 {
                     // ToList takes a snapshot, so the candidates are fixed before any box joins
                     // the chain.
-                    foreach (OpenCvSharp.Rect other in source.ToList().Where(b => b != current))
+                    foreach (OpenCvSharp.Rect other in source.ToList().Where(b => b != current && !consumed.Contains(b)))
                     {
                         Rect self = current;
                         Rect candidate = other;
 
                         if (chain.Count() == 0)
                         {
-                            if (Math.Abs(right - candidate.TopLeft.X) < 0.031f && Math.Abs(top - candidate.TopLeft.Y) < 29)
+                            if (Math.Abs(right - candidate.TopLeft.X) / imageWidth < 0.031f && Math.Abs(top - candidate.TopLeft.Y) < 29)
                             {
                                 chain.Add(self);
                                 chain.Add(candidate);
@@ -162,8 +160,7 @@ namespace Iron.Ocr.Extensions
                             if (chunk.Count() < 6)
                             {
                                 chunk.Add(item);
-                                // The final piece is flushed on the last item, because nothing
-                                // flushes it after the loop.
+                                // The final piece is flushed on the last item.
                                 if (item == chain.Last()) { splitBoxes.Add(MergeBoxes(chunk)); chunk.Clear(); }
                             }
                             else { splitBoxes.Add(MergeBoxes(chunk)); chunk.Clear(); chunk.Add(item); }
@@ -201,6 +198,16 @@ namespace Iron.Ocr.Extensions
                             }
                         }
                     }
+                    else
+                    {
+                        foreach (Rect item in chain)
+                        {
+                            if (chunk.Count() < 6) { chunk.Add(item); }
+                            else { splitBoxes.Add(MergeBoxes(chunk)); chunk.Clear(); chunk.Add(item); }
+                        }
+                    }
+
+                    if (chunk.Count() > 0) { splitBoxes.Add(MergeBoxes(chunk)); chunk.Clear(); }
 
                     // The pieces are added after the chain's original boxes have already been
                     // removed.
