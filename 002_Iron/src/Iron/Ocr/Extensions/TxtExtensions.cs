@@ -18,7 +18,7 @@ namespace Iron.Ocr.Extensions
             {
                 var tableRects = CreateTable(originalList);
                 var orderedList = new List<Rectangle>(tableRects);
-                // A row is closed when the scan reaches this last table cell.
+                // A row is closed when the scan reaches the last remaining table cell.
                 var lastRect = orderedList[orderedList.Count() - 1];
                 foreach (var rect in tableRects)
                 {
@@ -48,6 +48,10 @@ namespace Iron.Ocr.Extensions
                             {
                                 resultList.Add(rowList);
                                 orderedList.Remove(rect);
+                                if (orderedList.Count() > 0)
+                                {
+                                    lastRect = orderedList[orderedList.Count() - 1];
+                                }
                             }
                         }
                         else
@@ -371,6 +375,15 @@ namespace Iron.Ocr.Extensions
                                 }
                             }
                         }
+                    }
+                    else
+                    {
+                        otherList.AddRange(list);
+                    }
+
+                    if (otherList.Count() > 0)
+                    {
+                        mergedList.Add(MergeRects2(otherList));
                     }
 
                     originalList.AddRange(mergedList);
