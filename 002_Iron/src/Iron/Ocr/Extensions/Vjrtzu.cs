@@ -346,9 +346,12 @@ namespace Iron.Ocr.Extensions
         /// <param name="fontName">Standard font name or system font name.</param>
         public vjrtzu fchusc(string fontName)
         {
-            // Unlike the constructor, an unresolved name is not rejected here and is passed to
-            // ReplaceFont as returned.
+            // As in the constructor, an unresolved name is rejected before ReplaceFont is called.
             var correctFont = vjrtxb.xtrqjv(fontName);
+            if (correctFont == null)
+            {
+                throw new ArgumentException(vjruao.xybvff(76645));
+            }
             // ObjNum is replaced by the number the library returns, so earlier references to the
             // old number no longer match this font.
             ObjNum = m_library.ReplaceFont(DocumentId, ObjNum, correctFont);
