@@ -52,6 +52,7 @@ namespace Iron.Ocr.Extensions
         {
             this.PdfDocumentId = IDocumentTextObj.PdfDocumentId;
             this.ObjNum = IDocumentTextObj.ObjNum;
+            this.PageIndex = IDocumentTextObj.PageIndex;
             this.yrpayi = ((xjirqz)IDocumentTextObj).yrpayi;
             this.BoundingBox = IDocumentTextObj.BoundingBox;
             this.color = IDocumentTextObj.Color;
@@ -283,7 +284,8 @@ namespace Iron.Ocr.Extensions
         /// </summary>
         public new bool Remove(xjirpy textObject)
         {
-            this.host.RemoveTextObject(this.documentId, textObject);
+            if (!Contains(textObject)) return false;
+            this.host?.RemoveTextObject(this.documentId, textObject);
             textObject.PdfDocumentId = null;
 
             foreach (var a in this)
