@@ -21,15 +21,15 @@ internal sealed class XorCipher : SymmetricAlgorithm, ICryptoTransform
 
     public override ICryptoTransform CreateEncryptor(byte[] rgbKey, byte[] rgbIV)
     {
-        rgbKey.CopyTo(Key, 0);
-        rgbIV.CopyTo(IV, 0);
+        Key = rgbKey;
+        IV = rgbIV;
         return this;
     }
 
     public override ICryptoTransform CreateDecryptor(byte[] rgbKey, byte[] rgbIV)
     {
-        rgbKey.CopyTo(Key, 0);
-        rgbIV.CopyTo(IV, 0);
+        Key = rgbKey;
+        IV = rgbIV;
         return this;
     }
 
