@@ -338,8 +338,12 @@ namespace Iron.Ocr.Extensions {
 			}
 			internal void ReadBytes (byte[] buffer, int offset, int count)
 			{
-				int r = stream.Read (buffer, offset, count);
-				position += (r << 3);
+				int r;
+				while (count > 0 && (r = stream.Read (buffer, offset, count)) > 0) {
+					position += (r << 3);
+					offset += r;
+					count -= r;
+				}
 			}
 			#endregion
 		}
@@ -373,9 +377,9 @@ namespace Iron.Ocr.Extensions {
 				int tailSpace = this.size - this.position;
 				totalWritten += count;
 				if (count >= size) {
-					// A write as large as the window fills it from the start with the first size
+					// A write as large as the window fills it from the start with the last size
 					// bytes and resets position to 0.
-					Array.Copy (bytes, offset, buffer, 0, size);
+					Array.Copy (bytes, offset + count - size, buffer, 0, size);
 					this.position = 0;
 					return;
 				}
