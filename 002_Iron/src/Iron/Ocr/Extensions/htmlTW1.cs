@@ -72,8 +72,8 @@ namespace Iron.Ocr.Extensions
         {
             // Example: viewportHeight 100 on page 3 gives 102.
             var htmlTemplate = html.Replace( "^HEADER_HEIGHT^", $"{viewportHeight + pageNumber - 1}");
-            // Example: totalPages 10 on page 3 gives 13.
-            htmlTemplate = htmlTemplate.Replace("^FOOTER_HEIGHT^", $"{totalPages+pageNumber}");
+            // Example: viewportHeight 100 gives 100.
+            htmlTemplate = htmlTemplate.Replace("^FOOTER_HEIGHT^", $"{viewportHeight}");
             htmlTemplate = htmlTemplate.Replace(PlaceholderPdfTitle, pdfTitle);
             htmlTemplate = htmlTemplate.Replace(PlaceholderUrl, url);
             htmlTemplate = htmlTemplate.Replace(PlaceholderHtmlTitle, title);
@@ -89,7 +89,7 @@ namespace Iron.Ocr.Extensions
 
         /// <summary>
         /// Builds the page wrapper; header and footer go into single-quoted srcdoc attributes
-        /// unescaped, so a single quote in them ends the attribute.
+        /// with single quotes encoded as character references.
         /// </summary>
         internal static string CreateInHtmlHeaderFooterTemplate(
             string header
@@ -108,8 +108,8 @@ namespace Iron.Ocr.Extensions
 
             // ^PAGE^ and ^TOTAL^ do not occur in HtmlTemplate, so those two replacements change
             // nothing. Width uses the invariant culture so CSS always gets a dot decimal.
-            var htmlHfTemplate = HtmlTemplate.Replace("^HEADER^", header)
-                .Replace("^FOOTER^", footer)
+            var htmlHfTemplate = HtmlTemplate.Replace("^HEADER^", header?.Replace("'", "&#39;"))
+                .Replace("^FOOTER^", footer?.Replace("'", "&#39;"))
                 .Replace("^WIDTH^", widthInMm.ToString(CultureInfo.InvariantCulture))
                 .Replace("^PAGE^", pageNumber.ToString())
                 .Replace("^TOTAL^", totalPages.ToString())
