@@ -335,9 +335,13 @@ public class PathObjectCollection : ObservableCollection<PathObject>, xjirpc, Ev
 
 	public new bool Remove(PathObject item)
 	{
+		if (!base.Contains(item))
+		{
+			return false;
+		}
 		// The engine removes the native object while the document id is still set; it is cleared
 		// after.
-		engine.RemovePathObject(documentId, item);
+		engine?.RemovePathObject(documentId, item);
 		item.PdfDocumentId = null;
 		foreach (PathObject other in this)
 		{
