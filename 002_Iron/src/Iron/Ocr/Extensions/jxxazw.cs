@@ -346,9 +346,13 @@ public class ImageObjectCollection : ObservableCollection<ImageObject>, xjirpa, 
 
 	public new bool Remove(ImageObject item)
 	{
+		if (!Contains(item))
+		{
+			return false;
+		}
 		// The engine is told first while the item still has its document id, so it can find the
 		// native object.
-		engine.RemoveImageObject(documentId, item);
+		engine?.RemoveImageObject(documentId, item);
 		item.PdfDocumentId = null;
 		foreach (ImageObject other in this)
 		{
