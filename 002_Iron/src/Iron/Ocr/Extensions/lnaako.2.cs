@@ -12,10 +12,10 @@ namespace Iron.Ocr.Extensions
             // OrderBy is stable. So within a line the words keep the order set by the first two
             // sorts.
             return words
-                // Sort the words by their average height.
-                .OrderBy(word => word.apbelt)
-                // Then sort them by their center x coordinate.
-                .ThenBy(word => word.apbels.fkmrt)
+                // Sort the words by their center x coordinate.
+                .OrderBy(word => word.apbels.fkmrt)
+                // Then sort them by their average height.
+                .ThenBy(word => word.apbelt)
                 // Group them into horizontal lines by using their averagecharheight and top coordinate.
                 .GroupBy(word => word.apbels.npvix(-lnaca.laba(29)))
                 // Sort the groups from top to bottom.
@@ -209,6 +209,8 @@ namespace Iron.Ocr.Extensions
 
             foreach (var interestButton in boxes)
             {
+                // Earlier tables may have removed the last box, so take the current one.
+                lastBox = remaining.LastOrDefault();
                 var containedBoxes = new List<EvtaLiaware.Drawing.Rectangle>();
                 // A snapshot is iterated because remaining shrinks inside the loop.
                 foreach (var potentialButton in remaining.ToList())

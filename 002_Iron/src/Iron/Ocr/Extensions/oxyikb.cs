@@ -156,6 +156,8 @@ namespace Iron.Ocr.Extensions
 			foreach (var
 			container in rectangles)
 			{
+				// Earlier groups may have removed the last rectangle, so take the current one.
+				last = remaining.LastOrDefault();
 				var
 				contained = new List<Rectangle>();
 
@@ -179,8 +181,8 @@ namespace Iron.Ocr.Extensions
 					{
 						contained.Add(inner);
 						remaining.Remove(inner);
-						// A group is closed only once the scan reaches the last rectangle of the
-						// input, and the container is then taken out of later matching.
+						// A group is closed only once the scan reaches the last remaining rectangle,
+						// and the container is then taken out of later matching.
 						if (inner == last && contained.Count() > oxyjch.gvdrlk(0))
 						{
 							groups.Add(contained);
