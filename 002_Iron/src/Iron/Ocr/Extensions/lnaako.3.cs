@@ -99,7 +99,7 @@ namespace Iron.Ocr.Extensions
                 // heights and 21 character areas, and is not already in a group.
                 if (widthRatio < 32.0 && heightRatio < 15.0 && areaRatio < 21.0 && !used.Contains(rectangle))
                 {
-                    foreach (Rectangle other in candidates.ToList().Where((Rectangle x) => x != rectangle))
+                    foreach (Rectangle other in candidates.ToList().Where((Rectangle x) => x != rectangle && !used.Contains(x)))
                     {
                         Rectangle current = rectangle;
                         Rectangle next = other;
@@ -147,9 +147,9 @@ namespace Iron.Ocr.Extensions
                 if (group.Count() > 8)
                 {
                     List<Rectangle> chunk = new List<Rectangle>();
-                    // When the count is a multiple of 6, the group is cut into runs of six. For
-                    // example, 12 boxes give two merged boxes.
-                    if (group.Count() % 6 == 0)
+                    // Unless the count leaves remainder 1 or 4 modulo 6, the group is cut into runs
+                    // of six. For example, 12 boxes give two merged boxes.
+                    if (group.Count() % 6 != 1 && group.Count() % 6 != 4)
                     {
                         foreach (Rectangle box in group)
                         {
@@ -227,6 +227,11 @@ namespace Iron.Ocr.Extensions
                             chunk.Clear();
                             chunk.Add(box);
                         }
+                    }
+
+                    if (chunk.Count() > 0)
+                    {
+                        merged.Add(GetBoundingRectangle(chunk));
                     }
 
                     boxes.AddRange(merged);
