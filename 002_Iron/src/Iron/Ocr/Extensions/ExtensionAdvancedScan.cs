@@ -152,7 +152,7 @@ namespace Iron.Ocr.Extensions
                     }
                     // The output is five ints per row rectangle: left, top, width, height, and the
                     // one-based index of the image it came from.
-                    superRectangle = ConvertContourGroupsToRows(contourGroups, images[ctrIdx].Width, images[ctrIdx].Height);
+                    superRectangle.AddRange(ConvertContourGroupsToRows(contourGroups, images[ctrIdx].Width, images[ctrIdx].Height));
                     foreach (var tbl in superRectangle)
                     {
                         detectedTableRects.Add(tbl.Left);

@@ -340,7 +340,7 @@ namespace Iron.Ocr.Extensions
                         var tableinfo = new tetisz(TableRecInOrder, tableBound, recTable, p + 1);
                         controlResult.Add(tableinfo);
                     }
-                    recTable = FindOuterTableRectangles(outerTable, images[p].Width, images[p].Height);
+                    recTable.AddRange(FindOuterTableRectangles(outerTable, images[p].Width, images[p].Height));
                     foreach (var item in recTable)
                     {
                         jsonResult.Add(item.Left);

@@ -628,6 +628,7 @@ namespace Iron.Ocr.Extensions
                     else
                     {
                         pageOutlines.Add(new List<Rectangle>(currentOutlines));
+                        while (++pageId < tableOutlineBoundingRect[i + 4]) pageOutlines.Add(new List<Rectangle>());
                         pageId = tableOutlineBoundingRect[i + 4];
                         currentOutlines.Clear();
                         currentOutlines.Add(item);
@@ -641,8 +642,8 @@ namespace Iron.Ocr.Extensions
                     currentOutlines.Clear();
                 }
                 // j serves both as the index into pages and, as j + 1, as the 1-based page number.
-                // This matches the record page ids only when records arrive grouped in page order
-                // and every page up to the last has at least one record.
+                // Pages without records get an empty group, so j matches the record page ids when
+                // records arrive grouped in page order.
                 for (int j = 0; j < pageOutlines.Count; j++)
                 {
                     List<Rectangle> cellRegions = new List<Rectangle>();
@@ -657,7 +658,7 @@ namespace Iron.Ocr.Extensions
                         lnaakp layout = new lnaakp(outlines, this.vbkfxd(tableGroup), cellRegions, j + 1);
                         tableLayouts.Add(layout);
                     }
-                    cellRegions = this.vbkfxe(tableGroups, pages[j].Width, pages[j].Height);
+                    cellRegions.AddRange(this.vbkfxe(tableGroups, pages[j].Width, pages[j].Height));
                     foreach (Rectangle rect2 in cellRegions)
                     {
                         // Cell regions go out in the same five-int shape as the incoming records,
