@@ -108,12 +108,12 @@ internal class Tensor : ojvtwn
 		{
 			throw new ArgumentException(string.Format(ojvtzh.wdvcvz(79511), shape.ElementCount) + string.Format(ojvtzh.wdvcvz(79552), (double)data.Length / bytesPerElement));
 		}
-		// The span is pinned only inside this block, so the tensor's memory must stay valid after
-		// return by other means.
-		fixed (byte* pointer = &data.GetPinnableReference())
-		{
-			return FromPointer((nint)pointer, shape, elementType);
-		}
+		// The bytes are copied into a pinned array that the tensor owns, so its memory stays valid
+		// until the tensor is disposed.
+		PinnedArray<byte> pinned = new PinnedArray<byte>(data.ToArray());
+		Tensor tensor = FromPointer(pinned.Pointer, shape, elementType);
+		tensor.buffer = pinned;
+		return tensor;
 	}
 
 	public unsafe static Tensor FromPointer(nint data, TensorShape shape, ojvtwb elementType = ojvtwb.ptlvtn)

@@ -424,10 +424,10 @@ namespace Iron.Ocr.Extensions
 			{
 				throw new ArgumentException(string.Format(ngymut.arjjnx(78747), shape.lhlygd) + string.Format(ngymut.arjjnx(78762), (double)data.Length / num));
 			}
-			fixed (byte* p = &data.GetPinnableReference())
-			{
-				return qkadhd((nint)p, shape, elementType);
-			}
+			ngymtk<byte> buffer = new ngymtk<byte>(data.ToArray());
+			ngymti tensor = qkadhd(buffer.ueorlx, shape, elementType);
+			tensor.pinnedBuffer = buffer;
+			return tensor;
 		}
 
 		/// <summary>
