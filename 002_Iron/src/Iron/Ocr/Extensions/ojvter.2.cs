@@ -28,14 +28,13 @@ namespace Iron.Ocr.Extensions
             string secondDateText = cwpetm(lines);
 
             DateTime firstDate;
-            // On a parse failure the out value is DateTime.MinValue, which is then formatted like
-            // any other date rather than rejected.
-            DateTime.TryParseExact(firstDateText, ojvtzh.wdvcvz(5788), null, System.Globalization.DateTimeStyles.None, out firstDate);
+            // On a parse failure the date is reported as an empty string.
+            string firstDateValue = DateTime.TryParseExact(firstDateText, ojvtzh.wdvcvz(5788), null, System.Globalization.DateTimeStyles.None, out firstDate) ? firstDate.ToString(ojvtzh.wdvcvz(5840)) : "";
 
             DateTime secondDate;
-            DateTime.TryParseExact(secondDateText, ojvtzh.wdvcvz(5788), null, System.Globalization.DateTimeStyles.None, out secondDate);
+            string secondDateValue = DateTime.TryParseExact(secondDateText, ojvtzh.wdvcvz(5788), null, System.Globalization.DateTimeStyles.None, out secondDate) ? secondDate.ToString(ojvtzh.wdvcvz(5840)) : "";
 
-            IronOcr.PassportInfo passportInfo = new IronOcr.PassportInfo(firstValue, secondValue, thirdValue, fullName, firstDate.ToString(ojvtzh.wdvcvz(5840)), secondDate.ToString(ojvtzh.wdvcvz(5840)));
+            IronOcr.PassportInfo passportInfo = new IronOcr.PassportInfo(firstValue, secondValue, thirdValue, fullName, firstDateValue, secondDateValue);
 
             return passportInfo;
         }
@@ -49,6 +48,11 @@ namespace Iron.Ocr.Extensions
             // When that word is short, the word before it is the first line, so at least two
             // matches are then needed.
             List<ojvtyl> mrzWords = page.jcbllv.Where(word => word.breepu.Contains(ojvtzh.wdvcvz(6008))).ToList();
+
+            if (mrzWords.Count() == ojvtzi.wdvcwd(0))
+            {
+                return result;
+            }
 
 
             int lastIndex = mrzWords.Count() - ojvtzi.wdvcwd(1);
@@ -67,6 +71,11 @@ namespace Iron.Ocr.Extensions
 
                 secondLine = mrzWords[lastIndex].breepu;
 
+            }
+
+            if (firstLine.Length == ojvtzi.wdvcwd(0))
+            {
+                return result;
             }
 
             // A first line that starts with the expected character is padded at the end until it
@@ -159,8 +168,8 @@ namespace Iron.Ocr.Extensions
             foreach (Point2f point in points)
             {
                 // Only points strictly below the origin count, so words on the label's own line
-                // are skipped. The nearest Y tightens even for points that are far off in X.
-                if (point.Y > origin.Y && point.Y < nearestY)
+                // are skipped. The nearest Y tightens only for points that are near in X.
+                if (point.Y > origin.Y && point.Y < nearestY && Math.Abs(origin.X - point.X) < ojvtzi.wdvcwf(8))
                 {
                     nearestY = point.Y;
                     if (Math.Abs(origin.X - point.X) < ojvtzi.wdvcwf(8))
@@ -235,7 +244,7 @@ namespace Iron.Ocr.Extensions
             List<ojvtyl> mergedWords = new List<ojvtyl>();
             ojvtes layout = new ojvtes();
             // Each window of rows spans layout.jcbjwo from the current row, and the row advances
-            // by a fixed step, so overlapping windows can take the same word more than once.
+            // by the same span, so the windows do not overlap.
             for (int row = ojvtzi.wdvcwd(0); row < height;)
             {
                 // Words keep the order the pages list them in, with nothing sorting them by X. The
@@ -297,12 +306,12 @@ namespace Iron.Ocr.Extensions
                         mergedWords.Add(merged);
                     }
                 }
-                else
+                else if (rowWords.Count() > ojvtzi.wdvcwd(0))
                 {
                     mergedWords.Add(rowWords[ojvtzi.wdvcwd(0)]);
                 }
 
-                row = row + ojvtzi.wdvcwd(1);
+                row = row + (int)layout.jcbjwo;
             }
 
             ojvtyk result = new ojvtyk(mergedWords.ToArray());
@@ -400,6 +409,10 @@ namespace Iron.Ocr.Extensions
             foreach (Rect current in rectangles)
             {
                 List<Rect> children = new List<Rect>();
+                if (remaining.Count() > ojvtzi.wdvcwd(0))
+                {
+                    lastRect = remaining[remaining.Count() - ojvtzi.wdvcwd(1)];
+                }
 
                 foreach (Rect candidate in remaining.ToList())
                 {
