@@ -65,10 +65,9 @@ namespace Iron.Ocr.Extensions
                                 slope = cwpeso(group);
                                 isVertSkewed = cwpesr(items, group, slope.Height);
                                 // The band below the item is half the item's height. The band
-                                // above uses half of actualHeight, which is a ratio, so it is at
-                                // most about one pixel.
+                                // above also uses half the item's height.
                                 List<dkr> inline = (from f in @group
-                                                    where f.TopLeft.Y > item.TopLeft.Y - (int)Math.Round(actualHeight / ojvtzi.wdvcwd(2)) && f.TopLeft.Y < item.TopLeft.Y + item.Height / ojvtzi.wdvcwd(2)
+                                                    where f.TopLeft.Y > item.TopLeft.Y - item.Height / ojvtzi.wdvcwd(2) && f.TopLeft.Y < item.TopLeft.Y + item.Height / ojvtzi.wdvcwd(2)
                                                     select f).ToList();
                                 if (inline.Count() == ojvtzi.wdvcwd(1))
                                 {
