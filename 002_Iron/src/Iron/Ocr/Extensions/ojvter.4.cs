@@ -28,7 +28,7 @@ namespace Iron.Ocr.Extensions
                 {
                     // Codes matching the pattern are looked up in the second table with their
                     // casing kept. All others go to the first table upper-cased.
-                    if (xbehmp.ContainsKey(code.ToUpper()) || xbehmq.ContainsKey(code))
+                    if (qvkdbp.MatchesPattern(code) ? xbehmq.ContainsKey(code) : xbehmp.ContainsKey(code.ToUpper()))
                     {
                         if (!qvkdbp.MatchesPattern(code))
                         {

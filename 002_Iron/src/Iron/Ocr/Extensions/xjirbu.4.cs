@@ -25,9 +25,9 @@ namespace Iron.Ocr.Extensions
 				if (code.Length == xjirwm.pdciqk(7))
 				{
 					// The case-sensitive muposa lookup runs only when MatchesPattern is true;
-					// otherwise the upper-cased key must exist in muporz, or the indexer throws
-					// KeyNotFoundException.
-					if (muporz.ContainsKey(code.ToUpper()) || muposa.ContainsKey(code))
+					// otherwise the upper-cased key is looked up in muporz. A code missing from its map
+					// gets the default.
+					if (MatchesPattern(code) ? muposa.ContainsKey(code) : muporz.ContainsKey(code.ToUpper()))
 					{
 						if (!MatchesPattern(code))
 						{
