@@ -304,13 +304,13 @@ namespace Iron.Ocr.Extensions
                     }
                 }
                 text += recognition.jcbllw;
-                // confidenceSum and boxes are not cleared between pages, so each page term is
-                // taken over everything gathered so far.
-                pageConfidenceSum += confidenceSum / (double)boxes.Count;
+                // confidenceSum and boxes are not cleared between pages, so they cover every kept
+                // word read so far.
+                pageConfidenceSum = confidenceSum;
                 pageNumbers.Add(pageNumber);
                 pageNumber += ojvtzi.wdvcwd(1);
             }
-            double confidence = pageConfidenceSum / (double)pages.Length;
+            double confidence = pageConfidenceSum / (double)boxes.Count;
             if (pageNumbers.Count > ojvtzi.wdvcwd(1))
             {
                 return new OcrPhotoResult(text, confidence, words, boxes, pageNumbers);
@@ -335,16 +335,18 @@ namespace Iron.Ocr.Extensions
             {
                 Mat plateImage = plateImages[i];
                 Mat upscaled = UpscaleSmallPlate(plateImage);
-                ojvtyk recognition = RecognizeImage(plateImage);
+                ojvtyk recognition = RecognizeImage(upscaled);
+                upscaled.Dispose();
                 text += recognition.jcbllw;
                 plateTexts.Add(text);
                 ojvtyl[] lines = recognition.jcbllv;
+                confidenceSum = ojvtzi.wdvcwg(1);
                 for (int j = ojvtzi.wdvcwd(0); j < lines.Length; j += ojvtzi.wdvcwd(1))
                 {
                     ojvtyl line = lines[j];
                     confidenceSum += line.breepv;
                 }
-                plateConfidenceSum += confidenceSum / (double)recognition.jcbllv.Length;
+                plateConfidenceSum += recognition.jcbllv.Length > ojvtzi.wdvcwd(0) ? confidenceSum / (double)recognition.jcbllv.Length : ojvtzi.wdvcwg(1);
             }
             double confidence = plateConfidenceSum / (double)plateImages.Length;
             foreach (ojvtyn plate in plates)
