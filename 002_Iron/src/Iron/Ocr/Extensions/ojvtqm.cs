@@ -223,7 +223,7 @@ namespace Iron.Ocr.Extensions
 				global::System.String.Format("{0} seconds", this.eycgav.Seconds),
 				"."
 			}), global::System.ConsoleColor.DarkGray);
-			this.SendQueuedRequestsAsync();
+			this.StartQueuedDrain();
 			this.StartSendTimer();
 			this.StartScheduleTimer();
 		}
@@ -591,7 +591,16 @@ namespace Iron.Ocr.Extensions
 
 		private void OnScheduleTimer(global::System.Object state)
 		{
-			this.SendQueuedRequestsAsync();
+			this.StartQueuedDrain();
+		}
+
+		private void StartQueuedDrain()
+		{
+			if (global::System.Threading.Interlocked.CompareExchange(ref this.queuedDrainActive, 1, 0) != 0)
+			{
+				return;
+			}
+			this.SendQueuedRequestsAsync().ContinueWith(t => global::System.Threading.Interlocked.Exchange(ref this.queuedDrainActive, 0));
 		}
 
 		/// <summary>
@@ -744,6 +753,8 @@ namespace Iron.Ocr.Extensions
 		private readonly global::System.Collections.Generic.Dictionary<global::System.String, global::Iron.Ocr.Extensions.ojvtrm> pendingRequests = new global::System.Collections.Generic.Dictionary<global::System.String, global::Iron.Ocr.Extensions.ojvtrm>();
 
 		private global::System.Threading.Timer scheduleTimer;
+
+		private global::System.Int32 queuedDrainActive;
 
 		private global::System.Threading.Timer sendTimer;
 
