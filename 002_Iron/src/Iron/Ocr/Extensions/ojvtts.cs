@@ -62,9 +62,9 @@ namespace Iron.Ocr.Extensions
         internal static byte[] lsegtp(this Image<Rgba32> ywuhef)
         {
             var bytes = new List<byte>(ywuhef.Width * ywuhef.Height);
-            // The using block disposes the image it is given, so the caller's image is no longer
-            // usable after this call.
-            using (var img = ywuhef ?? ywuhef.CloneAs<Rgba32>())
+            // The using block disposes only a clone, so the caller's image stays usable after this
+            // call.
+            using (var img = ywuhef.CloneAs<Rgba32>())
             {
                 img.ProcessPixelRows(pixelAccessor =>
                 {
