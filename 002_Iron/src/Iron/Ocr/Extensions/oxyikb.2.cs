@@ -119,9 +119,8 @@ namespace Iron.Ocr.Extensions
         {
             int referenceLeft = referenceRects.OrderBy(x => x.Left).First().Left;
             var comparedRectsInSameRow = comparedRects.Where(x => x.Left == referenceLeft).ToList();
-            // A single rectangle in that column never counts as a match. An empty column makes
-            // First throw.
-            if (comparedRectsInSameRow.Count == 1)
+            // A column with at most one rectangle never counts as a match.
+            if (comparedRectsInSameRow.Count <= 1)
                 return false;
 
             var referenceRect = comparedRectsInSameRow.OrderBy(x => x.Top).First();
@@ -340,9 +339,8 @@ namespace Iron.Ocr.Extensions
                         {
                             List<Rectangle> list5 = new List<Rectangle>();
                             // Longer chains are split by their remainder mod 7, with full blocks
-                            // of 7 where possible. Lengths with any other remainder produce no
-                            // blocks, and their members stay removed.
-                            bool flag8 = list4.Count<Rectangle>() % 7 == 0;
+                            // of 7 where possible.
+                            bool flag8 = list4.Count<Rectangle>() % 7 != 1 && list4.Count<Rectangle>() % 7 != 4;
                             if (flag8)
                             {
                                 foreach (Rectangle rectangle6 in list4)
@@ -379,8 +377,8 @@ namespace Iron.Ocr.Extensions
                                         // With remainder 1, members other than the last fill
                                         // blocks of up to 5, because the limit is checked before
                                         // the add. The last member goes into the open block while
-                                        // it holds fewer than 7. That open block is never joined,
-                                        // so its members stay removed.
+                                        // it holds fewer than 7. That open block is joined after
+                                        // the loop.
                                         bool flag13 = list5.Count<Rectangle>() < 4;
                                         if (flag13)
                                         {
@@ -419,7 +417,7 @@ namespace Iron.Ocr.Extensions
                                         // With remainder 4, members other than the last fill
                                         // blocks of up to 8. The last member is added when the
                                         // open block holds fewer than 4. The final open block is
-                                        // likewise never joined.
+                                        // likewise joined after the loop.
                                         bool flag17 = list5.Count<Rectangle>() < 7;
                                         if (flag17)
                                         {
@@ -447,6 +445,11 @@ namespace Iron.Ocr.Extensions
                                         }
                                     }
                                 }
+                            }
+                            bool flag19 = list5.Count<Rectangle>() > 0;
+                            if (flag19)
+                            {
+                                list3.Add(ekexyx(list5));
                             }
                             rectangles.AddRange(list3);
                         }
