@@ -238,7 +238,6 @@ namespace Iron.Ocr.Extensions
                 // The byte buffer stays owned by this object until DeletePointer frees it.
                 imageInfo.lfynyc = Marshal.AllocHGlobal(serverBytes.Length);
                 Marshal.Copy(serverBytes, 0, imageInfo.lfynyc, serverBytes.Length);
-                File.WriteAllBytes("pdfimage.jpg", serverBytes);
                 imageInfo.lfynyu = 7;
                 imageInfo.lfynyt = 105;
                 imageInfo.lfynyv = 1;
