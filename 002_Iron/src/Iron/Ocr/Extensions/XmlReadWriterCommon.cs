@@ -210,7 +210,7 @@ namespace Iron.Ocr.Extensions
 
             try
             {
-                var reader = XmlReader.Create(path!);
+                using var reader = XmlReader.Create(path!);
                 while (reader.Read())
                 {
                     if (reader.Name.Equals("add"))

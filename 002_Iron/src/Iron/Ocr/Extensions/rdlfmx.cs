@@ -152,7 +152,10 @@ namespace Iron.Ocr.Extensions
 				"";
 			// The assembly's own configuration file is opened only at the None level. Every other
 			// case opens the running executable's configuration.
-			System.Configuration.Configuration config =
+			System.Configuration.Configuration? config = null;
+			try
+			{
+				config =
 				(assembly != null) &&
 					(userLevel == ConfigurationUserLevel.None) ?
 				System.Configuration.ConfigurationManager.
@@ -161,8 +164,6 @@ namespace Iron.Ocr.Extensions
 				System.Configuration.ConfigurationManager.
 					OpenExeConfiguration(
 						userLevel);
-			try
-			{
 				AppSettingsSection appSettingSection =
 					(AppSettingsSection)config.AppSettings;
 				value =
@@ -189,7 +190,7 @@ namespace Iron.Ocr.Extensions
 			// fallback is reached only if the XML read itself gives null.
 			value =
 				ReadXmlSetting(key,
-					config.FilePath)??
+					config?.FilePath)??
 				System.Configuration.ConfigurationManager.AppSettings[
 					key];
 			return
@@ -381,7 +382,7 @@ namespace Iron.Ocr.Extensions
 				"";
 			try
 			{
-				var
+				using var
 					reader =
 						XmlReader.Create(filePath);
 				while (reader.Read())
