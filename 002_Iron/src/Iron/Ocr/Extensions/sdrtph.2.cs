@@ -122,6 +122,8 @@ namespace Iron.Ocr.Extensions
 
             foreach (var rec in boxes)
             {
+                // Earlier rows may have removed the last box, so take the current one.
+                lastBox = remaining.LastOrDefault();
                 var cells = new List<Rectangle>();
                 // Iterate a copy, because matched boxes are removed from remaining inside the
                 // loop.
@@ -393,7 +395,7 @@ namespace Iron.Ocr.Extensions
                                         }
                                     }
 
-                                    if (line.Count() <= 1 || !ReferenceEquals(cellFilter.xyivil, line[line.Count() - 4]))
+                                    if (line.Count() <= 1 || !ReferenceEquals(cellFilter.xyivil, line[line.Count() - 1]))
                                     {
                                         // this means its a bordered line and should exist in cells on it's own
                                         var outerRec = flkfkt(group);
