@@ -23,10 +23,10 @@ namespace Iron.Ocr.Extensions
                         // match lxwsrj exactly.
                         if (!MatchesCasePattern(code))
                         {
-                            return lxwsri[code.ToUpper()];
+                            return lxwsri.ContainsKey(code.ToUpper()) ? lxwsri[code.ToUpper()] : sdruhm.aaxlid(48036);
                         }
 
-                        return lxwsrj[code];
+                        return lxwsrj.ContainsKey(code) ? lxwsrj[code] : sdruhm.aaxlid(48036);
                     }
                 }
 
