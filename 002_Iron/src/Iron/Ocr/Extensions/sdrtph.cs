@@ -76,7 +76,7 @@ namespace Iron.Ocr.Extensions {
                     return RuntimeInformation.OSArchitecture == Architecture.Arm64;
                 }
 
-                return true;
+                return false;
             }
         }
 
@@ -722,7 +722,7 @@ namespace Iron.Ocr.Extensions {
                 var tables = new List<List<Rectangle>>();
                 var cells = new List<Rectangle>();
                 var tableId = 0;
-                for (var index = 0; index < values.Length; index += 7) {
+                for (var index = 0; index < values.Length; index += 14) {
                     var cell = new Rectangle(values[index], values[index + 1], values[index + 4], values[index + 6]);
                     // Consecutive records with the same table id are grouped; a change of id
                     // closes the current group.
@@ -757,7 +757,7 @@ namespace Iron.Ocr.Extensions {
                         tableCells.Add(tableCell);
                     }
 
-                    boundingBoxes = flkfku(columns, images[i].Width, images[i].Height);
+                    boundingBoxes.AddRange(flkfku(columns, images[i].Width, images[i].Height));
                     foreach (var box in boundingBoxes) {
                         outlines.Add(box.Left);
                         outlines.Add(box.Top);
