@@ -159,7 +159,9 @@ namespace Iron.Ocr.Extensions
                 try
                 {
                     var handle = DynamicTesseract.LibLeptonica.fyudbb(uktssa, (uint)4);
+                    IntPtr previous = uktssa.Handle;
                     uktssa = new HandleRef(this, handle);
+                    DynamicTesseract.LibLeptonica.fyudax(ref previous);
                 }
                 catch (Exception)
                 {
