@@ -125,15 +125,15 @@ namespace Iron.Ocr.Extensions
                 return (false, "File-size check failed: " + ex.Message);
             }
 
-            // ── 4. Read first 8 bytes and verify magic bytes match extension ─
+            // ── 4. Read first 12 bytes and verify magic bytes match extension ─
             try
             {
                 using (var fs = File.OpenRead(qkqwjw))
                 {
-                    var header = new byte[8];
-                    // A file shorter than 8 bytes leaves the trailing header bytes at zero. The
-                    // buffer is always 8 long, so yuycjl's length guard never fails here.
-                    fs.Read(header, 0, 8);
+                    var header = new byte[12];
+                    // A file shorter than 12 bytes leaves the trailing header bytes at zero. The
+                    // buffer is always 12 long, so yuycjl's length guard never fails here.
+                    fs.Read(header, 0, 12);
 
                     // The extension check comes first, so the signature scan only sees headers
                     // that already match their extension.
@@ -171,14 +171,31 @@ namespace Iron.Ocr.Extensions
         {
             if (qkqwjw.Length < 8) return false;
 
-            // Only ".tiff", ".png" and ".webp" have cases. Every other allowed extension falls to
-            // default and returns false. Each case checks only offsets 0, 1, 4 and 6.
+            // Every allowed extension has a case. Any other extension falls to default and
+            // returns false.
             switch (qkqwjx)
             {
+                case ".pdf":
+                    return qkqwjw[0] == 0x25 && qkqwjw[1] == 0x50 && qkqwjw[2] == 0x44 && qkqwjw[3] == 0x46;
+
+                case ".jpg":
+                case ".jpeg":
+                    return qkqwjw[0] == 0xFF && qkqwjw[1] == 0xD8 && qkqwjw[2] == 0xFF;
+
+                case ".bmp":
+                    return qkqwjw[0] == 0x42 && qkqwjw[1] == 0x4D;
+
+                case ".gif":
+                    return qkqwjw[0] == 0x47 && qkqwjw[1] == 0x49 && qkqwjw[2] == 0x46 && qkqwjw[3] == 0x38;
+
+                case ".ico":
+                    return qkqwjw[0] == 0x00 && qkqwjw[1] == 0x00 && qkqwjw[2] == 0x01 && qkqwjw[3] == 0x00;
+
                 case ".tiff":
+                case ".tif":
                     return (qkqwjw[0] == 0x00 && qkqwjw[1] == 0x01 && qkqwjw[4] == 0x00 && qkqwjw[6] == 0x00) ||
-                           (qkqwjw[0] == 0x49 && qkqwjw[1] == 0x49 && qkqwjw[4] == 0x2A && qkqwjw[6] == 0x00) ||
-                           (qkqwjw[0] == 0x4D && qkqwjw[1] == 0x4D && qkqwjw[4] == 0x00 && qkqwjw[6] == 0x2A);
+                           (qkqwjw[0] == 0x49 && qkqwjw[1] == 0x49 && qkqwjw[2] == 0x2A && qkqwjw[3] == 0x00) ||
+                           (qkqwjw[0] == 0x4D && qkqwjw[1] == 0x4D && qkqwjw[2] == 0x00 && qkqwjw[3] == 0x2A);
 
                 case ".png":
                     return qkqwjw[0] == 0x89 && qkqwjw[1] == 0x50 &&
@@ -186,8 +203,9 @@ namespace Iron.Ocr.Extensions
 
                 case ".webp":
                     // RIFF....WEBP
-                    return qkqwjw[0] == 0x52 && qkqwjw[1] == 0x49 &&
-                           qkqwjw[4] == 0x57 && qkqwjw[6] == 0x42;
+                    return qkqwjw.Length >= 12 &&
+                           qkqwjw[0] == 0x52 && qkqwjw[1] == 0x49 && qkqwjw[2] == 0x46 && qkqwjw[3] == 0x46 &&
+                           qkqwjw[8] == 0x57 && qkqwjw[9] == 0x45 && qkqwjw[10] == 0x42 && qkqwjw[11] == 0x50;
 
                 default:
                     return false;
@@ -210,9 +228,7 @@ namespace Iron.Ocr.Extensions
                     // header.
                     var name = yuycjo(sig);
                     Logger.Log("[IronOCR] Magic-byte check passed: " + name, ConsoleColor.DarkGreen);
-                    return (false,
-                        "File magic bytes match a disallowed format. " +
-                        "Refusing to process for security reasons.");
+                    return (true, null);
                 }
             }
 
