@@ -22,7 +22,7 @@ namespace Iron.Ocr.Extensions
             int safeFirst;
             bool wasClamped;
             if (qkqwjx == qkqwjw) { safeFirst = qkqwjw; wasClamped = true; }
-            else if (qkqwjw == 0 && qkqwjx != -1) { safeFirst = qkqwjx; wasClamped = false; }
+            else if (qkqwjw == 0 && qkqwjx != -1) { safeFirst = 0; wasClamped = false; }
             else { safeFirst = qkqwjw; wasClamped = false; }
 
             return (safeFirst, wasClamped);
