@@ -62,7 +62,7 @@ namespace Iron.Ocr.Extensions
                 {
                     // Compared by value, so a second box with identical coordinates is also left
                     // out as a candidate.
-                    var others = snapshot.ToList().Where(item => !item.Equals(current));
+                    var others = snapshot.ToList().Where(item => !item.Equals(current) && !merged.Contains(item));
                     foreach (var other in others)
                     {
                         var anchor = current;
@@ -167,6 +167,7 @@ namespace Iron.Ocr.Extensions
                                 }
                             }
                         }
+                        chunks.Add(GetBoundingBox(chunk));
                     }
                     else if (group.Count() % tetjmj.ahrtge(6) == tetjmj.ahrtge(4))
                     {
