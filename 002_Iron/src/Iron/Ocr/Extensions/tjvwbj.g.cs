@@ -472,8 +472,17 @@ namespace Iron.Ocr.Extensions
 
             internal void ReadBytes(byte[] buffer, int offset, int count)
             {
-                int bytesRead = stream.Read(buffer, offset, count);
-                bitPosition += (bytesRead << 3);
+                while (count > 0)
+                {
+                    int bytesRead = stream.Read(buffer, offset, count);
+                    if (bytesRead <= 0)
+                    {
+                        throw new EndOfStreamException("Unexpected end of stored block data.");
+                    }
+                    bitPosition += (bytesRead << 3);
+                    offset += bytesRead;
+                    count -= bytesRead;
+                }
             }
         }
 
@@ -543,7 +552,7 @@ namespace Iron.Ocr.Extensions
                 }
                 else
                 {
-                    Array.Copy(source, offset, buffer, 0, size);
+                    Array.Copy(source, offset + count - size, buffer, 0, size);
                     position = 0;
                 }
             }
