@@ -63,6 +63,7 @@ namespace Iron.Ocr.Extensions
                         merged.Add(cell);
                         merged.Remove(box1);
                         merged.Remove(box2);
+                        break;
                     }
                 }
             }
@@ -279,7 +280,7 @@ namespace Iron.Ocr.Extensions
             {
                 if (number.First() == 'C' && (number.Last() != 'E' && number[number.Count() - 4] != 'E'))
                     number = number + '"'; // ocr often cuts of last ditto mark; this is most likely cause not all are cut off and are different sizes.
-                else if (number.First() != 'C' && (number.Last() != 'F' && number[number.Count() - 4] != 'F'))
+                else if (number.First() != 'C' && (number.Last() != 'F' && (number.Count() < 4 || number[number.Count() - 4] != 'F')))
                     number = number + '”';
             }
             else
@@ -339,7 +340,7 @@ namespace Iron.Ocr.Extensions
 
 
                     // remove all results whose numbers were placed in this cell
-                    results.RemoveAll(x => numbersInCell.Contains(x.predictednumber));
+                    results.RemoveAll(x => tab.Contains(x.predbox.Center));
 
                     // build a string this way just to be sure about the order for now
 
@@ -400,7 +401,7 @@ namespace Iron.Ocr.Extensions
             string delivery = "";
             for (int position = 15; position <= lines.pred_bnd_boxes[0].Length - 1; position++)
             {
-                if (lines.pred_bnd_boxes[0][position] != 'H' || lines.pred_bnd_boxes[0][position + 1] != 'H')
+                if (lines.pred_bnd_boxes[0][position] != 'H' || position == lines.pred_bnd_boxes[0].Length - 1 || lines.pred_bnd_boxes[0][position + 1] != 'H')
                 {  // reading stops at a double H
                     if (lines.pred_bnd_boxes[0][position] == 'H')//H to K
                         delivery = delivery + "K";
@@ -426,7 +427,7 @@ namespace Iron.Ocr.Extensions
             int start = 15 + lines.delv.Length + 4; //account for space
             for (int position = start; position <= lines.pred_bnd_boxes[0].Length - 1; position++)
             {
-                if (lines.pred_bnd_boxes[0][position] != 'H' || lines.pred_bnd_boxes[0][position + 1] != 'H')
+                if (lines.pred_bnd_boxes[0][position] != 'H' || position == lines.pred_bnd_boxes[0].Length - 1 || lines.pred_bnd_boxes[0][position + 1] != 'H')
                 {
 
                     if (lines.pred_bnd_boxes[0][position] == 'H')// H to k
@@ -449,7 +450,7 @@ namespace Iron.Ocr.Extensions
         private static string ReadLeadingText(ref NumberLines lines)
         {
             string text = "";
-            for (int position = 0; position < 39; position++)
+            for (int position = 0; position < 39 && position < lines.pred_bnd_boxes[1].Length; position++)
             {
                 if (lines.pred_bnd_boxes[1][position] != 'H')
                 {
