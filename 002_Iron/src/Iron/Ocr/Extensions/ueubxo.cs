@@ -34,15 +34,14 @@ namespace Iron.Ocr.Extensions
             return sorted.OrderBy(w => w.Y).ThenBy(q => q.X).ToList();
         }
         /// <summary>
-        /// Spans only the top-left of the topmost box and the bottom-right of the box with the
-        /// largest Y. Corners (10,5) and (70,18) give a rectangle at (10,5) sized 61 by 14, since
-        /// point bounds include both ends.
+        /// Spans the top-left and bottom-right corners of every box. Corners (10,5) and (70,18)
+        /// give a rectangle at (10,5) sized 61 by 14, since point bounds include both ends.
         /// </summary>
         private static Rect BoundingRectangle(List<Rect> rectangles)
         {
             var corners = new List<Point>();
-            corners.Add(rectangles.OrderBy(w => w.Y).ThenBy(q => q.X).First().TopLeft);
-            corners.Add(rectangles.OrderBy(q => q.Y).Last().BottomRight);
+            corners.AddRange(rectangles.Select(w => w.TopLeft));
+            corners.AddRange(rectangles.Select(q => q.BottomRight));
             var bounds = Cv2.BoundingRect(corners);
             return bounds;
         }
@@ -114,7 +113,7 @@ namespace Iron.Ocr.Extensions
                     }
                 }
                 // Groups of up to 8 boxes become one bounding box. Larger groups are cut into
-                // pieces according to their count modulo 7.
+                // pieces according to their count modulo 7, or otherwise kept as separate boxes.
                 if (group.Count <= 8 && group.Count > 0) contourList.Add(BoundingRectangle(group));
                 else if (group.Count > 8)
                 {
@@ -189,6 +188,8 @@ namespace Iron.Ocr.Extensions
                             }
                         }
                     }
+                    else splitRectangles.AddRange(group);
+                    if (chunk.Count > 0) splitRectangles.Add(BoundingRectangle(chunk));
                     contourList.AddRange(splitRectangles);
                 }
             }
