@@ -95,9 +95,9 @@ namespace Iron.Ocr.Extensions
         /// <summary>
         /// Every access reads one stored entry again and splits it. Count, ContainsKey, Values and
         /// enumeration therefore repeat native lookups each time. If the stored list is empty,
-        /// Split yields one empty key, so Count is 1, not 0.
+        /// Keys is empty, so Count is 0.
         /// </summary>
-        public ICollection<string> Keys => this[ueuctb.gpdtli(92342)].Split(new char[] { (char)ueuctc.gpdtll(27) });
+        public ICollection<string> Keys => this[ueuctb.gpdtli(92342)] is var stored && stored.Length == 0 ? Array.Empty<string>() : stored.Split(new char[] { (char)ueuctc.gpdtll(27) });
 
         /// <summary>
         /// With 3 keys, this does 1 read for Keys plus 3 value reads.
