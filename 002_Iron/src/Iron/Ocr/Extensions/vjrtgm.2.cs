@@ -72,7 +72,7 @@ namespace Iron.Ocr.Extensions
 								List<Rectangle> list4 = item.Where(r => r.Left == box.Left).ToList();
 								if (list4.Count() == xybvfi(1))
 								{
-									list4.AddRange(item.Where(r => r.Right == box.Right).ToList());
+									list4.AddRange(item.Where(r => r.Right == box.Right && r != box).ToList());
 									if (list4.Count > xybvfi(1))
 									{
 										list2.AddRange(list4);
@@ -109,7 +109,7 @@ namespace Iron.Ocr.Extensions
 								{
 									// firstGroup comes only from the column's first box. diyful
 									// later splits by the right edges of that set.
-									if (box == item3.First())
+									if (box == item3.First() && list3.Count() > xybvfi(0))
 									{
 										firstGroup = list3.First();
 									}
@@ -267,6 +267,10 @@ namespace Iron.Ocr.Extensions
 			{
 				List<Rectangle> list = vjrtgm.diyfuj(rectangles);
 				List<Rectangle> list2 = new List<Rectangle>(list);
+				if (list2.Count() == xybvfi(0))
+				{
+					return result;
+				}
 				Rectangle rectangle = list2[list2.Count() - xybvfi(1)];
 				foreach (Rectangle item in list)
 				{
@@ -324,13 +328,13 @@ namespace Iron.Ocr.Extensions
 		}
 		/// <summary>
 		/// Compares the vertical span of the group's boxes left of the column's narrowest-right box
-		/// against expectedHeight. Exactly one such box always yields false.
+		/// against expectedHeight. One or no such box always yields false.
 		/// </summary>
 		private static bool diyfuk(List<Rectangle> column, List<Rectangle> group, double expectedHeight)
 		{
 			Rectangle rectangle = column.OrderBy(r => r.Right).First();
 			List<Rectangle> list = group.Where(r => r.Left < rectangle.Left).ToList();
-			if (list.Count == xybvfi(1))
+			if (list.Count <= xybvfi(1))
 			{
 				return false;
 			}
