@@ -107,7 +107,7 @@ namespace Iron.Ocr.Extensions
                 if (relativeWidth < 33 && relativeHeight < 16 && relativeArea < 22 && !used.Contains(current))
                 {
                     // To avoid cyclic references
-                    foreach (var other in snapshot.ToList().Where(r => !ReferenceEquals(r, current)))
+                    foreach (var other in snapshot.ToList().Where(r => !ReferenceEquals(r, current) && !used.Contains(r)))
                     {
                         var gr = current;
                         var candidate = other;
@@ -240,6 +240,13 @@ namespace Iron.Ocr.Extensions
                             }
                         }
                     }
+                    else
+                    {
+                        splitParts.Add(diyfup(group));
+                    }
+
+                    if (chunk.Count() > 0)
+                        splitParts.Add(diyfup(chunk));
 
                     // Only the merged chunks are added back. The raw members were already removed
                     // from rectangles when they were grouped.
