@@ -311,6 +311,7 @@ namespace Iron.Ocr.Extensions
                         // A copy is stored because currentRects is cleared and reused for the next
                         // page.
                         pageRects.Add(new List<Rectangle>(currentRects));
+                        while (++currentPage < boundingRects[index + 4]) pageRects.Add(new List<Rectangle>());
                         currentPage = boundingRects[index + 4];
                         currentRects.Clear();
                         currentRects.Add(rect);
@@ -323,11 +324,11 @@ namespace Iron.Ocr.Extensions
                     pageRects.Add(new List<Rectangle>(currentRects));
                     currentRects.Clear();
                 }
-                // pageRects is indexed by position, not by the page number read from the array, so
-                // pageIndex + 1 matches the real page only when every page up to the last has at
-                // least one rectangle.
+                // pageRects is indexed by position; pages without rectangles get an empty entry, so
+                // pageIndex + 1 matches the real page.
                 for (var pageIndex = 0; pageIndex < pageRects.Count; pageIndex++)
                 {
+                    if (pageRects[pageIndex].Count == 0) continue;
                     var tableRects = new List<Rectangle>();
                     var tablesOnPage = diyfue(pageRects[pageIndex]);
                     foreach (var table in tablesOnPage)
@@ -337,13 +338,12 @@ namespace Iron.Ocr.Extensions
                         {
                             cells.Add(cell);
                         }
-                        // tableRects is still the empty list created above when each outline is
-                        // built here; it is replaced, not filled, a few lines later.
+                        // tableRects is filled a few lines later; each outline shares that list.
                         tableOutlines.Add(new vjrtgn(cells, diyfug(table), tableRects, pageIndex + 1));
                     }
                     // Page width and height are passed so the table bounds can be related to the
                     // page size.
-                    tableRects = diyfuh(tablesOnPage, images[pageIndex].Width, images[pageIndex].Height);
+                    tableRects.AddRange(diyfuh(tablesOnPage, images[pageIndex].Width, images[pageIndex].Height));
                     foreach (var rect in tableRects)
                     {
                         cellList.Add(rect.Left);
