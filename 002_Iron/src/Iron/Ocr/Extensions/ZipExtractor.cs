@@ -20,7 +20,7 @@ namespace Iron.Ocr.Extensions
             {
                 try
                 {
-                    using (FileStream fileStream = new FileStream(zipPath, FileMode.Open))
+                    using (FileStream fileStream = new FileStream(zipPath, FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
                         using (ZipArchive zipArchive = new ZipArchive(fileStream, ZipArchiveMode.Read, false))
                         {

@@ -26,7 +26,7 @@ namespace Iron.Ocr.Extensions
                 {
                     // FileMode.Open requires the archive to exist. A missing file surfaces as
                     // DeploymentException.
-                    using (var stream = new FileStream(sourceArchiveFileName, FileMode.Open))
+                    using (var stream = new FileStream(sourceArchiveFileName, FileMode.Open, FileAccess.Read, FileShare.Read))
                     using (var archive = new ZipArchive(stream))
                     {
                         foreach (var entry in archive.Entries)

@@ -23,7 +23,7 @@ class vjrtiw
             {
                 try
                 {
-                    using (var fileStream = new FileStream(zipFilePath, FileMode.Open))
+                    using (var fileStream = new FileStream(zipFilePath, FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
                         using (var archive = new ZipArchive(fileStream, ZipArchiveMode.Read, false))
                         {
