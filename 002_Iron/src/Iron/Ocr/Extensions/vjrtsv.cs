@@ -36,6 +36,11 @@ namespace Iron.Ocr.Extensions
             // The message and the state words live in fields, so one instance must not hash on two
             // threads at once.
             message = input;
+            // Start every hash from the same state words as a fresh instance.
+            _a0 = 0;
+            _b0 = 0;
+            _c0 = 0;
+            _d0 = 0;
             // Pad the message
             byte[] padded = PadMessage();
 
