@@ -351,9 +351,10 @@ namespace Iron.Ocr.Extensions
         }
         public new bool Remove(vjrtur item)
         {
+            if (!Contains(item)) return false;
             // The image is removed from the document first; clearing its id afterwards stops later
             // edits to it from reaching the document.
-            ownerDocument.RemoveImageObject(ownerDocumentId, item);
+            ownerDocument?.RemoveImageObject(ownerDocumentId, item);
             item.DocumentId = null;
 
             // Object numbers after the removed one shift down by one, to stay in line with the
