@@ -413,8 +413,21 @@ namespace Iron.Ocr.Extensions
 		}
 		public void DeletePointer()
 		{
-			// Only the outer buffer is released here; the segment and dash arrays allocated by
-			// GetPointer are not freed in this method.
+			// The segment and dash arrays allocated by GetPointer are released here, and the outer
+			// buffer too unless it belongs to the caller.
+			if (pointer != IntPtr.Zero && nativeObject.xewrok != 0)
+			{
+				if (nativeObject.xewroj != IntPtr.Zero)
+				{
+					Marshal.FreeHGlobal(nativeObject.xewroj);
+				}
+				if (nativeObject.xewroq != IntPtr.Zero)
+				{
+					Marshal.FreeHGlobal(nativeObject.xewroq);
+				}
+				nativeObject.xewroj = IntPtr.Zero;
+				nativeObject.xewroq = IntPtr.Zero;
+			}
 			if (pointer != IntPtr.Zero && nativeObject.xewrok != 0 && !pointerIsExternal)
 			{
 				Marshal.FreeHGlobal(pointer);
@@ -464,7 +477,7 @@ namespace Iron.Ocr.Extensions
 			native.xewrnk = BoundingBox.Left;
 			native.xewrnl = BoundingBox.Right;
 			native.xewrnm = BoundingBox.Top;
-			native.xewrnn = BoundingBox.Bottom;
+			native.xewrnn = BoundingBox.Top - BoundingBox.Height;
 			// The count must match the number of segments written below, or the engine would read
 			// past the array.
 			native.xewroi = Points.Count;
