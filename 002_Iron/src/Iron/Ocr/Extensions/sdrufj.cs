@@ -850,6 +850,11 @@ namespace Iron.Ocr.Extensions
 				foreach (sdrufj serializableFont in childFontObjects)
 				{
 					serializableFont.cslcrt();
+					if (!serializableFont.usesCallerPointer && serializableFont.pointerValue != IntPtr.Zero)
+					{
+						Marshal.FreeHGlobal(serializableFont.pointerValue);
+						serializableFont.pointerValue = IntPtr.Zero;
+					}
 				}
 				Marshal.FreeHGlobal(nativeStruct.euiafq);
 			}

@@ -614,6 +614,10 @@ namespace Iron.Ocr.Extensions {
                 // array at toflei only holds their pointers.
                 foreach (vjrtxp childFont in childFonts) {
                     childFont.umbcjl();
+                    if (!childFont.hasExternalPointer && childFont.nativePointer != IntPtr.Zero) {
+                        Marshal.FreeHGlobal(childFont.nativePointer);
+                        childFont.nativePointer = IntPtr.Zero;
+                    }
                 }
 
                 Marshal.FreeHGlobal(marshaledStruct.toflei);
