@@ -15,6 +15,10 @@ namespace Iron.Ocr.Extensions
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
         }
 
+        static vjrtyt()
+        {
+        }
+
         /// <summary>
         /// These lookups rely on the provider already being registered, which happens when the
         /// singleton field below is initialised.
