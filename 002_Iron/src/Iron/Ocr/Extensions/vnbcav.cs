@@ -17,7 +17,7 @@ namespace Iron.Ocr.Extensions {
         private Timer? sendTimer;
         private Timer? flushTimer;
         /// <summary>
-        /// The period is passed to the timer unchanged, and SendIntervalMinutes reports it divided
+        /// The period is in seconds and is converted when passed to the timer. SendIntervalMinutes reports it divided
         /// by 60, so 60 * 30 = 1800 reads back as 30.
         /// </summary>
         private int sendInterval = 60 * 30;
@@ -92,7 +92,7 @@ namespace Iron.Ocr.Extensions {
                 flushInterval = (int)(value * 60m);
                 if (flushTimer != null)
                 {
-                    flushTimer.Change(flushInterval, flushInterval);
+                    flushTimer.Change(TimeSpan.FromSeconds(flushInterval), TimeSpan.FromSeconds(flushInterval));
                 }
             }
         }
@@ -106,7 +106,7 @@ namespace Iron.Ocr.Extensions {
                 sendInterval = (int)(value * 60m);
                 if (sendTimer != null)
                 {
-                    sendTimer.Change(sendInterval, sendInterval);
+                    sendTimer.Change(TimeSpan.FromSeconds(sendInterval), TimeSpan.FromSeconds(sendInterval));
                 }
             }
         }
@@ -244,14 +244,14 @@ namespace Iron.Ocr.Extensions {
             {
                 // Creating a timer only when the field is null keeps repeated Initialize calls
                 // from stacking timers.
-                sendTimer = new Timer(OnSendTimer, null, sendInterval, sendInterval);
+                sendTimer = new Timer(OnSendTimer, null, TimeSpan.FromSeconds(sendInterval), TimeSpan.FromSeconds(sendInterval));
             }
         }
         private void StartFlushTimer()
         {
             if (flushTimer == null)
             {
-                flushTimer = new Timer(OnFlushTimer, null, flushInterval, flushInterval);
+                flushTimer = new Timer(OnFlushTimer, null, TimeSpan.FromSeconds(flushInterval), TimeSpan.FromSeconds(flushInterval));
             }
         }
         private static string GetMethodName(MethodBase method)
