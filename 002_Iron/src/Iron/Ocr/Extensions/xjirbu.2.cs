@@ -40,6 +40,11 @@ namespace Iron.Ocr.Extensions
                 else
                 {
                     var groups = hhphxh(line);
+                    if (groups.Count() == 0)
+                    {
+                        result.Add(hhphxk(line));
+                        line.Clear();
+                    }
 
                     foreach (var n in groups)
                     {
@@ -256,11 +261,11 @@ namespace Iron.Ocr.Extensions
                             }
                         }
 
-                        // After the last group, whatever boxes remain in the line are merged into
-                        // one final word. This way no box of the line is dropped.
-                        if (n == groups.Last() && line.Count() > 0)
+                        // After the last group, whatever boxes remain in the line are merged with
+                        // those still held in the pending word into one final word. This way no
+                        // box of the line is dropped.
+                        if (n == groups.Last() && (line.Count() > 0 || newwrd.Count() > 0))
                         {
-                            newwrd.Clear();
                             newwrd.AddRange(line);
                             line.Clear();
 
@@ -305,6 +310,10 @@ namespace Iron.Ocr.Extensions
             if (rects.Count() > 1)
             {
                 var sortedChars = hhphxi(rects);
+                if (sortedChars.Count() == 0)
+                {
+                    return returnList;
+                }
                 // Working copy. Boxes are removed from it as they are assigned, so each box joins
                 // at most one group, while the outer loop still walks the full sorted list.
                 var charss = new List<Rect>(sortedChars);
@@ -381,15 +390,14 @@ namespace Iron.Ocr.Extensions
 
         /// <summary>
         /// True when the boxes lying below the group's topmost box span nearly the same height as
-        /// the line. Exactly one such box returns false. None at all throws in the First() call
-        /// below.
+        /// the line. Exactly one such box, or none at all, returns false.
         /// </summary>
         private static bool hhphxj(List<Rect> group, List<Rect> line, double lineHeight)
         {
             //thin from orig
             var charss2 = group.OrderBy(xx => xx.Y).First();
             var lsbd = line.Where(r => r.Y > charss2.Y).ToList();
-            if(lsbd.Count() == 1)
+            if(lsbd.Count() <= 1)
             {
                 return false;
             }
