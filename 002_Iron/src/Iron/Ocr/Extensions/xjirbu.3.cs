@@ -118,7 +118,7 @@ namespace Iron.Ocr.Extensions
 					// Boxes come from the unscaled pass, while text and confidence come from the
 					// scaled pass matched by index, so both passes must return the words in the
 					// same order.
-					xjirvp word = scaledResult.kcqkug.ElementAt(i);
+					xjirvp word = i < scaledResult.kcqkug.Length ? scaledResult.kcqkug.ElementAt(i) : result.kcqkug[i];
 					Point2f center = new Point2f(origin.X + result.kcqkug[i].vtgoyw.Center.X, origin.Y + result.kcqkug[i].vtgoyw.Center.Y);
 					RotatedRect box = new RotatedRect(center, result.kcqkug[i].vtgoyw.Size, xjirwm.pdciqm(9));
 					string str = "";
@@ -265,11 +265,11 @@ namespace Iron.Ocr.Extensions
 		{
 			if (text.First<char>() == xjirwm.pdciqk(63) || text.First<char>() == xjirwm.pdciqk(64))
 			{
-				if (text.First<char>() == xjirwm.pdciqk(63) && text.Last<char>() != xjirwm.pdciqk(65) && text[text.Count<char>() - xjirwm.pdciqk(4)] != xjirwm.pdciqk(65))
+				if (text.First<char>() == xjirwm.pdciqk(63) && text.Last<char>() != xjirwm.pdciqk(65) && (text.Count<char>() < xjirwm.pdciqk(4) || text[text.Count<char>() - xjirwm.pdciqk(4)] != xjirwm.pdciqk(65)))
 				{
 					text += xjirwl.pdciqh(6330);
 				}
-				else if (text.First<char>() == xjirwm.pdciqk(64) && text.Last<char>() != xjirwm.pdciqk(66) && text[text.Count<char>() - xjirwm.pdciqk(4)] != xjirwm.pdciqk(66))
+				else if (text.First<char>() == xjirwm.pdciqk(64) && text.Last<char>() != xjirwm.pdciqk(66) && (text.Count<char>() < xjirwm.pdciqk(4) || text[text.Count<char>() - xjirwm.pdciqk(4)] != xjirwm.pdciqk(66)))
 				{
 					text += xjirwl.pdciqh(6278);
 				}
