@@ -144,7 +144,7 @@ internal partial class xjirbu
         }
         else if (ejygpo && names.Count > xjirwm.pdciqk(1) && names.Contains(xjirwl.pdciqh(6741)))
         {
-            names.Remove(xjirwl.pdciqh(6750));
+            names.Remove(xjirwl.pdciqh(6741));
             return names;
         }
 
@@ -287,7 +287,7 @@ internal partial class xjirbu
 
     /// <summary>
     /// Groups rectangles contained in a strictly larger one; a group is stored only when the scan
-    /// reaches the list's last rectangle. Throws on an empty list.
+    /// reaches the last rectangle still remaining. Throws on an empty list.
     /// </summary>
     private static List<List<Rect>> hhphxc(List<Rect> rects)
     {
@@ -297,6 +297,7 @@ internal partial class xjirbu
         var lastRect = remaining[remaining.Count() - xjirwm.pdciqk(1)];
         foreach (var value in rects)
         {
+            lastRect = remaining.LastOrDefault();
             var group = new List<Rect>();
             foreach (var item in remaining.ToList())
             {
