@@ -160,11 +160,11 @@ namespace Iron.Ocr.Extensions
             ret.tuweqw = this.Translate.X;
             ret.tuweqx = this.Translate.Y;
             // Top and bottom come from RectangleF, so this mirrors the order used by the
-            // constructor: tuweqs is written as Top (Y) and tuweqt as Bottom (Y + Height).
+            // constructor: tuweqt is written as Y (RectangleF.Top) and tuweqs as Y + Height (RectangleF.Bottom).
             ret.tuweqq = this.BoundingBox.Left;
             ret.tuweqr = this.BoundingBox.Right;
-            ret.tuweqs = this.BoundingBox.Top;
-            ret.tuweqt = this.BoundingBox.Bottom;
+            ret.tuweqs = this.BoundingBox.Bottom;
+            ret.tuweqt = this.BoundingBox.Top;
             ret.tuweqy = this.Matrix.A;
             ret.tuweqz = this.Matrix.B;
             ret.tuwera = this.Matrix.C;
