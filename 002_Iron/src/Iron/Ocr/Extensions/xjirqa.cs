@@ -179,9 +179,8 @@ namespace Iron.Ocr.Extensions
         {
             get
             {
-                // This throws when the value is null, because ToLower is called before the blank
-                // check.
-                string x = vqveyw.ToLower().Trim();
+                // A null value is treated as blank.
+                string x = vqveyw?.ToLower().Trim();
                 if (string.IsNullOrWhiteSpace(x) || x == "off" || x == "no" || x == "unchecked" || x == "fake")
                     return 0;
                 else
@@ -379,7 +378,7 @@ namespace Iron.Ocr.Extensions
 
         /// <summary>
         /// Maps -1 or any negative value to 1 and any value above 1 to an exception. For example, 0
-        /// gives "Toggle" and 1 gives "Toggle Off". The value is set through vqveyw, so the host is
+        /// gives "Off" and 1 gives "Toggle Off". The value is set through vqveyw, so the host is
         /// updated.
         /// </summary>
         public string ydvwft(int x = -1)
@@ -388,7 +387,7 @@ namespace Iron.Ocr.Extensions
                 x = 1;
             if(x > 1)
                 throw new Exception("PdfFormFieldType value out of expected range");
-            this.vqveyw = vqveyl[x];
+            this.vqveyw = x == 0 ? "Off" : vqveyl[x];
             return this.vqveyw;
         }
 
