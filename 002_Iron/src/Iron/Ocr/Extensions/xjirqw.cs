@@ -55,9 +55,9 @@ namespace Iron.Ocr.Extensions
         internal static byte[] wxjawe(this Image<Rgba32> img)
         {
             var alphaPixelBytes = new List<byte>(img.Width * img.Height);
-            // The using block disposes the image passed in, so the caller must not use it
+            // The using block disposes a copy, so the image passed in stays usable
             // afterwards.
-            using (var bmpImg = (img ?? img.CloneAs<Rgba32>()))
+            using (var bmpImg = img.CloneAs<Rgba32>())
             {
                 bmpImg.ProcessPixelRows(accessor =>
                 {
