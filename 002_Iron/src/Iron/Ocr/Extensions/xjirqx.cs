@@ -20,8 +20,8 @@ namespace Iron.Ocr.Extensions
             // UTC input is turned into local time first so the time and the offset written after
             // it agree.
             DateTime cli = (date.Kind == DateTimeKind.Utc) ? date.ToLocalTime() : date;
-            TimeSpan offset = spcenh();
-            string time = cli.ToString(xjirwl.pdciqh(63559));
+            TimeSpan offset = spcenh() + (TimeZoneInfo.Local.GetUtcOffset(cli) - TimeZoneInfo.Local.BaseUtcOffset);
+            string time = cli.ToString(xjirwl.pdciqh(63559), CultureInfo.InvariantCulture);
 
             // A zero offset gets its own marker instead of a signed hours and minutes part.
             if (offset.TotalMinutes == xjirwm.pdciqn(1))
@@ -66,19 +66,18 @@ namespace Iron.Ocr.Extensions
             if (day == 0) day = 1;
 
             // Invalid parts such as month 13 or hour 25 make this constructor throw.
-            var dateTime = new DateTime(year, month, day, hour, minute, second, CultureInfo.CurrentCulture.Calendar);
+            var dateTime = new DateTime(year, month, day, hour, minute, second, CultureInfo.InvariantCulture.Calendar);
 
-            // Minutes keep a positive sign while hours are negated, so for a negative offset the
-            // two parts work against each other.
+            // For a negative offset both hours and minutes are negated.
             TimeSpan offsetTs =
-                (relation == xjirwl.pdciqh(65234)) ? new TimeSpan(offHour * -1, offMin, xjirwm.pdciqk(0)) :
+                (relation == xjirwl.pdciqh(65234)) ? new TimeSpan(offHour * -1, offMin * -1, xjirwm.pdciqk(0)) :
                     (relation == xjirwl.pdciqh(65242)) ? new TimeSpan(offHour, offMin, xjirwm.pdciqk(0)) :
                     TimeSpan.Zero;
 
             var relationTs = offsetTs;
-            // The result has Kind Unspecified, and the offset is added to the parsed time rather
-            // than subtracted.
-            var result = dateTime + relationTs;
+            // The result has Kind Unspecified, and the offset is subtracted from the parsed time
+            // so the result is in UTC.
+            var result = dateTime - relationTs;
             return result;
         }
     }
