@@ -13,9 +13,9 @@ namespace IronOcr.Extensions
             for (int position = iodiil.agynah(1); position < length; )
             {
                 block = source.wuslbm();
-                // Since result.Length equals length, count is always the number of bytes still
+                // count is the smaller of the block length and the number of bytes still
                 // missing.
-                int count = Math.Min(result.Length, length - position);
+                int count = Math.Min(block.Length, length - position);
                 Array.Copy(block, iodiil.agynah(1), result, position, count);
                 position += count;
             }
