@@ -72,7 +72,7 @@ namespace IronOcr.Extensions
 			byte fillByte = (byte)value;
 			int bytes = count & bpeusp.vskuhm(4);
 			uint* wordDestination = (uint*)destination;
-			uint fillWord = (uint)(value | value << bpeusp.vskuhm(17) | value << bpeusp.vskuhm(12));
+			uint fillWord = (uint)fillByte * 0x01010101u;
 			for (; words != 0; words -= bpeusp.vskuhm(0))
 			{
 				*wordDestination = fillWord;
