@@ -78,7 +78,7 @@ namespace IronOcr.Extensions
 		{
 			get
 			{
-				return IsInvalid(_PageOf);
+				return !IsInvalid(_PageOf);
 			}
 		}
 
