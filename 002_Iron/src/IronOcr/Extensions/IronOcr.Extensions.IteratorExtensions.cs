@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 
 namespace IronOcr.Extensions
@@ -41,6 +42,12 @@ namespace IronOcr.Extensions
                     iteratorExtensions.doneSignals[i].WaitOne();
                 }
                 iteratorExtensions.body = null;
+                Exception error = iteratorExtensions.bodyException;
+                iteratorExtensions.bodyException = null;
+                if (error != null)
+                {
+                    ExceptionDispatchInfo.Capture(error).Throw();
+                }
             }
             finally
             {
@@ -108,10 +115,17 @@ namespace IronOcr.Extensions
                     return;
                 }
                 int num = Interlocked.Increment(ref currentIndex);
-                while (num < endIndex)
+                try
                 {
-                    body(num);
-                    num = Interlocked.Increment(ref currentIndex);
+                    while (num < endIndex)
+                    {
+                        body(num);
+                        num = Interlocked.Increment(ref currentIndex);
+                    }
+                }
+                catch (Exception e)
+                {
+                    Interlocked.CompareExchange(ref bodyException, e, null);
                 }
                 doneSignals[ii].Set();
             }
@@ -125,6 +139,7 @@ namespace IronOcr.Extensions
         private int currentIndex;
         private int endIndex;
         private LoopBody body;
+        private Exception bodyException;
         private static int coreCount = Environment.ProcessorCount;
         private static object syncRoot = new object();
         private static volatile IteratorExtensions instance = null;

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 
 namespace IronOcr.Extensions
@@ -14,6 +15,7 @@ namespace IronOcr.Extensions
         private int currentIndex;
         private int endIndex;
         private IndexedWork work;
+        private Exception workException;
 
         public static int ThreadCount
         {
@@ -57,6 +59,13 @@ namespace IronOcr.Extensions
                 }
 
                 pool.work = null;
+
+                Exception error = pool.workException;
+                pool.workException = null;
+                if (error != null)
+                {
+                    ExceptionDispatchInfo.Capture(error).Throw();
+                }
             }
         }
 
@@ -117,10 +126,17 @@ namespace IronOcr.Extensions
                 int index = Interlocked.Increment(ref currentIndex);
                 // Each index is claimed by exactly one worker; an empty range makes every worker
                 // signal done without calling work.
-                while (index < endIndex)
+                try
                 {
-                    work.Invoke(index);
-                    index = Interlocked.Increment(ref currentIndex);
+                    while (index < endIndex)
+                    {
+                        work.Invoke(index);
+                        index = Interlocked.Increment(ref currentIndex);
+                    }
+                }
+                catch (Exception e)
+                {
+                    Interlocked.CompareExchange(ref workException, e, null);
                 }
 
                 doneSignals[workerIndex].Set();
