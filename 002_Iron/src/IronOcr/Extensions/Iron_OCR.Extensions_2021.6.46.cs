@@ -279,7 +279,7 @@ namespace IronOcr.Extensions
 				return string.Empty;
 			}
 			bpesfq bpesfq2 = new bpesfq(0);
-			bpesfq2.kbgkqn(Encoding.UTF8.GetBytes(value), 0, value.Length);
+			bpesfq2.kbgkqn(Encoding.UTF8.GetBytes(value), 0, Encoding.UTF8.GetByteCount(value));
 			return Convert.ToBase64String(bpesfq2.dcelnn);
 		}
 	}

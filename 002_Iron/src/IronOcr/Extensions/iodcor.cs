@@ -196,7 +196,7 @@ namespace IronOcr.Extensions
                 return string.Empty;
             }
             iodcrp digest = new iodcrp(0);
-            digest.xilppj(Encoding.UTF8.GetBytes(text), 0, text.Length);
+            digest.xilppj(Encoding.UTF8.GetBytes(text), 0, Encoding.UTF8.GetByteCount(text));
             return Convert.ToBase64String(digest.rdokgt);
         }
 
