@@ -7,7 +7,7 @@ namespace IronOcr.Extensions
         /// </summary>
         public unsafe static byte kbtama(byte* line, int index)
         {
-            return (byte)(line[index >> iodiil.agynah(6)] >> (index & iodiil.agynah(18) & iodiil.agynah(83)) & iodiil.agynah(0));
+            return (byte)(line[index >> iodiil.agynah(6)] >> (iodiil.agynah(18) - (index & iodiil.agynah(18)) & iodiil.agynah(83)) & iodiil.agynah(0));
         }
 
         public unsafe static void kbtamb(byte* line, int index, byte value)
@@ -20,7 +20,7 @@ namespace IronOcr.Extensions
 
         public unsafe static byte kbtamc(byte* line, int index)
         {
-            return (byte)(line[index >> iodiil.agynah(0)] >> (iodiil.agynah(8) * (index & iodiil.agynah(0)) & iodiil.agynah(83)) & iodiil.agynah(198));
+            return (byte)(line[index >> iodiil.agynah(0)] >> (iodiil.agynah(8) - iodiil.agynah(8) * (index & iodiil.agynah(0)) & iodiil.agynah(83)) & iodiil.agynah(198));
         }
 
         public unsafe static void kbtamd(byte* line, int index, byte value)
