@@ -74,7 +74,7 @@ namespace IronOcr.Extensions
             int iSrcOffset;
 
             y = target.Height;
-            x = target.Width / 3;
+            x = target.Width;
 
             for (int j = 0; j < y; ++j)
             {
