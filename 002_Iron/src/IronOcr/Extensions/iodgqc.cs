@@ -52,7 +52,7 @@ namespace IronOcr.Extensions {
 			get{
 				if (mmequx==null&&mmequy){
 					try{
-						iodgpm entry=mmequz.rrvgve(iodgph.sgolbm);
+						iodgpm entry=mmequz.rrvgve(iodgph.sgokjw);
 						// A missing entry returns null without caching, so a later call looks
 						// again.
 						if (entry==null){
@@ -306,6 +306,7 @@ namespace IronOcr.Extensions {
 					}
 				}
 			} else {
+				nidlbk(mmeqvt,reached);
 				for(int index=1;index<reached.Length;index++){
 					if (!reached[index]){
 						mmequu[index]=null;
