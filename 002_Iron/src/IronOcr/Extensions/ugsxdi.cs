@@ -95,7 +95,7 @@ namespace IronOcr.Extensions
 
             // Shifted copies of the value are combined so each word written covers several fill
             // bytes at once.
-            var fillWord = (uint)(value | value << ugszaq.ydkbom(17) | value << ugszaq.ydkbom(12));
+            var fillWord = (uint)(fillByte | fillByte << 8 | fillByte << 16 | fillByte << 24);
 
             for (; wordCount != 0; wordCount -= ugszaq.ydkbom(0))
             {
