@@ -17,9 +17,9 @@ namespace IronOcr
         {
             // The token is cancelled first, so the task itself is cancelled before the shared flag
             // is marked. Work already running is not stopped by the token.
-            cancellationSource.Cancel();
-            // State is null when a public constructor was used. In that case only the token is
-            // cancelled.
+            cancellationSource?.Cancel();
+            // Source and state are null when a public constructor was used. In that case nothing
+            // is cancelled here.
             cancellationState?.bktffd();
         }
 
