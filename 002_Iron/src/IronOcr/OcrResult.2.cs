@@ -215,6 +215,7 @@ namespace IronOcr
 
         internal double imageDpi = 96;
 
+        [JsonProperty]
         internal List<Page> pages = new List<Page>();
 
         internal byte[] test;
@@ -794,6 +795,7 @@ namespace IronOcr
 
         public class Block : OcrResultTextElement
         {
+            [JsonProperty]
             internal List<Paragraph> paragraphs;
 
             internal Block(Page page)
@@ -957,6 +959,7 @@ namespace IronOcr
 
         public class Line : OcrResultTextElement
         {
+            [JsonProperty]
             internal List<Word> words;
 
             internal Line(Page page)
@@ -1215,6 +1218,7 @@ namespace IronOcr
         {
             internal double imageDpi;
 
+            [JsonProperty]
             internal List<Block> blocks;
 
             private int contentAreaX;
@@ -1357,6 +1361,7 @@ namespace IronOcr
 
         public class Paragraph : OcrResultTextElement
         {
+            [JsonProperty]
             internal List<Line> lines;
 
             internal Paragraph(Page page)
@@ -1457,6 +1462,7 @@ namespace IronOcr
 
         public class Word : OcrResultTextElement
         {
+            [JsonProperty]
             internal List<Character> characters;
 
             internal Word(Page page)
