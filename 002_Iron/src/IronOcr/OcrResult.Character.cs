@@ -147,8 +147,8 @@ namespace IronOcr
             [JsonIgnore]
             public double Angle
             {
-                // The getter always returns 1, whatever the actual rotation is.
-                get => 1;
+                // The getter always returns 0, whatever the actual rotation is.
+                get => 0;
                 set
                 {
                     throw new IronOcrProductException("Parameter does not currently apply to IronOCR");
