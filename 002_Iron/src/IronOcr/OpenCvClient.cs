@@ -127,16 +127,18 @@ namespace IronOcr
             }
 
             // we'll find the lines using a 24bpp bmp either way
-            using (var image = ConvertTo24bpp(bitmap))
+            var image = ConvertTo24bpp(bitmap);
+            using (ReferenceEquals(image, bitmap) ? null : image)
             {
+                var modelPath = GetModelPath();
                 IntPtr intPtrData;
                 UInt32 dataLength, bpp, width, height;
                 GetImageData(image, out intPtrData, out dataLength, out bpp, out width, out height);
-                var modelPath = GetModelPath();
 
                 IntPtr ptr = IntPtr.Zero;
 
                 var length = cvextern_DB_TextDetection(intPtrData, dataLength, width, height, bpp, 0, invert ? 1 : 0, scale, 256, 256, binarize ? 1 : 0, dilation_amount, modelPath, out ptr);
+                Marshal.FreeHGlobal(intPtrData);
                 if (length < 0)
                 {
                     RetrieveNativeErrorAndThrow($"Error while finding text region");
@@ -171,16 +173,18 @@ namespace IronOcr
             }
 
             // we'll find the lines using a 24bpp bmp either way
-            using (var image = ConvertTo24bpp(bitmap))
+            var image = ConvertTo24bpp(bitmap);
+            using (ReferenceEquals(image, bitmap) ? null : image)
             {
+                var modelPath = GetModelPath();
                 IntPtr intPtrData;
                 UInt32 dataLength, bpp, width, height;
                 GetImageData(image, out intPtrData, out dataLength, out bpp, out width, out height);
 
                 IntPtr ptr = IntPtr.Zero;
-                var modelPath = GetModelPath();
 
                 var length = cvextern_DB_TextDetectionRectangles(intPtrData, dataLength, width, height, bpp, 0, invert ? 1 : 0, scale, 512, 256, binarize ? 1 : 0, dilation_amount, modelPath, out ptr);
+                Marshal.FreeHGlobal(intPtrData);
                 if (length < 0)
                 {
                     RetrieveNativeErrorAndThrow($"Error while finding text regions");
@@ -245,7 +249,13 @@ namespace IronOcr
             int padding = 4 * ((bmp.Width * length + 3) / 4); // rows are padded to be a multiple of 4 bytes
             count = padding * bmp.Height;
             byte[] managedByteArray = new byte[count];
-            bmp.CopyPixelDataTo(managedByteArray);
+            bmp.ProcessPixelRows(accessor =>
+            {
+                for (int y = 0; y < accessor.Height; y++)
+                {
+                    MemoryMarshal.AsBytes(accessor.GetRowSpan(y)).CopyTo(managedByteArray.AsSpan(y * padding));
+                }
+            });
 
             IntPtr unmanagedPointer = Marshal.AllocHGlobal(managedByteArray.Length);
             Marshal.Copy(managedByteArray, 0, unmanagedPointer, managedByteArray.Length);
