@@ -20,9 +20,9 @@ namespace IronOcr
             /// <summary>   Gets the top-most Y coordinate of the table.  </summary>
             public int Y => cells.ToArray().Aggregate( -1, ( min, i ) => min == -1 ? i.Top : Math.Min( min, i.Top ) );
             /// <summary> Gets the width of the table in pixels.   </summary>
-            public int Width => cells.ToArray().Aggregate( -1, ( max, i ) => max == -1 ? i.Right - i.Left : Math.Max( max, i.Right - i.Left ) );
+            public int Width => cells.ToArray().Aggregate( -1, ( max, i ) => max == -1 ? i.Right : Math.Max( max, i.Right ) ) - X;
             /// <summary> Gets the height of the table in pixels.  </summary>
-            public int Height => cells.ToArray().Aggregate( -1, ( max, i ) => max == -1 ? i.Bottom - i.Top : Math.Max( max, i.Bottom - i.Top ) );
+            public int Height => cells.ToArray().Aggregate( -1, ( max, i ) => max == -1 ? i.Bottom : Math.Max( max, i.Bottom ) ) - Y;
 
             /// <summary> Gets the reconstructed tabular data. </summary>
             public DataTable DataTable => dataTable;
