@@ -56,11 +56,12 @@ namespace Talrarel.Analyzer.Console
                 var reportLocation = SaveReport(reportingContext, saveLocation);
 
                 // ****OPEN THE REPORT****
-                Process.Start(new ProcessStartInfo()
-                {
-                    FileName = reportLocation,
-                    UseShellExecute = true
-                });
+                if (!string.IsNullOrEmpty(reportLocation))
+                    Process.Start(new ProcessStartInfo()
+                    {
+                        FileName = reportLocation,
+                        UseShellExecute = true
+                    });
             }
         }
 
