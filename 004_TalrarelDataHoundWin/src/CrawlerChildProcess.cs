@@ -44,8 +44,9 @@ namespace Talrarel.DataHound.Win
             try
             {
                 // Each path is wrapped in double quotes so that a path containing spaces stays one
-                // argument. Policies are not passed here; they go through stdin below.
-                _backgroundProcess.StartInfo.Arguments = $"\"{startingLocation}\" \"{outputFileName}\"";
+                // argument, and a trailing backslash is doubled so that it does not escape the closing quote.
+                // Policies are not passed here; they go through stdin below.
+                _backgroundProcess.StartInfo.Arguments = $"\"{startingLocation + new string('\\', startingLocation.Length - startingLocation.TrimEnd('\\').Length)}\" \"{outputFileName}\"";
 
                 _backgroundProcess.Exited += (sender, e) =>
                 {
