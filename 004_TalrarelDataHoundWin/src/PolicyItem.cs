@@ -60,7 +60,7 @@ namespace Talrarel.DataHound.Win
 
         public override int GetHashCode()
         {
-            return this.UniqueId.GetHashCode();  
+            return this.UniqueId.ToLowerInvariant().GetHashCode();  
         }
     }
 }
