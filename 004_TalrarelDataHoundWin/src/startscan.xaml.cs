@@ -147,14 +147,19 @@ namespace Talrarel.DataHound.Win
             {
                 foreach (PolicyItem item in policiesList.SelectedItems)
                 {
+                    if (_currentPolicies.Count >= 5)
+                    {
+                        break;
+                    }
                     _currentPolicies.Add(item.UniqueId);
                 }
 
                 UpdatePolicyList();
 
-                if (_currentPolicies.Count == 5)
+                if (_currentPolicies.Count >= 5)
                 {
                     this.addPoliciesButton.IsEnabled = false;
+                    this.removePoliciesButton.IsEnabled = true;
                 }
                 else
                 {
