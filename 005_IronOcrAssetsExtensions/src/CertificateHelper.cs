@@ -26,7 +26,7 @@ namespace IronOcr.Assets.Extensions
             {
             }
 
-            return true;
+            return false;
         }
     }
 }
