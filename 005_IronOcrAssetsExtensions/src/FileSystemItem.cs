@@ -221,7 +221,7 @@ namespace IronOcr.Assets.Extensions
 						return file.tdsllj;
 
 					default:
-						return drive.vkclnd;
+						return drive is not null ? drive.vkclnd : directory.abqcag;
 				}
 			}
 		}
