@@ -43,10 +43,11 @@ namespace Talrarel.DataHound.Win
             // Start the child analyzer process assynchronously (doesn't wait for exit here).
             try
             {
-                // Each path is wrapped in double quotes so that a path containing spaces stays one
-                // argument, and a trailing backslash is doubled so that it does not escape the closing quote.
-                // Policies are not passed here; they go through stdin below.
-                _backgroundProcess.StartInfo.Arguments = $"\"{startingLocation + new string('\\', startingLocation.Length - startingLocation.TrimEnd('\\').Length)}\" \"{outputFileName}\"";
+                // Each path is one argument; ArgumentList quotes it, so a path containing spaces or
+                // ending in a backslash reaches the child whole. Policies are not passed here; they go
+                // through stdin below.
+                _backgroundProcess.StartInfo.ArgumentList.Add(startingLocation);
+                _backgroundProcess.StartInfo.ArgumentList.Add(outputFileName);
 
                 _backgroundProcess.Exited += (sender, e) =>
                 {
