@@ -18,7 +18,7 @@ internal class ImageConversionExtensions
 
 		var bitsPerPixel = source.BitsPerPixel;
 		var ownsSource = bitsPerPixel != 32;
-		if (bitsPerPixel != 32)
+		if (ownsSource)
 		{
 			// Bitmaps of any other depth are decoded again from their bytes; this new bitmap, not
 			// the caller's original, is what gets disposed below.
