@@ -33,10 +33,13 @@ namespace IronOcr.Assets.Extensions
                 // This uses the runtime type, so a derived object is copied as its own type.
                 // Classes need a public parameterless constructor, or this throws.
                 object clone = Activator.CreateInstance(value.GetType());
-                FieldInfo[] fields = type.GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy);
-                for (int index = 0; index < fields.Length; index++)
+                for (Type current = type; current != null; current = current.BaseType)
                 {
-                    FieldInfo field = fields[index]; object fieldValue = field.GetValue(value); if (fieldValue != null) field.SetValue(clone, DeepCopy(fieldValue));
+                    FieldInfo[] fields = current.GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                    for (int index = 0; index < fields.Length; index++)
+                    {
+                        FieldInfo field = fields[index]; object fieldValue = field.GetValue(value); if (fieldValue != null) field.SetValue(clone, DeepCopy(fieldValue));
+                    }
                 }
                 return clone;
             }
