@@ -2,7 +2,7 @@ using System;
 
 namespace IronOcr.Assets.Extensions
 {
-    [AttributeUsage(System.AttributeTargets.Class)]
+    [AttributeUsage(global::System.AttributeTargets.Class)]
     internal sealed class QueryExtension : Attribute
     {
         public Type ExtensionType
