@@ -94,8 +94,8 @@ namespace ZenlaLio
 		{
 			// On a 64-bit process the stored value can exceed 32 bits; the check throws instead of
 			// silently truncating it.
-			get { UIntPtrOperations.VerifyValueFitsinUint(m_EvaluationOptions.maxRegexMatches);  return (UInt32)m_EvaluationOptions.maxRegexMatches; }
-			set { m_EvaluationOptions.maxRegexMatches = (UIntPtr)value; }
+			get { if (UIntPtr.Size == 8 && m_EvaluationOptions.maxRegexMatches == (UIntPtr)0xFFFFFFFFFFFFFFFF) return LANDARIA_REGEX_NO_LIMIT; UIntPtrOperations.VerifyValueFitsinUint(m_EvaluationOptions.maxRegexMatches);  return (UInt32)m_EvaluationOptions.maxRegexMatches; }
+			set { m_EvaluationOptions.maxRegexMatches = UIntPtrOperations.uintToUIntPtr(value); }
 		}
 
 		/*!
