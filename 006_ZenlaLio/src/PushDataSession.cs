@@ -47,7 +47,14 @@ namespace ZenlaLio
         ~PushDataSession()
         {
             // Ends a session that is still open when the object is collected.
-            Dispose();
+            // An error from ending the session is not rethrown on the finalizer thread.
+            try
+            {
+                Dispose();
+            }
+            catch (LandariaException)
+            {
+            }
         }
 
         /// <summary>
