@@ -94,11 +94,8 @@ internal static class IronPdfFormatPackagingBinding
         var pathBProvidedByCaller = Path.GetFullPath(folder);
 
         // Trim any trailing directory separators, other than a root's own, for consistency
-        if (pathA.Length > Path.GetPathRoot(pathA).Length)
-            pathA = pathA.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
-        if (pathBProvidedByCaller.Length > Path.GetPathRoot(pathBProvidedByCaller).Length)
-            pathBProvidedByCaller = pathBProvidedByCaller.TrimEnd(Path.DirectorySeparatorChar,
-                Path.AltDirectorySeparatorChar);
+        pathA = Path.TrimEndingDirectorySeparator(pathA);
+        pathBProvidedByCaller = Path.TrimEndingDirectorySeparator(pathBProvidedByCaller);
 
         // Check if both paths are on the same drive
         var driveRootA = Path.GetPathRoot(pathA);

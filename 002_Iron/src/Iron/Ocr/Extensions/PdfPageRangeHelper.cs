@@ -55,18 +55,8 @@ namespace Iron.Ocr.Extensions
 		{
 			// Trailing separators, other than a root's own, are trimmed so that "a/b/" and "a/b"
 			// split into the same segments.
-			input = Path.GetFullPath(input);
-			input = input.Length > Path.GetPathRoot(input).Length ? input.TrimEnd(new char[]
-			{
-				Path.DirectorySeparatorChar,
-				Path.AltDirectorySeparatorChar
-			}) : input;
-			output = Path.GetFullPath(output);
-			output = output.Length > Path.GetPathRoot(output).Length ? output.TrimEnd(new char[]
-			{
-				Path.DirectorySeparatorChar,
-				Path.AltDirectorySeparatorChar
-			}) : output;
+			input = Path.TrimEndingDirectorySeparator(Path.GetFullPath(input));
+			output = Path.TrimEndingDirectorySeparator(Path.GetFullPath(output));
 			// Paths under different roots have no relative form, so the absolute output is
 			// returned.
 			if (Path.GetPathRoot(input).ToUpperInvariant() != Path.GetPathRoot(output).ToUpperInvariant())

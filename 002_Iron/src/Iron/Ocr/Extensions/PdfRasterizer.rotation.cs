@@ -66,10 +66,8 @@ namespace Iron.Ocr.Extensions
         {
             // Trailing separators, other than a root's own, are trimmed so "/a/b/" and "/a/b" split
             // the same way. Roots and segments compare case-insensitively.
-            relativeTo = Path.GetFullPath(relativeTo);
-            relativeTo = relativeTo.Length > Path.GetPathRoot(relativeTo).Length ? relativeTo.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) : relativeTo;
-            path = Path.GetFullPath(path);
-            path = path.Length > Path.GetPathRoot(path).Length ? path.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) : path;
+            relativeTo = Path.TrimEndingDirectorySeparator(Path.GetFullPath(relativeTo));
+            path = Path.TrimEndingDirectorySeparator(Path.GetFullPath(path));
 
             // Different roots: no relative path possible
             if (Path.GetPathRoot(relativeTo).ToUpperInvariant() != Path.GetPathRoot(path).ToUpperInvariant())
