@@ -22,9 +22,9 @@ namespace Talrarel.DataHound.Win
         /// from its Name child, both in the root's namespace. A missing node throws
         /// NullReferenceException.
         /// </summary>
-        public PolicyItem(string xmlFile)
+        public PolicyItem(string xmlText)
         {
-            var xdoc = XDocument.Parse(xmlFile);
+            var xdoc = XDocument.Parse(xmlText);
 
             var ns = xdoc.Root.Name.NamespaceName;
 

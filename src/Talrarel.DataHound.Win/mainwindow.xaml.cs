@@ -108,7 +108,7 @@ namespace Talrarel.DataHound.Win
                 File.Delete(filename);
             }
 
-            WriteReportsToFile();
+            WriteReportsToGrid();
         }
 
         // When the wizard button has been pressed, show the start scna pane from policy scanning
@@ -123,7 +123,7 @@ namespace Talrarel.DataHound.Win
         /// <summary>
         /// Writes reports to data grid
         /// </summary>
-        private void WriteReportsToFile()
+        private void WriteReportsToGrid()
         {
             reportsDataGrid.Items.Clear();
             foreach (string filename in Directory.GetFiles(Constants.REPORTS_PATH, "*.htm"))

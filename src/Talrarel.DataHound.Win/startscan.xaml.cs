@@ -91,8 +91,8 @@ namespace Talrarel.DataHound.Win
 
                     while (iter.MoveNext())
                     {
-                        var value = iter.Key as string;
-                        if (value.Contains("DalviRio") && !value.Equals("DalviRioAll_DlpRulePack"))
+                        var key = iter.Key as string;
+                        if (key.Contains("DalviRio") && !key.Equals("DalviRioAll_DlpRulePack"))
                         {
                             try
                             {
