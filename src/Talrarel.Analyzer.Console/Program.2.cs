@@ -22,11 +22,11 @@ namespace Talrarel.Analyzer.Console
             LogManager.ThrowExceptions = true;
             LogManager.ThrowConfigExceptions = true;
 
-            var startingFile = args.FirstOrDefault();
-            if (!string.IsNullOrEmpty(startingFile))
+            var startingLocation = args.FirstOrDefault();
+            if (!string.IsNullOrEmpty(startingLocation))
             {
                 // Location to save the reports
-                var argSelectedPolicies = args.Skip(1).FirstOrDefault();
+                var saveLocation = args.Skip(1).FirstOrDefault();
 
                 // Policy names from STDIN
                 var policyNames = new List<string>();
@@ -42,9 +42,9 @@ namespace Talrarel.Analyzer.Console
 
 
                 // The second argument is passed as the save location for the reports.
-                var reportingContext = InitializeReportingContext(argSelectedPolicies, policyNames.ToArray());
+                var reportingContext = InitializeReportingContext(saveLocation, policyNames.ToArray());
 
-                EvaluateDocuments(reportingContext, startingFile);
+                EvaluateDocuments(reportingContext, startingLocation);
 
                 var writtenFilePath = reportingContext.SaveDashboard();
 
@@ -128,14 +128,14 @@ namespace Talrarel.Analyzer.Console
                 var directoryFiles = IgnoreException(() => Directory.GetFiles(currentDir)) ?? new string[] { };
                 var folders = IgnoreException(() => Directory.GetDirectories(currentDir)) ?? new string[] { };
 
-                foreach (var t1 in directoryFiles)
+                foreach (var file in directoryFiles)
                 {
-                    yield return t1;
+                    yield return file;
                 }
 
-                foreach (var t in folders)
+                foreach (var folder in folders)
                 {
-                    folderQueue.Enqueue(t);
+                    folderQueue.Enqueue(folder);
                 }
             }
         }
@@ -143,11 +143,11 @@ namespace Talrarel.Analyzer.Console
         /// <summary>
         /// Returns default(T) on any exception; callers swap in an empty array for null.
         /// </summary>
-        private static T IgnoreException<T>(Func<T> r)
+        private static T IgnoreException<T>(Func<T> func)
         {
             try
             {
-                return r();
+                return func();
             }
             catch
             {

@@ -156,7 +156,7 @@ namespace Talrarel.Analyzer.Console
         /// <summary>
         /// Any exception gives default(T), which is null for the arrays used here.
         /// </summary>
-        static T IgnoreException<T>(Func<T> r) { try { return r.Invoke(); } catch { } return default; }
+        static T IgnoreException<T>(Func<T> func) { try { return func.Invoke(); } catch { } return default; }
 
     }
 }
