@@ -35,10 +35,10 @@ namespace Talrarel.Analyzer.Console.Reporting
 
             // The report data is inserted unescaped as a JavaScript assignment, so it must already
             // be valid script, such as JSON.
-            var escapedData = $"var rawChartData={reportData};";
+            var scriptString = $"var rawChartData={reportData};";
             // SetValue replaces the element's existing content, so calling this again overwrites
             // earlier data.
-            contentScriptElement.SetValue(escapedData);
+            contentScriptElement.SetValue(scriptString);
         }
 
         public void Save(string fileName) => Template.Save(fileName);
