@@ -50,9 +50,7 @@ namespace Talrarel.DataHound.Win
         {
             if (obj is PolicyItem p)
             {
-                var tmpUniqueId = p.UniqueId.ToLowerInvariant();
-
-                return this.UniqueId.ToLowerInvariant() == tmpUniqueId;
+                return this.UniqueId.ToLowerInvariant() == p.UniqueId.ToLowerInvariant();
             }
 
             return false;
