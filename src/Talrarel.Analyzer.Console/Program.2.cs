@@ -102,8 +102,7 @@ namespace Talrarel.Analyzer.Console
 
                         // Progress counts completed files only, so the printed percent can trail
                         // the files already started.
-                        var percent = (double)numberAnalyzed / numberOfFiles;
-                        System.Console.Out.WriteLine(percent * 100);
+                        System.Console.Out.WriteLine((double)numberAnalyzed / numberOfFiles * 100);
                     }
 
                     //Wait for all documents to be done being processed

@@ -100,9 +100,7 @@ namespace Talrarel.Analyzer.Console.Reporting
             // above.
             var dataSets = _filesByAge.OrderBy(kvp => kvp.Key).Select(kvp => kvp.Value.Count).ToArray();
             var altMetadataSets = _filesByAge.OrderBy(kvp => kvp.Key).Select(kvp => kvp.Value.Size.GetFileSizeString()).ToArray();
-            var data = new { Labels = labels, Sets = dataSets, MetaData = altMetadataSets };
-
-            return data;
+            return new { Labels = labels, Sets = dataSets, MetaData = altMetadataSets };
         }
     }
 }

@@ -101,9 +101,7 @@ namespace Talrarel.Analyzer.Console.Reporting
             var labels = new string[] { "Less than 1 MB", "1 MB - 10 MB", "11 MB - 300 MB", "301 MB - 1 GB", "More than 1 GB" };
             var dataSets = _filesBySize.OrderBy(kvp => kvp.Key).Select(kvp => kvp.Value.Count).ToArray();
             var altMetadataSets = _filesBySize.OrderBy(kvp => kvp.Key).Select(kvp => kvp.Value.Size.GetFileSizeString()).ToArray();
-            var data = new { Labels = labels, Sets = dataSets, MetaData = altMetadataSets };
-
-            return data;
+            return new { Labels = labels, Sets = dataSets, MetaData = altMetadataSets };
         }
     }
 }

@@ -79,8 +79,7 @@ namespace Talrarel.Analyzer.Console.Reporting
         public string SaveDashboard()
         {
             var dashboard = new DashboardBuilder();
-            var data = GetDataAsJson();
-            dashboard.PopulateData(data);
+            dashboard.PopulateData(GetDataAsJson());
 
             // The file name is this context's GUID, so each context writes its own dashboard file.
             var saveLocation = Path.Combine(SaveLocation, Name + ".htm");

@@ -29,10 +29,7 @@ namespace Talrarel.Analyzer.Console.Reporting
         /// <returns>A reporter data object to be combined with other reporter data.</returns>
         public object GetData()
         {
-            var totalFileCount = _fileSetDescription.Count;
-            var totalFileSize = _fileSetDescription.Size.GetFileSizeString();
-
-            return new { FileCount = totalFileCount, FileSize = totalFileSize };
+            return new { FileCount = _fileSetDescription.Count, FileSize = _fileSetDescription.Size.GetFileSizeString() };
         }
     }
 }
