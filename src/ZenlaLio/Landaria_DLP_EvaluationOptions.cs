@@ -94,7 +94,7 @@ namespace ZenlaLio
 		{
 			// On a 64-bit process the stored value can exceed 32 bits; the check throws instead of
 			// silently truncating it.
-			get { if (UIntPtr.Size == 8 && m_EvaluationOptions.maxRegexMatches == (UIntPtr)0xFFFFFFFFFFFFFFFF) return LANDARIA_REGEX_NO_LIMIT; UIntPtrOperations.VerifyValueFitsinUint(m_EvaluationOptions.maxRegexMatches);  return (UInt32)m_EvaluationOptions.maxRegexMatches; }
+			get { if (UIntPtr.Size == 8 && m_EvaluationOptions.maxRegexMatches == (UIntPtr)ulong.MaxValue) return LANDARIA_REGEX_NO_LIMIT; UIntPtrOperations.VerifyValueFitsinUint(m_EvaluationOptions.maxRegexMatches);  return (UInt32)m_EvaluationOptions.maxRegexMatches; }
 			set { m_EvaluationOptions.maxRegexMatches = UIntPtrOperations.uintToUIntPtr(value); }
 		}
 
@@ -113,7 +113,7 @@ namespace ZenlaLio
 				{
 					// The 64-bit no-limit value, with all bits set, would fail the fit check
 					// below, so it is mapped to the 32-bit constant first.
-					if (m_EvaluationOptions.maxEvaluationTime == (UIntPtr)0xFFFFFFFFFFFFFFFF)
+					if (m_EvaluationOptions.maxEvaluationTime == (UIntPtr)ulong.MaxValue)
 					{
 						// Map 64-bit 'all bits set' API's LANDARIA_REGEX_NO_LIMIT to the .NEt API NO_LIMIT.
 						return LANDARIA_REGEX_NO_LIMIT;

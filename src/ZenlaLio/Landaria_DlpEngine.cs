@@ -720,13 +720,13 @@ namespace ZenlaLio
 					if (!UIntPtrOperations.IsInRangeForLandariaBufferSize(pbPolicyXml.Length))
 					{
 						System.Console.Error.WriteLine("[Landaria] Policy with ID '" + strPolicyId + "' is too large (" + pbPolicyXml.LongLength + " bytes) for underlying buffer.");
-						return -1000;   // generic error result because we cannot comply
+						return (int)Landaria_DLP_ErrorCodes.LANDARIA_E_INTERNAL_ERROR;   // generic error result because we cannot comply
 					}
 
-					// -160 is returned together with the required size; the engine can then call
+					// LANDARIA_E_BUFFER_TOO_SMALL is returned together with the required size; the engine can then call
 					// again with a buffer of at least that size.
 					nuicbPolicyBufSize = (UIntPtr)pbPolicyXml.Length;
-					return -160;
+					return (int)Landaria_DLP_ErrorCodes.LANDARIA_E_BUFFER_TOO_SMALL;
 				}
 				// The copy happens only once the policy fits, and the reported size becomes the
 				// exact policy length.
@@ -764,12 +764,12 @@ namespace ZenlaLio
 					if (!UIntPtrOperations.IsInRangeForLandariaBufferSize(pbRuleXml.Length))
 					{
 						System.Console.Error.WriteLine("[Landaria] Rule pack containing Classification Rule with ID '" + strClassificationRuleId + "' is too large (" + pbRuleXml.LongLength + " bytes) for underlying buffer.");
-						return -1000;   // generic error result because we cannot comply
+						return (int)Landaria_DLP_ErrorCodes.LANDARIA_E_INTERNAL_ERROR;   // generic error result because we cannot comply
 					}
 
-					// -160 is returned with the required size written, as in policyLoader.
+					// LANDARIA_E_BUFFER_TOO_SMALL is returned with the required size written, as in policyLoader.
 					nuicbRulePackBufSize = (UIntPtr)pbRuleXml.Length;
-					return -160;
+					return (int)Landaria_DLP_ErrorCodes.LANDARIA_E_BUFFER_TOO_SMALL;
 				}
 				// The rule pack bytes are copied only when they fit the buffer the engine
 				// supplied.

@@ -19,11 +19,11 @@ namespace ZenlaLio
         {
             if (UIntPtr.Size == 4)
             {
-                return 0xFFFFFFFF;
+                return uint.MaxValue;
             }
             else if (UIntPtr.Size == 8)
             {
-                return 0xFFFFFFFFFFFFFFFF;
+                return ulong.MaxValue;
             }
             else
             {
