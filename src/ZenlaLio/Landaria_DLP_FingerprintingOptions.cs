@@ -86,7 +86,7 @@ namespace ZenlaLio
 		public UInt32 shingleSize
 		{
 			// The byte is widened to UInt32 to match the setter's type; no information is lost.
-			get { UInt32 nShingleSize = m_FingerprintingOptions.shingleSize; return nShingleSize; }
+			get { return m_FingerprintingOptions.shingleSize; }
 			set
 			{
 				// Zero is rejected, and so is any value above 255, which would not fit the byte
@@ -104,7 +104,7 @@ namespace ZenlaLio
 		 */
 		public UInt32 windowSize
 		{
-			get { UInt32 nWindowSize = m_FingerprintingOptions.windowSize; return nWindowSize; }
+			get { return m_FingerprintingOptions.windowSize; }
 			set
 			{
 				// Same 1 to 255 rule as the shingle size, for the same byte-field reason.

@@ -68,8 +68,7 @@ namespace ZenlaLio
         public void pushData(byte[] strBuffer)
         {
             // The whole array is pushed. There is no offset or partial length.
-            UIntPtr strSize = (UIntPtr)strBuffer.Length;
-            Landaria_DLP_ErrorCodes err = (Landaria_DLP_ErrorCodes)Landaria_DlpEngine.Landaria_DLP_Push_Data(ref m_pushSessionId, strBuffer, strSize);
+            Landaria_DLP_ErrorCodes err = (Landaria_DLP_ErrorCodes)Landaria_DlpEngine.Landaria_DLP_Push_Data(ref m_pushSessionId, strBuffer, (UIntPtr)strBuffer.Length);
 
             if (err != Landaria_DLP_ErrorCodes.LANDARIA_SUCCESS)
             {
