@@ -476,10 +476,10 @@ namespace ZenlaLio
 			// document with a 20-byte name and a 30-byte description gives 10,000 + 20 + 30 + 256
 			// = 10,306 bytes. Int64 arithmetic keeps the sum from overflowing before the range
 			// check.
-			Int64 sizeDbl = (Int64)pbBufferToFingerprint.Length + pbName.Length + pbDescription.Length + 256;
+			Int64 size64 = (Int64)pbBufferToFingerprint.Length + pbName.Length + pbDescription.Length + 256;
 			// Checked before narrowing to Int32, so the cast on the next line cannot wrap.
-			UIntPtrOperations.VerifySizeFitsDotNetArray((UInt64)sizeDbl);
-			Int32 size = (int)sizeDbl;
+			UIntPtrOperations.VerifySizeFitsDotNetArray((UInt64)size64);
+			Int32 size = (int)size64;
 
 			if (xmlInitialRulePackDoc != null)
 			{
@@ -488,11 +488,11 @@ namespace ZenlaLio
 				// Byte 32 is the ASCII space. The serialized initial rule pack is followed by
 				// `size` spaces, which gives the engine room to write into while the extra bytes
 				// remain XML whitespace.
-				Byte[] ruleInformationArray = CreateInitializedByteArray(size, 32);
+				Byte[] paddingArray = CreateInitializedByteArray(size, 32);
 				// Seeking to the end before writing appends the padding after the XML instead of
 				// overwriting it.
 				ms.Seek(0, SeekOrigin.End);
-				ms.Write(ruleInformationArray, 0, ruleInformationArray.Length);
+				ms.Write(paddingArray, 0, paddingArray.Length);
 				pbInitialRulePackBuf = ms.ToArray();
 			}
 			else

@@ -60,15 +60,15 @@ namespace ZenlaLio
         /// <summary>
         /// Process given buffer in the open \"push\" session.
         /// </summary>
-        /// <param name="strBuffer">Byte array</param>
+        /// <param name="pbBuffer">Byte array</param>
         /// <exception cref="LandariaException">
         /// Internal communication related error, parameter of unexpected value, out of memory situation,...
         /// </exception>
 
-        public void pushData(byte[] strBuffer)
+        public void pushData(byte[] pbBuffer)
         {
             // The whole array is pushed. There is no offset or partial length.
-            Landaria_DLP_ErrorCodes err = (Landaria_DLP_ErrorCodes)Landaria_DlpEngine.Landaria_DLP_Push_Data(ref m_pushSessionId, strBuffer, (UIntPtr)strBuffer.Length);
+            Landaria_DLP_ErrorCodes err = (Landaria_DLP_ErrorCodes)Landaria_DlpEngine.Landaria_DLP_Push_Data(ref m_pushSessionId, pbBuffer, (UIntPtr)pbBuffer.Length);
 
             if (err != Landaria_DLP_ErrorCodes.LANDARIA_SUCCESS)
             {
@@ -102,22 +102,22 @@ namespace ZenlaLio
             }
             // The output buffer starts at 1 MB (1048576 bytes) and grows only when the engine asks
             // for more.
-            UIntPtr strSize = new UIntPtr(1048576U);
-            byte[] strBuffer = new byte[(uint)strSize];
+            UIntPtr uicbResultBufSize = new UIntPtr(1048576U);
+            byte[] pbResultBuf = new byte[(uint)uicbResultBufSize];
             Landaria_DLP_ErrorCodes err = Landaria_DLP_ErrorCodes.LANDARIA_SUCCESS;
-            // Push_Evaluate takes strSize by ref. It goes in as the buffer capacity and comes back
+            // Push_Evaluate takes uicbResultBufSize by ref. It goes in as the buffer capacity and comes back
             // as the byte count needed or written. On LANDARIA_E_BUFFER_TOO_SMALL the buffer is
             // reallocated to that size and the call is repeated until it succeeds or another error
             // is thrown.
             do
             {
                 err = (Landaria_DLP_ErrorCodes)Landaria_DlpEngine.Landaria_DLP_Push_Evaluate(
-                    ref m_pushSessionId, xmlEvalContextBuf, xmlEvalContextBufLen, strBuffer, ref strSize);
+                    ref m_pushSessionId, xmlEvalContextBuf, xmlEvalContextBufLen, pbResultBuf, ref uicbResultBufSize);
                 if (err == Landaria_DLP_ErrorCodes.LANDARIA_E_BUFFER_TOO_SMALL) {
                     // The requested size is checked against the largest possible .NET array before
                     // allocating and before the cast to uint.
-                    UIntPtrOperations.VerifySizeFitsDotNetArray(strSize);
-                    strBuffer = new byte[(uint)strSize];
+                    UIntPtrOperations.VerifySizeFitsDotNetArray(uicbResultBufSize);
+                    pbResultBuf = new byte[(uint)uicbResultBufSize];
                 } else if (err != Landaria_DLP_ErrorCodes.LANDARIA_SUCCESS) {
                     throw new LandariaException(err, "Failed to evaluate buffer in \"push\" session.");
                 }
@@ -125,9 +125,9 @@ namespace ZenlaLio
 
             XmlDocument xmlPushEvalOutputDoc = new XmlDocument();
 
-            // Only the first strSize bytes hold the result document. The rest of the buffer may be
+            // Only the first uicbResultBufSize bytes hold the result document. The rest of the buffer may be
             // unused when the output is shorter than the buffer.
-            using (MemoryStream ms = new MemoryStream(strBuffer, 0, (int)(uint)strSize, writable: false))
+            using (MemoryStream ms = new MemoryStream(pbResultBuf, 0, (int)(uint)uicbResultBufSize, writable: false))
             {
                 xmlPushEvalOutputDoc.Load(ms);
             }
