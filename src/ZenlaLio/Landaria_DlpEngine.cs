@@ -191,7 +191,7 @@ namespace ZenlaLio
 
 				// Initialize is the first native call made, so a missing or unloadable engine DLL
 				// surfaces here as DllNotFoundException. The struct is passed by ref from the
-				// stored options so the callback written at line 164 is the one the engine sees.
+				// stored options so the callback written above is the one the engine sees.
 				Landaria_DLP_ErrorCodes rc = (Landaria_DLP_ErrorCodes)Landaria_DLP_Initialize(strLicenseKey, ref m_LoggingOptions.m_LoggingOptionsInterop, m_PolicyLoaderCallbackDelegate, m_ClassificationLoaderCallbackDelegate);
 				if (rc != Landaria_DLP_ErrorCodes.LANDARIA_SUCCESS)
 				{
