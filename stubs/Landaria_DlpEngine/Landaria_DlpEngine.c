@@ -1,10 +1,10 @@
 /*
  * Stand-in for the vendor's native DLP engine (Landaria_DlpEngine.dll), which cannot be had here.
- * It exports the entry points that 006_ZenlaLio/src/Landaria_DlpEngine.cs imports. No licence key
+ * It exports the entry points that src/ZenlaLio/Landaria_DlpEngine.cs imports. No licence key
  * is valid: Landaria_DLP_Initialize refuses every key, so the engine is never initialised and every
  * other entry point answers that the library is not initialised.
  *
- * Built by the analyzer's project (003_TalrarelAnalyzerConsole/src) with:
+ * Built by the analyzer's project (src/Talrarel.Analyzer.Console) with:
  *   cc -shared -fPIC -o Landaria_DlpEngine.dll Landaria_DlpEngine.c
  */
 #include <stddef.h>
