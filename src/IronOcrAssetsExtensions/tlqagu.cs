@@ -4,7 +4,7 @@ namespace IronOcr.Assets.Extensions
 {
 	internal static class tlqagu
 	{
-		public unsafe static byte[] rnorof(IntPtr source, int count)
+		public unsafe static byte[] ToArray(IntPtr source, int count)
 		{
 			if (source == IntPtr.Zero)
 			{

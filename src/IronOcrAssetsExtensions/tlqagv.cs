@@ -4,7 +4,7 @@ namespace IronOcr.Assets.Extensions
 {
 	internal static class tlqagv
 	{
-		public unsafe static ushort[] gteqsz(IntPtr source, int count)
+		public unsafe static ushort[] ToArray(IntPtr source, int count)
 		{
 			if (source == IntPtr.Zero)
 			{

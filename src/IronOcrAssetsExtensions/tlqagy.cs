@@ -12,7 +12,7 @@ namespace IronOcr.Assets.Extensions
 			this.tempFile = new FileInfo(Path.GetTempFileName());
 		}
 
-		public long tqfalq
+		public long Length
 		{
 			get
 			{
@@ -25,7 +25,7 @@ namespace IronOcr.Assets.Extensions
 			return @file.tempFile;
 		}
 
-		public void hyuslo(FileInfo destination)
+		public void CopyTo(FileInfo destination)
 		{
 			this.tempFile.CopyTo(destination.FullName, false);
 			destination.Refresh();
