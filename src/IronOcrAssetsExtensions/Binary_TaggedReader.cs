@@ -217,34 +217,34 @@ namespace IronOcr.Assets.Extensions
     
     void PerformAlignment(int numBits) {
       bool partial = bit_index != 0;
-      int num = partial ? 8 - bit_index : 0;
-      if (numBits <= num)
+      int bitsLeftInByte = partial ? 8 - bit_index : 0;
+      if (numBits <= bitsLeftInByte)
         return;
-      int num1 = numBits - num;
-      int num2 = num1 / 8 + (num1 % 8 != 0 ? 1 : 0);
-      if (base_stream.Read(data_block, partial ? 1 : 0, num2) != num2)
+      int bitsToRead = numBits - bitsLeftInByte;
+      int bytesToRead = bitsToRead / 8 + (bitsToRead % 8 != 0 ? 1 : 0);
+      if (base_stream.Read(data_block, partial ? 1 : 0, bytesToRead) != bytesToRead)
       {
         ThrowEndOfStream();
       }
     }
 
     long GetBits(int numBits) {
-      int num1 = 8 - bit_index;
-      if (numBits < num1) {
+      int bitsLeftInByte = 8 - bit_index;
+      if (numBits < bitsLeftInByte) {
         long value = ExtractBits(0, bit_index, numBits);
         bit_index += numBits;
         return value;
       }
 
-      long buffer = ExtractBits(0, bit_index, num1);
+      long buffer = ExtractBits(0, bit_index, bitsLeftInByte);
       bit_index = 0;
-      int remaining = numBits - num1;
+      int remaining = numBits - bitsLeftInByte;
       if (remaining == 0)
         return buffer;
 
-      int num2 = remaining / 8;
+      int wholeBytes = remaining / 8;
       int index;
-      for (index = 0; index < num2; ++index) {
+      for (index = 0; index < wholeBytes; ++index) {
         buffer <<= 8;
         buffer |= data_block[index + 1];
       }
