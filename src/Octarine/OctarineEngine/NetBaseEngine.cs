@@ -88,12 +88,12 @@ namespace Octarine.OctarineEngine
 
                         if (response.IsSuccessStatusCode)
                         {
-                            foreach (dynamic rv in contentParsed)
+                            foreach (dynamic box in contentParsed)
                             {
                                 // Each box needs text, left, top, right and bottom. A missing or
                                 // non-numeric field throws and ends in the outer catch, which
                                 // returns no message.
-                                page.AddFragment((string)rv.text, (int)rv.left, (int)rv.top, (int)rv.right, (int)rv.bottom, OCRFragmentType.ENGINE_F);
+                                page.AddFragment((string)box.text, (int)box.left, (int)box.top, (int)box.right, (int)box.bottom, OCRFragmentType.ENGINE_F);
                             }
 
                             Limiter.Release();
@@ -161,7 +161,7 @@ namespace Octarine.OctarineEngine
         /// </summary>
         public static NetBaseEngine[] ListEngines()
         {
-            List<NetBaseEngine> rtr = new List<NetBaseEngine>();
+            List<NetBaseEngine> engines = new List<NetBaseEngine>();
 
             try
             {
@@ -187,14 +187,14 @@ namespace Octarine.OctarineEngine
 
                     if (response.IsSuccessStatusCode)
                     {
-                        foreach (dynamic rv in contentParsed)
+                        foreach (dynamic entry in contentParsed)
                         {
-                            string service = (string)rv.service;
-                            string name = (string)rv.name;
+                            string service = (string)entry.service;
+                            string name = (string)entry.name;
                             // The cast throws if "limit" is absent or not numeric, and the outer
                             // catch then discards the whole list.
-                            int limit = (int)rv.limit;
-                            string dataprocessor = (string)rv.dataprocessor;
+                            int limit = (int)entry.limit;
+                            string dataprocessor = (string)entry.dataprocessor;
                             NetBaseEngine engine = new NetBaseEngine(service, name);
                             engine.Limit = limit;
                             engine.DataProcessor = dataprocessor;
@@ -207,17 +207,17 @@ namespace Octarine.OctarineEngine
                                 try
                                 {
                                     if (engine.Languages != null)
-                                        foreach (OctarineLanguage l in engine.Languages)
+                                        foreach (OctarineLanguage language in engine.Languages)
                                         {
-                                            if (l.Code == lang)
-                                                engine.SetLanguage(l);
+                                            if (language.Code == lang)
+                                                engine.SetLanguage(language);
                                         }
                                 }
                                 catch { }
 
                             }
 
-                            rtr.Add(engine);
+                            engines.Add(engine);
                         }
                     }
                     else
@@ -234,7 +234,7 @@ namespace Octarine.OctarineEngine
                 return null;
             }
 
-            return rtr.ToArray();
+            return engines.ToArray();
         }
 
         public bool CanDownloadLanguages => false;
