@@ -34,16 +34,16 @@ app.MapGet("/api/engines", (string? code) =>
 app.MapPost("/api/{service}", async (HttpRequest request, string service, string? code) =>
 {
     if (paid == null || code != paid) return Unpaid();
-    if (!request.HasFormContentType) return Results.Json(new { error = "No image." }, statusCode: 400);
+    if (!request.HasFormContentType) return Results.Json(new { error = "No image." }, statusCode: StatusCodes.Status400BadRequest);
     IFormFile? image = (await request.ReadFormAsync()).Files["image"];
-    if (image == null) return Results.Json(new { error = "No image." }, statusCode: 400);
+    if (image == null) return Results.Json(new { error = "No image." }, statusCode: StatusCodes.Status400BadRequest);
 
     string file = Path.GetTempFileName();
     try
     {
         using (var saved = File.Create(file)) await image.CopyToAsync(saved);
         var (exit, output, error) = Tesseract(file, "stdout", "-l", service, "tsv");
-        if (exit != 0) return Results.Json(new { error = error.Trim() }, statusCode: 500);
+        if (exit != 0) return Results.Json(new { error = error.Trim() }, statusCode: StatusCodes.Status500InternalServerError);
 
         // tsv columns: level page_num block_num par_num line_num word_num left top width height conf text; level 5 is a word.
         var words = output.Split('\n').Skip(1).Select(l => l.TrimEnd('\r').Split('\t'))
