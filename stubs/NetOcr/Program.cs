@@ -14,7 +14,7 @@ IResult Unpaid() => Results.Json(new { error = "This code is not a paid Pro code
 (int exit, string output, string error) Tesseract(params string[] arguments)
 {
     var start = new ProcessStartInfo("tesseract") { RedirectStandardOutput = true, RedirectStandardError = true };
-    foreach (string a in arguments) start.ArgumentList.Add(a);
+    foreach (string argument in arguments) start.ArgumentList.Add(argument);
     using var process = Process.Start(start)!;
     var error = process.StandardError.ReadToEndAsync();
     string output = process.StandardOutput.ReadToEnd();
