@@ -3,7 +3,7 @@ using System;
 namespace Iron.Ocr.Extensions;
 
 /// <summary>
-/// Standalone exception type that derives directly from Exception, outside the ojvtgl family.
+/// Standalone exception type that derives directly from Exception, outside the NativeDependencyException family.
 /// </summary>
 internal class ojvtgg : Exception
 {

@@ -3,9 +3,9 @@ using System;
 namespace Iron.Ocr.Extensions;
 
 /// <summary>
-/// One of the ojvtgl family, so a catch of ojvtgl also catches it.
+/// One of the NativeDependencyException family, so a catch of NativeDependencyException also catches it.
 /// </summary>
-internal class ojvtgh : ojvtgl
+internal class ojvtgh : NativeDependencyException
 {
     public ojvtgh(string message) : base(message)
     {

@@ -3,9 +3,9 @@ using System;
 namespace Iron.Ocr.Extensions;
 
 /// <summary>
-/// Part of the ojvtgl family, so a catch of ojvtgl also catches it.
+/// Part of the NativeDependencyException family, so a catch of NativeDependencyException also catches it.
 /// </summary>
-internal class ojvtgi : ojvtgl
+internal class ojvtgi : NativeDependencyException
 {
     public ojvtgi(string message) : base(message)
     {

@@ -5,7 +5,7 @@ namespace Iron.Ocr.Extensions;
 /// <summary>
 /// Message is built on each read from the stored component and versions, not from the base message.
 /// </summary>
-internal class ojvtgj : ojvtgl
+internal class ojvtgj : NativeDependencyException
 {
     public override string Message
     {

@@ -2,7 +2,7 @@ using System;
 
 namespace Iron.Ocr.Extensions;
 
-internal class ojvtgm : ojvtgl
+internal class ojvtgm : NativeDependencyException
 {
     /// <summary>
     /// Wraps the given message in fixed text; the inner-exception constructor does not.

@@ -238,7 +238,7 @@ internal class ojvtgr
             }
             catch (Exception innerException)
             {
-                throw new ojvtgo(ojvtzh.wdvcvz(20605) + resourceName + ojvtzh.wdvcvz(20618) + destinationPath, innerException);
+                throw new ResourceExtractionException(ojvtzh.wdvcvz(20605) + resourceName + ojvtzh.wdvcvz(20618) + destinationPath, innerException);
             }
         }
 
@@ -256,7 +256,7 @@ internal class ojvtgr
         string text = manifestResourceNames.FirstOrDefault(matcher.Matches);
         if (string.IsNullOrWhiteSpace(text))
         {
-            throw new ojvtgp(ojvtzh.wdvcvz(20659) + matcher.suffix + ojvtzh.wdvcvz(20698));
+            throw new ResourceNotFoundException(ojvtzh.wdvcvz(20659) + matcher.suffix + ojvtzh.wdvcvz(20698));
         }
 
         EvtaLiaware.Logger.Log(ojvtzh.wdvcvz(20700) + matcher.suffix + ojvtzh.wdvcvz(20712) + assembly.FullName, ConsoleColor.DarkGray);

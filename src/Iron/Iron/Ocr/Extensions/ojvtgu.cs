@@ -57,7 +57,7 @@ internal class ojvtgu
         ConfigurationFilter filter = new();
         if (!File.Exists(configurationPath))
         {
-            throw new ojvtgl(ojvtzh.wdvcvz(20957) + configurationPath + ojvtzh.wdvcvz(24089));
+            throw new NativeDependencyException(ojvtzh.wdvcvz(20957) + configurationPath + ojvtzh.wdvcvz(24089));
         }
 
         ojvtgs settings = ojvtgs.snwscz(configurationPath);

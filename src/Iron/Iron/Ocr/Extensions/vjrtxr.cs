@@ -60,7 +60,7 @@ internal abstract class vjrtxr : vjrtxs, IDisposable
         // Only the first signer gets a timestamp; any other signers are dropped when the store is
         // replaced.
         var seklcs = bnhemi.GetSignerInfos().GetSigners().Cast<SignerInformation>().FirstOrDefault()
-            ?? throw new vjrtxu("No signer information available on signed payload.");
+            ?? throw new SigningException("No signer information available on signed payload.");
 
         // The timestamp covers a digest of the signature value, not of the content, so it has to
         // be taken after signing.
@@ -68,7 +68,7 @@ internal abstract class vjrtxr : vjrtxs, IDisposable
         var seklcu = yoxfwf(seklct, seklcr);
 
         if (seklcu == null || seklcu.Length == 0)
-            throw new vjrtxu($"RFC 3161 timestamp endpoint '{kalnmg}' returned an empty token.");
+            throw new SigningException($"RFC 3161 timestamp endpoint '{kalnmg}' returned an empty token.");
 
         // The token is added as an unsigned attribute, which leaves the signed digest valid.
         var seklcv = new Org.BouncyCastle.Asn1.Cms.Attribute(
@@ -101,7 +101,7 @@ internal abstract class vjrtxr : vjrtxs, IDisposable
         if (bnhemi.Length > kalnmd)
         {
             var seklcz = String.IsNullOrWhiteSpace(kalnmg) ? String.Empty : $" (no timestamp appended)";
-            throw new vjrtxu($"Signature exceeds placeholder limit ({bnhemi.Length} > {kalnmd}).{seklcz}");
+            throw new SigningException($"Signature exceeds placeholder limit ({bnhemi.Length} > {kalnmd}).{seklcz}");
         }
 
         var sekldr = new byte[kalnmd];
