@@ -18,6 +18,9 @@ namespace Iron.Ocr.Extensions
         private const int ErrorExitCode = 2;
         private const int WarningExitCode = 3;
 
+        // The buffer given to ReadMemory; qpdf holds its address until qpdf_cleanup.
+        private GCHandle pinnedData;
+
         /// <summary>
         /// Starts with a zero handle, so IsInvalid is true until Create stores the handle returned
         /// by qpdf_init.
@@ -49,25 +52,14 @@ namespace Iron.Ocr.Extensions
         /// <returns>Error code</returns>
         public int ReadMemory(byte[] data, string password)
         {
-            // Pinning keeps the GC from moving the array while native code reads from its address;
-            // an unpinned buffer could be relocated mid-read.
-            var ptr = System.Runtime.InteropServices.GCHandle.Alloc(data, System.Runtime.InteropServices.GCHandleType.Pinned);
+            // qpdf keeps reading from the buffer's address after qpdf_read_memory returns (while
+            // the document is processed and written), so the pin is held until ReleaseHandle.
+            if (pinnedData.IsAllocated)
+                pinnedData.Free();
+            pinnedData = System.Runtime.InteropServices.GCHandle.Alloc(data, System.Runtime.InteropServices.GCHandleType.Pinned);
 
-            try
-            {
-                var tet = ptr.AddrOfPinnedObject();
-
-                // The length is widened to UInt64 for the native size parameter; the pin is
-                // released in finally even if the read throws.
-                return QPdfInterop.qpdf_read_memory(handle, vjruao.xybvff(60379), tet, (UInt64)data.Length, password);
-            }
-            finally
-            {
-                // Freeing an unallocated GCHandle throws, so the check keeps the finally block
-                // from masking an earlier exception.
-                if (ptr.IsAllocated)
-                    ptr.Free();
-            }
+            // The length is widened to UInt64 for the native size parameter.
+            return QPdfInterop.qpdf_read_memory(handle, vjruao.xybvff(60379), pinnedData.AddrOfPinnedObject(), (UInt64)data.Length, password);
         }
 
         /// <summary>
@@ -355,6 +347,8 @@ namespace Iron.Ocr.Extensions
             var x = handle;
             QPdfInterop.qpdf_cleanup(ref x);
             handle = IntPtr.Zero;
+            if (pinnedData.IsAllocated)
+                pinnedData.Free();
             return true;
         }
     }
