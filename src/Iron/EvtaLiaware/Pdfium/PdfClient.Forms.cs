@@ -341,8 +341,6 @@ namespace EvtaLiaware.Pdfium
                 for (int imageIdx = 0; imageIdx < num_images; imageIdx++)
                 {
                     IntPtr bitmap_ptr = IntPtr.Zero;
-                    // The rectangle is recorded before the result is checked, so rects can hold
-                    // entries for images that were skipped.
                     int result = PdfiumInterop.GetPageImage(id.NativeId, pageIdx, imageIdx, (int)options, out bitmap_ptr, out double left, out double top, out double width, out double height);
 
                     SixLabors.ImageSharp.RectangleF rect = new SixLabors.ImageSharp.RectangleF()
@@ -352,7 +350,6 @@ namespace EvtaLiaware.Pdfium
                         Width = (float)width,
                         Height = (float)height,
                     };
-                    rects.Add(rect);
                     if (result < 1)
                     {
                         //using Try/Catch here to allow for ignoring exceptions if we fail to retrieve images in 'unusual' formats
@@ -384,6 +381,7 @@ namespace EvtaLiaware.Pdfium
 
                     bitmap_ptr = IntPtr.Zero;
 
+                    rects.Add(rect);
                     all.Add(page_image_data);
                 }
             }
@@ -406,9 +404,6 @@ namespace EvtaLiaware.Pdfium
                 {
                     int result = PdfiumInterop.GetPageImage(id.NativeId, pageIdx, img_idx, (int)options, out var bitmap_ptr, out var left, out var top, out var width, out var height);
 
-                    // The page index is recorded for every image, including those skipped later.
-                    pageIndices.Add(pageIdx);
-
                     SixLabors.ImageSharp.RectangleF rect = new SixLabors.ImageSharp.RectangleF()
                     {
                         X = (float)left,
@@ -416,7 +411,6 @@ namespace EvtaLiaware.Pdfium
                         Width = (float)width,
                         Height = (float)height,
                     };
-                    rects.Add(rect);
                     if (result < 1)
                     {
                         //using Try/Catch here to allow for ignoring exceptions if we fail to retrieve images in 'unusual' formats
@@ -449,6 +443,8 @@ namespace EvtaLiaware.Pdfium
 
                     var ms = new System.IO.MemoryStream(page_image_data);
                     var bmp = AnyBitmap.FromStream(ms);
+                    pageIndices.Add(pageIdx);
+                    rects.Add(rect);
                     all.Add(bmp);
                 }
             }
