@@ -68,6 +68,7 @@ namespace Iron.Ocr.Extensions
                         cols[j + 1] - cols[j], rows[i + 1] - rows[i], EvtaLiaware.Drawing.MeasurementUnits.Pixels);
                     using (var ocrInput = new IronOcr.OcrInput(initRect))
                     {
+                        ocrInput.AddImage(bitmp, initRect);
                         try
                         {
                             // A preprocessing failure is swallowed, so the cell is still read
@@ -79,7 +80,6 @@ namespace Iron.Ocr.Extensions
                         {
 
                         }
-                        ocrInput.AddImage(bitmp, initRect);
                         row[j] = ocr.Read(ocrInput).Text;
                     }
                 }

@@ -94,6 +94,7 @@ internal static class TableLineExtensions
                         // to array[l + 1].
                         Rectangle cell = new Rectangle(array2[m], array[l], array2[m + 1] - array2[m], array[l + 1] - array[l]);
                         using OcrInput ocrInput = new OcrInput(cell);
+                        ocrInput.AddImage(image, cell);
                         // Errors from Scale or Sharpen are ignored, and the cell is still read.
                         try
                         {
@@ -103,7 +104,6 @@ internal static class TableLineExtensions
                         catch (Exception)
                         {
                         }
-                        ocrInput.AddImage(image, cell);
                         dataRow[m] = ocr.Read(ocrInput).Text;
                     }
                     dataTable.Rows.Add(dataRow);

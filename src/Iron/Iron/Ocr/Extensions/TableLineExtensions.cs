@@ -103,6 +103,7 @@ namespace Iron.Ocr.Extensions
                     Rectangle rectangle = new Rectangle(array2[m], array[l], array2[m + vjruap.xybvfi(1)] - array2[m], array[l + vjruap.xybvfi(1)] - array[l], (MeasurementUnits)vjruap.xybvfi(0));
                     using (OcrInput ocrInput = new OcrInput(rectangle, Array.Empty<object>()))
                     {
+                        ocrInput.AddImage(image, rectangle);
                         // Scaling and sharpening are best effort; if either fails the cell is
                         // still read from the unprocessed crop.
                         try
@@ -113,7 +114,6 @@ namespace Iron.Ocr.Extensions
                         catch (Exception)
                         {
                         }
-                        ocrInput.AddImage(image, rectangle);
                         dataRow[m] = ocr.Read(ocrInput).Text;
                     }
                 }
