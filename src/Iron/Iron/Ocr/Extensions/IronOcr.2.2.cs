@@ -192,9 +192,9 @@ internal partial class NativeTensor : pdckkb
     public static NativeTensor FromBytes(byte[] data)
     {
         pdcklm<byte> owner = new pdcklm<byte>(data);
-        // The shape is always {1, data.Length, 0, 0}. An 8-byte array gives {1, 8, 0, 0}, and an
-        // empty array gives {1, 0, 0, 0}.
-        long[] dimensions = new long[4] { 1L, data.Length, 0L, 0L };
+        // The shape is always {1, data.Length, 1, 1}, so it holds one element per byte. An 8-byte
+        // array gives {1, 8, 1, 1}, and an empty array gives {1, 0, 1, 1}.
+        long[] dimensions = new long[4] { 1L, data.Length, 1L, 1L };
         return new NativeTensor(owner, new pdckli(dimensions));
     }
 

@@ -73,10 +73,12 @@ internal class Tensor : ojvtwn
 	public static Tensor FromBytes(byte[] data)
 	{
 		PinnedArray<byte> pinned = new PinnedArray<byte>(data);
-		// Builds a rank-4 shape [1, length, 0, 0].
+		// Builds a rank-4 shape [1, length, 1, 1], one element per byte.
 		long[] dimensions = new long[ojvtzi.wdvcwd(4)];
 		dimensions[ojvtzi.wdvcwd(0)] = ojvtzi.wdvcwd(1);
 		dimensions[ojvtzi.wdvcwd(1)] = data.Length;
+		dimensions[2] = 1;
+		dimensions[3] = 1;
 		return new Tensor(pinned, new TensorShape(dimensions), ojvtzi.wdvcwd(1) != 0);
 	}
 
