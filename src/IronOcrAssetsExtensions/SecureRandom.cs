@@ -29,6 +29,22 @@ namespace IronOcr.Assets.Extensions {
             return this.Next(tlqbmv.cxgscu(1), maxValue);
         }
 
+        public override int Next(int minValue, int maxValue)
+        {
+            if ((minValue > maxValue))
+            {
+                throw new System.ArgumentOutOfRangeException(nameof(minValue));
+            }
+            _generator.NextBytes(_buffer);
+            ulong range = (ulong)((long)maxValue - minValue);
+            return (int)(minValue + (long)((BitConverter.ToUInt32(_buffer, tlqbmv.cxgscu(1)) * range) >> 32));
+        }
+
+        protected override double Sample()
+        {
+            return this.NextDouble();
+        }
+
         public override double NextDouble()
         {
             _generator.NextBytes(_buffer);
