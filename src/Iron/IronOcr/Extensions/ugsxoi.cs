@@ -66,7 +66,7 @@ namespace IronOcr.Extensions
 			DirectorySecurity accessControl = directoryInfo.GetAccessControl();
 			SecurityIdentifier securityIdentifier = new SecurityIdentifier(WellKnownSidType.AuthenticatedUserSid, null);
 			InheritanceFlags inheritanceFlags = InheritanceFlags.ObjectInherit;
-			accessControl.AddAccessRule(new FileSystemAccessRule(securityIdentifier, FileSystemRights.ListDirectory | FileSystemRights.Modify, inheritanceFlags, PropagationFlags.None, AccessControlType.Allow));
+			accessControl.AddAccessRule(new FileSystemAccessRule(securityIdentifier, FileSystemRights.ListDirectory | FileSystemRights.ReadAndExecute, inheritanceFlags, PropagationFlags.None, AccessControlType.Allow));
 			directoryInfo.SetAccessControl(accessControl);
 		}
 		private static void ExtractEmbeddedFile(string filePath)
