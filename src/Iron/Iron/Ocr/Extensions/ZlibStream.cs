@@ -438,10 +438,11 @@ namespace Iron.Ocr.Extensions
                 if (sync)
                 {
                     bitWriter.WriteBits(StoredBlockType, BlockTypeBits);
-                    // A sync block is aligned and then writes a 16-bit zero field, so the output
+                    // A sync block is aligned and then writes the length field of an empty stored
+                    // block (zero XORed with StoredLengthMask, as in WriteStoredBlock), so the output
                     // ends on a whole byte that a reader can consume.
                     bitWriter.AlignToByte();
-                    bitWriter.WriteBits(0, 16);
+                    bitWriter.WriteBits((ushort)(0 ^ StoredLengthMask), 16);
                 }
                 else
                 {
