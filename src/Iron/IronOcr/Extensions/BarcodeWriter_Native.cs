@@ -94,10 +94,7 @@ namespace IronOcr.Extensions
                                  format == BarcodeFormat.CODE_39 ||
                                  format == BarcodeFormat.CODE_93 ||
                                  format == BarcodeFormat.CODE_128 ||
-                                 format == BarcodeFormat.All_1D ||
-                                 format == BarcodeFormat.AZTEC ||
-                                 format == BarcodeFormat.PDF_417 ||
-                                 format == BarcodeFormat.MAXICODE);
+                                 format == BarcodeFormat.All_1D);
 
             var textPadding = outputContent ? 16 : 0;
 
