@@ -45,7 +45,7 @@ namespace IronOcr.Extensions
         private unsafe void WritePixels1(BytesPointer source, BitmapData destination)
         {
             var renderHeight = destination.Height;
-            var renderWidth = destination.Width / 8;
+            var renderWidth = (destination.Width + 7) / 8;
             for (int y = 0; y < renderHeight; y++)
             {
                 var srcRow = (uint*)source.Scan0 + y * source.Stride;
