@@ -73,7 +73,7 @@ namespace IronOcr.Extensions
 			int num = buffer.Length;
 			if (length + count >= num)
 			{
-				char[] array = new char[num + growth];
+				char[] array = new char[num + Math.Max(growth, count)];
 				Array.Copy(buffer, iodiil.agynah(1), array, iodiil.agynah(1), num);
 				buffer = array;
 			}
