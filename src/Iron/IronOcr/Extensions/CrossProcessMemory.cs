@@ -92,7 +92,11 @@ namespace IronOcr.Extensions
             if (count < 0) throw new ArgumentOutOfRangeException("count");
             if ((buffer.Length - offset) < count) throw new ArgumentOutOfRangeException("count");
 
-            return cpm.Read(pos, buffer, offset, count);
+            // Advance past the bytes read, keeping the map's position in step as Seek does.
+            int bytesRead = cpm.Read(pos, buffer, offset, count);
+            pos += bytesRead;
+            cpm.position = pos;
+            return bytesRead;
         }
 
         public override void Write(byte[] buffer, int offset, int count)
@@ -105,6 +109,8 @@ namespace IronOcr.Extensions
             if ((buffer.Length - offset) < count) throw new ArgumentOutOfRangeException("count");
 
             cpm.Write(pos, buffer, offset, count);
+            pos += count;
+            cpm.position = pos;
         }
 
         /// <summary>Reads a structure at the stated position in to the stream.</summary>
