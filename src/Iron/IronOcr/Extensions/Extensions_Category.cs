@@ -33,7 +33,7 @@ namespace IronOcr.Extensions
              }
              int resultLength = 0;
              int gapLength = this.buffer.Length - this.bufferOffset;
-             if (length > gapLength) {
+             if (length >= gapLength) {
                  Array.Copy(input, inOffset, this.buffer, this.bufferOffset, gapLength);
                  resultLength += this.cipher.qboqct(this.buffer, 0, this.buffer.Length, output, outOffset);
                  this.bufferOffset = 0;
@@ -83,7 +83,7 @@ namespace IronOcr.Extensions
              }
              int resultLength = 0;
              int gapLength = this.buffer.Length - this.bufferOffset;
-             if (length > gapLength) {
+             if (length >= gapLength) {
                  Array.Copy(input, inOffset, this.buffer, this.bufferOffset, gapLength);
                  resultLength += this.cipher.qboqcr(this.buffer, 0, this.buffer.Length, output, outOffset);
                  this.bufferOffset = 0;
