@@ -203,10 +203,10 @@ namespace Iron.Ocr.Extensions
             if (parameters == null || parameters.Count == 0)
                 return methodKey;
 
-            // Values pass through SummarizeValue a second time; this leaves summaries unchanged
-            // (true stays true, an enum name is a string and becomes true) but means the key only
-            // keeps booleans and enum text. For example, "N.C.Read|path=True|mode=Fast".
-            var joinedParameters = string.Join("|", parameters.Select(kvp => string.Format("{0}={1}", kvp.Key, SummarizeValue(kvp.Value))));
+            // The values are already summaries (ExtractParameters ran them through SummarizeValue),
+            // so they are used as they are; summarizing again would turn an enum name, being a
+            // string, into true. For example, "N.C.Read|path=True|mode=Fast".
+            var joinedParameters = string.Join("|", parameters.Select(kvp => string.Format("{0}={1}", kvp.Key, kvp.Value)));
             return methodKey + "|" + joinedParameters;
         }
 
