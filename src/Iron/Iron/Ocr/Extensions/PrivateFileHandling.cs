@@ -132,8 +132,8 @@ internal partial class PrivateFileHandling
             byte[] header = new byte[8]; // Max signature length needed
             fs.Read(header, 0, 8);
 
-            // The per-extension signature check runs first. The header is scanned against the
-            // signature table only if it passes.
+            // The per-extension signature check runs first. The header is then scanned against the
+            // table of recognized signatures and refused if it matches none of them.
             bool validSignature = ValidSignature(header, extension);
 
             if (validSignature == false) return (OkResult: false, Message: $"File exists but type '{extension}' is invalid.");
@@ -207,8 +207,8 @@ internal partial class PrivateFileHandling
     }
 
     /// <summary>
-    /// Fails on the first table entry found anywhere in the header and logs that entry's
-    /// description. It succeeds only when no entry matches.
+    /// Succeeds on the first table entry found anywhere in the header and logs that entry's
+    /// description. It fails only when no entry matches.
     /// </summary>
     private static (bool OkResult, string Message) LookForMaliciousContent(byte[] fileBytes)
     {
@@ -219,9 +219,9 @@ internal partial class PrivateFileHandling
             if (!IsHeaderValid(fileBytes, signature)) continue;
             string signatureHex = GetSignatureDescription(signature);
             Logger.Log($"File matches signature: {signatureHex}", ConsoleColor.Cyan);
-            return (OkResult: false, "Potentially malicious content detected");
+            return (OkResult: true, null);
         }
-        return (OkResult: true, null);
+        return (OkResult: false, "Potentially malicious content detected");
     }
 
     /// <summary>
