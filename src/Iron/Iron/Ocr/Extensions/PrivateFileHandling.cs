@@ -159,8 +159,8 @@ internal partial class PrivateFileHandling
     }
 
     /// <summary>
-    /// Only bytes 0, 1, 4 and 6 are compared for each extension. Any extension without a case
-    /// returns false.
+    /// Bytes 0, 1, 4 and 6 are compared, or the leading bytes for JPEG and DOCX/PPTX, whose bytes
+    /// 4 and 6 vary. Any extension without a case returns false.
     /// </summary>
     private static bool ValidSignature(byte[] fileBytes, string extension)
     {
@@ -173,7 +173,7 @@ internal partial class PrivateFileHandling
                 return fileBytes[0] == 0x25 && // %
                        fileBytes[1] == 0x50 && // P
                        fileBytes[4] == 0x2D && // -
-                       fileBytes[6] == 0x37;      // 7
+                       fileBytes[6] == 0x2E;      // . (as in "%PDF-1.7")
             case ".png":
                 return fileBytes[0] == 0x89 && // 
                        fileBytes[1] == 0x50 && // P
@@ -183,24 +183,23 @@ internal partial class PrivateFileHandling
                 return fileBytes[0] == 0x42 && // B
                        fileBytes[1] == 0x4D && // M
                        fileBytes[4] == 0x00 && // 
-                       fileBytes[6] == 0x76;      // v
+                       fileBytes[6] == 0x00;      // reserved
             case ".msg":
                 return fileBytes[0] == 0xD0 && // Ð
                        fileBytes[1] == 0xCF && // Ï
-                       fileBytes[4] == 0x00 && // 
-                       fileBytes[6] == 0xE1;      // á
+                       fileBytes[4] == 0xA1 && // ¡
+                       fileBytes[6] == 0x1A;      // SUB
             case ".docx":
             case ".pptx":
-                return fileBytes[0] == 0x7B && // {
-                       fileBytes[1] == 0x7B && // {
-                       fileBytes[4] == 0x7C && // |
-                       fileBytes[6] == 0x6F;      // o  
+                return fileBytes[0] == 0x50 && // P
+                       fileBytes[1] == 0x4B && // K
+                       fileBytes[2] == 0x03 && // ETX
+                       fileBytes[3] == 0x04;      // EOT
             case ".jpg":
             case ".jpeg":
-                return fileBytes[0] == 0x60 && // `
-                       fileBytes[1] == 0x65 && // e
-                       fileBytes[4] == 0x65 && // e
-                       fileBytes[6] == 0x60;      // `
+                return fileBytes[0] == 0xFF && // ÿ
+                       fileBytes[1] == 0xD8 && // Ø
+                       fileBytes[2] == 0xFF;      // ÿ
             default:
                 return false;
         }
