@@ -92,10 +92,10 @@ namespace IronOcr.Extensions
             if (count < 0) throw new ArgumentOutOfRangeException("count");
             if ((buffer.Length - offset) < count) throw new ArgumentOutOfRangeException("count");
 
-            // Advance past the bytes read, keeping the map's position in step as Seek does.
+            // Advance past the bytes read through the Position setter, which keeps the map's
+            // position in step.
             int bytesRead = cpm.Read(pos, buffer, offset, count);
-            pos += bytesRead;
-            cpm.position = pos;
+            Position += bytesRead;
             return bytesRead;
         }
 
@@ -109,8 +109,7 @@ namespace IronOcr.Extensions
             if ((buffer.Length - offset) < count) throw new ArgumentOutOfRangeException("count");
 
             cpm.Write(pos, buffer, offset, count);
-            pos += count;
-            cpm.position = pos;
+            Position += count;
         }
 
         /// <summary>Reads a structure at the stated position in to the stream.</summary>
