@@ -256,7 +256,7 @@ namespace IronOcr.Extensions {
 
                                             case -177:
                                                 {
-                                                    items = other.GetItems();
+                                                    items = (object[])other.GetItems().Clone();
                                                     stage = iodiir.agynbp(140);
                                                     advanceStage = true;
                                                     break;
