@@ -85,7 +85,7 @@ namespace IronOcr.Extensions
                 }
                 else
                 {
-                    this.path.AppendFormat(CultureInfo.InvariantCulture, "l {0} {1} {2} {3} {4} {5} ", this.lastPoints[2].kftavq, this.lastPoints[2].kftavr, endPointArray[0].kftavq, endPointArray[0].kftavr, endPointArray[1].kftavq, endPointArray[1].kftavr);
+                    this.path.AppendFormat(CultureInfo.InvariantCulture, "c {0} {1} {2} {3} {4} {5} ", this.lastPoints[2].kftavq, this.lastPoints[2].kftavr, endPointArray[0].kftavq, endPointArray[0].kftavr, endPointArray[1].kftavq, endPointArray[1].kftavr);
                 }
 
                 for (int i = 0; i < 3; i++)
@@ -114,7 +114,7 @@ namespace IronOcr.Extensions
                 return;
             }
 
-            this.path.AppendFormat(CultureInfo.InvariantCulture, "l {0} {1} {2} {3} {4} {5} ", this.lastPoints[2].kftavq, this.lastPoints[2].kftavr, this.startPoints[0].kftavq, this.startPoints[0].kftavr, this.startPoints[1].kftavq, this.startPoints[1].kftavr);
+            this.path.AppendFormat(CultureInfo.InvariantCulture, "c {0} {1} {2} {3} {4} {5} ", this.lastPoints[2].kftavq, this.lastPoints[2].kftavr, this.startPoints[0].kftavq, this.startPoints[0].kftavr, this.startPoints[1].kftavq, this.startPoints[1].kftavr);
         }
 
         private bpetxq[] ReadPoints(byte[] data)
