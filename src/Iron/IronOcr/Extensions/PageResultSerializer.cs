@@ -102,7 +102,7 @@ namespace IronOcr.Extensions
             }
 
             ICollection<RegionResult> regions = content.Regions;
-            if (regions.Count != 0)
+            if (regions != null && regions.Count != 0)
             {
                 List<XmlDataNode> regionNodes = new List<XmlDataNode>();
                 foreach (var region in regions)
