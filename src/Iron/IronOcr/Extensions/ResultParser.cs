@@ -309,7 +309,7 @@ namespace IronOcr.Extensions
 				return encoded;
 			}
 			int length = tokenChars.Length;
-			StringBuilder value = new StringBuilder(length - 2);
+			StringBuilder value = new StringBuilder(Math.Max(0, length - 2));
 			value.Append(tokenChars, 0, start);
 			for (int i = start; i < length; i++)
 			{
