@@ -32,8 +32,8 @@ namespace IronOcr.Extensions
             for (int index = 0; index < bytes.Length; ++index)
             {
                 byte num = bytes[index];
-                chArray[charIndex++] = Strings.GetHexValue(num & 15, uppercaseLetters);
                 chArray[charIndex++] = Strings.GetHexValue(num >> 4, uppercaseLetters);
+                chArray[charIndex++] = Strings.GetHexValue(num & 15, uppercaseLetters);
             }
             return new string(chArray);
         }
