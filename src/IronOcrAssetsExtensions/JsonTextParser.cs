@@ -253,6 +253,8 @@ namespace IronOcr.Assets.Extensions
                     c = json[++index];
                     switch (c)
                     {
+                        case '"':
+                        case '/':
                         case '\\':
                             builder.Append(c);
                             break;

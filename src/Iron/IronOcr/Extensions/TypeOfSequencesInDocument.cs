@@ -186,6 +186,8 @@ namespace IronOcr.Extensions {
                     c = text[++index];
                     switch (c)
                     {
+                        case '"':
+                        case '/':
                         case '\\':
                             builder.Append(c);
                             break;
