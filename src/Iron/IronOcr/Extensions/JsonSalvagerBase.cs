@@ -484,7 +484,7 @@ namespace IronOcr.Extensions
                 "(?<!\\\\)(,)(?!.+?\\})|(:)(?!.+?\\])",
                 RegexOptions.Compiled);
             MatchPattern = new Regex("/\\*.*?\\*/|//[^\n]*?\n", RegexOptions.Compiled);
-            KeyValueSeparator = new Regex("(?<!\uc000)[^\u0009-\u000f-<]",
+            KeyValueSeparator = new Regex("=",
                 RegexOptions.Compiled);
         }
     }
