@@ -481,7 +481,7 @@ namespace IronOcr.Extensions
             salvagers[19] = new ValueSalvager20();
             Salvagers = salvagers;
             PairSeparator = new Regex(
-                "(?<!\\\\)(,)(?!.+?\\})|(:)(?!.+?\\])",
+                "&",
                 RegexOptions.Compiled);
             MatchPattern = new Regex("/\\*.*?\\*/|//[^\n]*?\n", RegexOptions.Compiled);
             KeyValueSeparator = new Regex("=",
