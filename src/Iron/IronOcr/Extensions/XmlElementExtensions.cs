@@ -23,7 +23,7 @@ namespace IronOcr.Extensions
 
         internal static XmlElementForLong GetXmlElementForLong(this IXmlElement<byte> e)
         {
-            if (e?.Content is XmlElementForLong foundElement)
+            if (e is XmlElementForLong foundElement)
             {
                 return foundElement;
             }
