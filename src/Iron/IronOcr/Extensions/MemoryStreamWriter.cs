@@ -12,7 +12,7 @@ namespace IronOcr.Extensions
         /// <summary>
         /// The maximum stream size in bytes
         /// </summary>
-        private const int StreamByteSize = 8192;
+        private const int StreamByteSize = int.MaxValue;
 
         /// <summary>
         /// The stored byte array
