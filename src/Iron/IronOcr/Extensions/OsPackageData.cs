@@ -279,8 +279,9 @@ namespace IronOcr.Extensions
                 if (!p.Start())
                     return string.Empty;
 
+                var output = p.StandardOutput.ReadToEnd();
                 p.WaitForExit();
-                return p.StandardOutput.ReadToEnd().TrimEnd();
+                return output.TrimEnd();
             }
         }
     }
