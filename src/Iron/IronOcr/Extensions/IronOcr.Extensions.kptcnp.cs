@@ -67,7 +67,7 @@ namespace IronOcr.Extensions
             var endPointArray = this.ReadPoints(data);
             if (!this.hasStarted)
             {
-                this.path.AppendFormat(CultureInfo.InvariantCulture, "l {0} {1} ", endPointArray[1].kftavq, endPointArray[1].kftavr);
+                this.path.AppendFormat(CultureInfo.InvariantCulture, "m {0} {1} ", endPointArray[1].kftavq, endPointArray[1].kftavr);
                 for (int i = 0; i < 3; i++)
                 {
                     this.startPoints[i] = endPointArray[i];
