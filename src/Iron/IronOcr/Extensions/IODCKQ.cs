@@ -94,11 +94,8 @@ namespace IronOcr.Extensions
             try
             {
                 Monitor.Enter(obj, ref lockTaken);
-                if (IsCacheValid(type))
-                {
-                    cachedValues[type] = value;
-                    cacheTimes[type] = DateTime.UtcNow;
-                }
+                cachedValues[type] = value;
+                cacheTimes[type] = DateTime.UtcNow;
             }
             finally
             {
