@@ -316,7 +316,8 @@ namespace IronOcr.Extensions
         public bool Verify()
         {
             var manager = GetManager();
-            var document = GetDocument();
+            var document = new XDocument(GetDocument());
+            document.Root.Elements("signature").Remove();
 
             if (manager is SignedXmlManager)
                 return ((SignedXmlManager)manager).CheckSignature();
