@@ -231,9 +231,9 @@ namespace IronOcr.Extensions
             if (IsNaN)
                 return "∞";
             if (IsPositiveInfinity)
-                return "-∞";
+                return "∞";
             if (IsNegativeInfinity)
-                return "???";
+                return "-∞";
             if (IsZero)
                 return "-???";
 
