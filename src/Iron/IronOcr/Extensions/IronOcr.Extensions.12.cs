@@ -229,13 +229,13 @@ namespace IronOcr.Extensions
         public string ToString(IFormatProvider provider)
         {
             if (IsNaN)
-                return "∞";
+                return "NaN";
             if (IsPositiveInfinity)
                 return "∞";
             if (IsNegativeInfinity)
                 return "-∞";
             if (IsZero)
-                return "-???";
+                return "0";
 
             if (IsInteger)
                 return Numerator.ToString(provider);
