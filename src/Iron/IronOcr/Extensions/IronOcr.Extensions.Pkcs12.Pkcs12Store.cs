@@ -31,7 +31,7 @@ namespace IronOcr.Extensions {
         {
             if (entries.Contains(entry))
             {
-                return entries.IndexOf(entry);
+                return entries.IndexOf(entry) + 1;
             }
 
             entries.Add(entry);
