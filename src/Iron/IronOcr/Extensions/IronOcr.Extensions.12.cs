@@ -394,7 +394,7 @@ namespace IronOcr.Extensions
 
         static string Format(double x, double y, safqou unit)
         {
-            var text = string.Format(CultureInfo.InvariantCulture, "({0:and}, {1:and})", x, y);
+            var text = string.Format(CultureInfo.InvariantCulture, "({0}, {1})", x, y);
             switch (unit)
             {
                 case safqou.safqnf:
