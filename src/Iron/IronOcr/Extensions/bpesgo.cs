@@ -172,7 +172,9 @@ namespace IronOcr.Extensions
                 buffer.Length - offset < count)
                 throw new System.ArgumentOutOfRangeException( bpespg.pyapmn( bpeuss.vskuhw( "", 57694), bpeusp.vskuhm( 1308)));
 
-            return this.mappedFile.nxuihn( this.position, buffer, offset, count);
+            int bytesRead = this.mappedFile.nxuihn( this.position, buffer, offset, count);
+            this.Position += bytesRead;
+            return bytesRead;
         } // Read()
 
 
@@ -206,6 +208,7 @@ namespace IronOcr.Extensions
                 throw new System.ArgumentOutOfRangeException( bpespg.pyapmn( bpeuss.vskuhw( "", 62023), bpeusp.vskuhm( 1312)));
 
             this.mappedFile.nxuihl( this.position, buffer, offset, count);
+            this.Position += count;
         } // Write()
 
 
