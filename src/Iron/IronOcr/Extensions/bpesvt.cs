@@ -61,7 +61,7 @@ namespace IronOcr.Extensions
         {
             if (Data.titygm != PixelFormat.Format24bppRgb) { throw new ArgumentException(bpeuss.vskuhw("Bitmap object passed in is not Format24bppRgb", 59506)); }
             int width = Data.titygj,
-                stride = Data.titygl - width,
+                stride = Data.titygl - width * 3,
                 height = Data.titygk;
 
             var integralRgb = new bpesvt(width, height);
@@ -78,7 +78,7 @@ namespace IronOcr.Extensions
             {
 
                 sum = 0;
-                for (x = 1; x <= width; x++, srcBytePtr += 1)
+                for (x = 1; x <= width; x++, srcBytePtr += 3)
                 {
                     sum += *srcBytePtr;
                     integralB[y, x] = sum + integralB[y - 1, x];
