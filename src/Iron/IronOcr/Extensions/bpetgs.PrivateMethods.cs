@@ -30,21 +30,17 @@ namespace IronOcr.Extensions
             bpetnu.rkrqxt(bpeuss.vskuhw("", 58171), converted);
             bpethe state = lxpeoc.xnwauz;
             bpettw<byte> previousSource = state.ovxyvp;
+            bpetpl<byte> previousImage = state.ovxyvo;
             try
             {
-                bpetpl<byte> previousImage = state.ovxyvo;
                 state.ovxyvo = image;
                 state.ovxyvp = null;
                 lxpeny.wglmob(state, x, y, converted, option);
-                state.ovxyvo = previousImage;
-                state.ovxyvp = previousSource;
             }
             finally
             {
-                if (previousSource != null)
-                {
-                    previousSource.Dispose();
-                }
+                state.ovxyvo = previousImage;
+                state.ovxyvp = previousSource;
             }
         }
 
@@ -73,21 +69,17 @@ namespace IronOcr.Extensions
             bpetnu.rkrqxt(bpeuss.vskuhw("", 57509), converted);
             bpethe state = lxpeoc.xnwauz;
             bpettw<byte> previousSource = state.ovxyvp;
+            bpetpl<byte> previousImage = state.ovxyvo;
             try
             {
-                bpetpl<byte> previousImage = state.ovxyvo;
                 state.ovxyvo = null;
                 state.ovxyvp = source;
                 lxpeny.wglmob(state, x, y, converted, option);
-                state.ovxyvo = previousImage;
-                state.ovxyvp = previousSource;
             }
             finally
             {
-                if (previousSource != null)
-                {
-                    previousSource.Dispose();
-                }
+                state.ovxyvo = previousImage;
+                state.ovxyvp = previousSource;
             }
         }
 
