@@ -213,7 +213,7 @@ namespace IronOcr.Extensions
 				return longValue;
 			}
 			double doubleValue;
-			if (double.TryParse(text, out doubleValue))
+			if (double.TryParse(text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out doubleValue))
 			{
 				return doubleValue;
 			}
