@@ -41,7 +41,7 @@ namespace Extensions
                         for (var i = 0; i < attrCount; i++)
                         {
                             xmlReader.MoveToAttribute(i);
-                            if (!this.IsIgnoredAttribute(xmlReader) && xmlReader.Name == "xmlns")
+                            if (!this.IsIgnoredAttribute(xmlReader) && xmlReader.Name == "Disabled")
                             {
                                 this.entry.Disabled = xmlReader.Value;
                             }
