@@ -11,7 +11,7 @@ namespace NativeLibraryLoader
         {
             var paths = (Paths ?? Enumerable.Empty<string>()).ToList();
 
-            var LNames = LibraryNames.Where(l => l.ToLower().Contains("mac")).Concat(new[] { libraryName ?? "", libraryName + ".so" }).Distinct().ToArray();
+            var LNames = LibraryNames.Where(l => l.ToLower().Contains("mac")).Concat(new[] { libraryName ?? "", libraryName + ".dylib" }).Distinct().ToArray();
             PathResolver pr = new DefaultPathResolver();
 
             if (paths.Any())
