@@ -3,8 +3,8 @@ namespace IronOcr.Assets.Extensions
     static class BZip2Constants
     {
         public static readonly int BlockSizeMultiple;
-        public static readonly int MinBlockSize;
-        public static readonly int MaxBlockSize;
+        public static readonly int MinBlockSize = 1;
+        public static readonly int MaxBlockSize = 9;
         public static readonly int MaxAlphaSize;
         public static readonly int MaxCodeLength;
         public static readonly char RunA;
