@@ -71,6 +71,10 @@ namespace IronOcr.Extensions
 			while (true)
 			{
 				iodgpm item = hnaoev();
+				if (item == null)
+				{
+					throw new IOException("Unexpected end of input before the array was closed.");
+				}
 				int kind = item.jygrdc;
 				if (-kind == iodiil.agynah(7))
 				{
@@ -103,6 +107,10 @@ namespace IronOcr.Extensions
 				}
 				iodgph key = new iodgph(lexer.blunlt, iodiil.agynah(1) != 0);
 				iodgpm value = hnaoev();
+				if (value == null)
+				{
+					throw new IOException(iodiio.agynar("\u20FD≤IJ㥡♍㜌⅃㎚⎽IJ⚍⼉\u054A≌Ⴇ⎛❫Ⅳ⍠⎽⛱┣⍟≌⇧┠❲⎰◷≘ⶶ✂✄┠❲⎰◷≘ⶶ✂✄┠❲⎞◷≙ⶶ✂", 63063));
+				}
 				int kind = value.jygrdc;
 				if (-kind == iodiil.agynah(9))
 				{
