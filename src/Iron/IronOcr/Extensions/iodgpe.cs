@@ -106,7 +106,7 @@ namespace IronOcr.Extensions
                 }
                 if (overflow != null)
                 {
-                    AddChunk(chunk);
+                    AddChunk(overflow);
                 }
                 return null;
             }
