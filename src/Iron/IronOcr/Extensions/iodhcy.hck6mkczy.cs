@@ -114,6 +114,7 @@ namespace IronOcr.Extensions
                 if (memoryStream.Length < stream.Length - start)
                 {
                     result = true;
+                    stream.Position = start;
                     memoryStream.Position = 0L;
                     iodhag.fdwytf(memoryStream, stream);
                     stream.SetLength(start + memoryStream.Length);
