@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Text;
 
 namespace IronOcr.Extensions
@@ -94,7 +95,7 @@ namespace IronOcr.Extensions
 
 		public override int GetHashCode()
 		{
-			return sxkeoj.GetHashCode() ^ Tag.GetHashCode();
+			return StructuralComparisons.StructuralEqualityComparer.GetHashCode(sxkeoj) ^ Tag.GetHashCode();
 		}
 
 		public byte[] ljsfwq()
