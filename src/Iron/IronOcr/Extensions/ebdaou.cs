@@ -60,7 +60,7 @@ namespace IronOcr.Extensions
             }
             else
             {
-                this.builder.Append('[');
+                this.builder.Append('{');
                 this.indentLevel++;
                 int index = 0;
                 while (index < obj.ulmgas.Count)
@@ -82,7 +82,7 @@ namespace IronOcr.Extensions
                 {
                     this.WriteLineIndent();
                 }
-                this.builder.Append("]");
+                this.builder.Append("}");
             }
         }
 
