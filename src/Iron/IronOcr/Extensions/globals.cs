@@ -98,7 +98,7 @@ namespace IronOcr.Extensions
         {
             StringBuilder Builder = new StringBuilder();
 
-            byte[] randomBytes = new byte[(Length / 2) + 1];
+            byte[] randomBytes = new byte[Length];
 
             Builder.Append(Prefix);
             rng.GetBytes(randomBytes);
