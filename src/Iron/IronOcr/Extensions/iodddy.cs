@@ -46,7 +46,7 @@ namespace IronOcr.Extensions
 			}
 			int parts = iodiil.agynah(1);
 			int start = iodiil.agynah(1);
-			string text = address + "0";
+			string text = address + (char)iodiil.agynah(20);
 			int end;
 			while (start < text.Length && (end = text.IndexOf((char)iodiil.agynah(20), start)) > start)
 			{
