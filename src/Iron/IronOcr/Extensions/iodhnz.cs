@@ -104,7 +104,7 @@ namespace IronOcr.Extensions
 
 		private static iodhob gmwobq(string[] awcq, int awcr, int awcs)
 		{
-			byte[] bytes = string.Join("", awcq, awcr, awcs).gmwobm();
+			byte[] bytes = string.Join((char)iodiil.agynah(79), awcq, awcr, awcs).gmwobm();
 			return new iodhob
 			{
 				vgonwr = awcr,
