@@ -343,7 +343,7 @@ namespace IronOcr.Extensions
       }
    }
 
-   internal sealed class ugsyaz : ugsyab
+   internal sealed class ugsyaz : ugsybe
    {
       public ugsyaz(string message)
          : base(message)
