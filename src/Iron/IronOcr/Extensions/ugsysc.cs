@@ -119,7 +119,7 @@ namespace IronOcr.Extensions
 
         private bool DrawText(Graphics graphics, string text, TextLayout layout, Font font, int left, int right, int top, int height)
         {
-            Font smallFont = new Font(font.FontFamily, 6f * font.Size);
+            Font smallFont = new Font(font.FontFamily, 0.6f * font.Size);
             Brush background = new SolidBrush(qtcjad);
             StringFormat stringFormat = new StringFormat();
             stringFormat.Alignment = StringAlignment.Center;
