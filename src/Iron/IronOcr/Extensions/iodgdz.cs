@@ -185,15 +185,15 @@ namespace IronOcr.Extensions
 
 
             offset = image.opexnn - rect.Width * pixelSize;
-            srcOffset = srcStride - rect.Width;
+            srcOffset = srcStride - rect.Width * 3;
 
             dst = (byte*)image.opexnk.ToPointer();
             dst += startY * image.opexnn + startX * pixelSize;
-            src += startY * srcStride + startX;
+            src += startY * srcStride + startX * 3;
 
             for (int y = startY; y < stopY; y++)
             {
-                for (int x = startX; x < stopX; x++, src++)
+                for (int x = startX; x < stopX; x++, src += 3)
                 {
                     rgb.evuxun = dst[2];
                     rgb.evuxuo = dst[1];
