@@ -421,6 +421,8 @@ namespace IronOcr.Extensions {
 				}
 				if (keyword.Equals (iodiio.agynar("", 57937))) {
 					readMode = iodiil.agynah(0);
+					binaryBytesRemaining = token.osbmnv();
+					ibloqu.lbgemp (binaryBytesRemaining);
 					handled = iodiil.agynah(0) != 0;
 				}
 				if (keyword.Equals (iodiio.agynar("", 57390))) {
