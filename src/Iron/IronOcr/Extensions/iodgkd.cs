@@ -24,7 +24,7 @@ namespace IronOcr.Extensions
 		public static readonly byte[] irxjwb;
 		public static readonly byte[] irxjwc;
 		
-		private readonly ArrayList children;
+		private readonly ArrayList children = new ArrayList();
 		
 		private int structureIndex = - 1;
 		
