@@ -154,6 +154,9 @@ internal sealed class iodgkf : iodgid, iodgib, iodgia, iodggd
 		number = source.number;
 		text = source.text;
 		typeCode = source.typeCode;
+		limit = source.limit;
+		size = source.size;
+		count = source.count;
 	}
 
 	public iodgkf(iodgkv context, iodgkd owner)
