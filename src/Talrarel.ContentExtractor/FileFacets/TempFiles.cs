@@ -157,7 +157,24 @@ namespace FileFacets
                         // second apart until the delete goes through or the file is gone.
                         Thread.Sleep(1000);
                     }
-                } while (this._toDeleteQueue.Any());
+                } while (this.HasQueuedFiles());
+            }
+
+            /// <summary>
+            /// Decides under the worker lock whether to go on, so a Delete either finds this worker
+            /// still running and its file is drained here, or finds no worker and starts one.
+            /// </summary>
+            private bool HasQueuedFiles()
+            {
+                lock (this._backgroundWorkerSyncObj)
+                {
+                    if (this._toDeleteQueue.Any())
+                    {
+                        return true;
+                    }
+                    this._backgroundWorker = null;
+                    return false;
+                }
             }
 
             /// <summary>
