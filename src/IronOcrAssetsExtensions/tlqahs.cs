@@ -11,8 +11,8 @@ namespace IronOcr.Assets.Extensions
         internal tlqahs(double first, double second, double third)
         {
             firstValue = first;
-            secondValue = third;
-            thirdValue = second;
+            secondValue = second;
+            thirdValue = third;
         }
         public double iecsrk
         {
