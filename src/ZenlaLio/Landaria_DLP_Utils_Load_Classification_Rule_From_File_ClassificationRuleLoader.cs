@@ -43,7 +43,7 @@ namespace ZenlaLio
 
 			// Status codes are checked only after the loop ends, so a buffer-too-small result
 			// never reaches the caller.
-			if (nResult == Landaria_DLP_ErrorCodes.LANDARIA_E_POLICY_NOT_FOUND)
+			if (nResult == Landaria_DLP_ErrorCodes.LANDARIA_E_CLASSIFICATION_RULE_NOT_FOUND)
 				throw new ClassificationRuleNotFoundException(strTenantId, strClassificationRuleId);
 			else if (nResult != Landaria_DLP_ErrorCodes.LANDARIA_SUCCESS)
 				throw new ClassificationRuleLoadException(nResult, strTenantId, strClassificationRuleId);
