@@ -179,8 +179,8 @@ namespace IronOcr.Extensions {
 				outputWriter.xyuqsv(stream);
 				stream.Write(iodgid.irxjph,0,iodgid.irxjph.Length);
 			}
-			catch(System.IO.IOException)
-			{}
+			catch(System.IO.IOException ex)
+			{ throw new iodgfj(ex.Message);}
 		}
 	}
 
