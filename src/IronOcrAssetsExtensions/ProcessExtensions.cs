@@ -41,7 +41,7 @@ namespace IronOcr.Assets.Extensions
 
                     if (p.ExitCode != expectedExitCode)
                     {
-                        throw new InvalidOperationException(String.Format("Process exited with exit code [{0}]. Expected exit code [{1}]. Standard error: [{2}].", expectedExitCode, p.ExitCode, p.StartInfo.RedirectStandardError ? p.StandardError.ReadToEnd() : string.Empty));
+                        throw new InvalidOperationException(String.Format("Process exited with exit code [{0}]. Expected exit code [{1}]. Standard error: [{2}].", p.ExitCode, expectedExitCode, p.StartInfo.RedirectStandardError ? p.StandardError.ReadToEnd() : string.Empty));
                     }
                 }
             }
