@@ -45,8 +45,7 @@ namespace IronOcr.Assets.Extensions
 
         public static bool IsNullableType(this Type type)
         {
-            // Throws for non-generic types; check IsGenericType first.
-            return type.GetGenericTypeDefinition() == typeof(Nullable<>);
+            return type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Nullable<>);
         }
 
 

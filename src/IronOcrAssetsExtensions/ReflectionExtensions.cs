@@ -73,7 +73,7 @@ namespace IronOcr.Assets.Extensions
         /// <remarks></remarks>
         public static bool IsNullable(this Type type)
         {
-            return type.GetGenericTypeDefinition() == typeof(Nullable<>);
+            return type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Nullable<>);
         }
         /// <summary>
         /// Determines whether this <paramref name="type"/> is a value type.
