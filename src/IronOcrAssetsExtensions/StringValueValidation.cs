@@ -64,6 +64,7 @@ namespace IronOcr.Assets.Extensions
                 EnsureProperty(new object[] { Name, nameof(MaximumValue) });
                 return maximumValue;
             }
+            set { maximumValue = value; }
         }
 
         public TimeSpan? MinimumDuration
@@ -93,6 +94,7 @@ namespace IronOcr.Assets.Extensions
                 EnsureProperty(new object[] { Name, nameof(MaximumDuration) });
                 return maximumDuration;
             }
+            set { maximumDuration = value; }
         }
     }
 }
