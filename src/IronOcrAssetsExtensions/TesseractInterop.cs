@@ -174,6 +174,7 @@ namespace IronOcr.Assets.Extensions
 		private static string customLibraryPath;
 		private static NativeLibrary library;
 		private static bool loadAttempted;
+		private static volatile bool loadCompleted;
 		private static Exception loadException;
 
 		public static void bgruvl(string cch)
@@ -198,7 +199,7 @@ namespace IronOcr.Assets.Extensions
 		{
 			get
 			{
-				while (loadAttempted)
+				while (loadCompleted)
 				{
 					if (loadException != null)
 					{
@@ -266,6 +267,10 @@ namespace IronOcr.Assets.Extensions
 			{
 				loadException = ex;
 				throw loadException;
+			}
+			finally
+			{
+				loadCompleted = true;
 			}
 		}
 
