@@ -419,7 +419,7 @@ namespace IronOcr.Assets.Extensions
                 throw new ArgumentNullException("stream");
             }
 
-            using (var writer = new StreamWriter(stream))
+            using (var writer = new StreamWriter(stream, leaveOpen: true))
             {
                 WriteKey(writer, publicKey);
             }
