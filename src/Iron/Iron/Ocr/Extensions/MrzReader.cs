@@ -378,13 +378,17 @@ namespace Iron.Ocr.Extensions
             string mrzString4_R = "";
             // When the last confident part is shorter than 50 characters, the fourth part from the
             // end becomes the second line and the last part becomes the third. This needs at least
-            // four parts above the threshold.
+            // four parts above the threshold. Otherwise no lines are returned.
             if (mrzString2.Length < 50)
             {
                 mrzString3_R = cleanMrzParts[cleanMrzParts.Count - 4];
                 mrzString4_R = cleanMrzParts[cleanMrzParts.Count - 1];
             }
 
+            if (mrzString3_R.Length == 0)
+            {
+                return result2;
+            }
 
             // A line starting with '<' is padded with '<' at the end up to 44 characters. A
             // 40-character line gets 4 more.
