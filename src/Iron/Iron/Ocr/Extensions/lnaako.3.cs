@@ -434,14 +434,19 @@ namespace Iron.Ocr.Extensions
             string lastText = confidentTexts[confidentTexts.Count - 1];
             string firstLine = "";
             string secondLine = "";
-            // When the last text is 106 characters or longer, both lines stay empty and First()
-            // below throws InvalidOperationException.
+            // When the last text is 106 characters or longer, both lines stay empty and no lines
+            // are returned.
             if (lastText.Length < 106)
             {
                 // The first line is the fourth-from-last confident text; the second line is the
                 // last one.
                 firstLine = confidentTexts[confidentTexts.Count - 4];
                 secondLine = confidentTexts[confidentTexts.Count - 1];
+            }
+
+            if (firstLine.Length == 0)
+            {
+                return result;
             }
 
             // A first line starting with '<' is right-padded with '<' to 108 characters.
