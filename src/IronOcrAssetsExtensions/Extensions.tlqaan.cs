@@ -12,6 +12,8 @@ namespace IronOcr.Assets.Extensions
     {
         private static volatile bool extracted;
 
+        private static readonly object extractLock = new object();
+
         private static Assembly ThisAssembly => typeof(AssetExtractor).Assembly;
 
         public static void EnsureExtracted()
@@ -21,9 +23,17 @@ namespace IronOcr.Assets.Extensions
                 return;
             }
 
-            extracted = tlqbmv.cxgscu(0) != 0;
+            lock (extractLock)
+            {
+                if (extracted)
+                {
+                    return;
+                }
 
-            uburer();
+                uburer();
+
+                extracted = tlqbmv.cxgscu(0) != 0;
+            }
         }
 
         /// <returns></returns>
