@@ -375,7 +375,7 @@ namespace Iron.Ocr.Extensions
         private delegate bool PartialShapeIsDynamicDelegate(global::Iron.Ocr.Extensions.OpenVinoNative.PartialShape partialShape);
 
         [global::System.Runtime.InteropServices.UnmanagedFunctionPointer(global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-        private delegate string PartialShapeToStringDelegate(global::Iron.Ocr.Extensions.OpenVinoNative.PartialShape partialShape);
+        private unsafe delegate byte* PartialShapeToStringDelegate(global::Iron.Ocr.Extensions.OpenVinoNative.PartialShape partialShape);
 
         /// <summary>
         /// preprocess is an out handle bound to the given model. It is released with
