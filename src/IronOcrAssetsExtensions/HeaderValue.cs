@@ -132,7 +132,7 @@ namespace IronOcr.Assets.Extensions {
                     result.Primary = part;
                 }
                 else {
-                    string[] pair = part.Split('=');
+                    string[] pair = part.Split('=', 2);
                     if ((pair.Length != 2)) {
                         throw new System.ArgumentException(tlpziq.toyflg(tlqbmy.cxgscu("", 59918), tlqbmv.cxgscu(1207)));
                     }
