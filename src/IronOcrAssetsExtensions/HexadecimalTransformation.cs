@@ -80,7 +80,7 @@ internal static partial class HexadecimalTransformation
 		SignatureSegment result = new SignatureSegment();
 		result.Offset = offset;
 		result.Length = length;
-		result.Value = Encoding.ASCII.GetString(string.Join("", hex, offset, length).ParseHex());
+		result.Value = Encoding.ASCII.GetString(string.Join((char)tlqbmv.cxgscu(74), hex, offset, length).ParseHex());
 		return result;
 	}
 
