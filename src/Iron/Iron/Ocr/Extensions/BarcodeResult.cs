@@ -45,10 +45,14 @@ public
             ThrowIfDisposed();
             byte* stringDataPointer;
             IronException.ThrowIfNativeError(
-                IronOcrNative.itsoec_get_value(
-                    (IronOcrNative.itsoec*)_wrappedPointer,
-                    &stringDataPointer
-                )
+                IsPdf
+                    ? IronOcrNative.itsoec_get_value(
+                        (IronOcrNative.itsoec*)_wrappedPointer,
+                        &stringDataPointer)
+                    : IronOcrNative.itsoed_get_value(
+                        (IronOcrNative.itsoed*)_wrappedPointer,
+                        &stringDataPointer
+                    )
             );
             return Utf8Helper.DecodeAndFreeString((IntPtr)stringDataPointer);
         }
@@ -97,10 +101,14 @@ public
             try
             {
                 IronException.ThrowIfNativeError(
-                    IronOcrNative.itsoec_get_boundingBox(
-                        (IronOcrNative.itsoec*)_wrappedPointer,
-                        &boundingBox
-                    )
+                    IsPdf
+                        ? IronOcrNative.itsoec_get_boundingBox(
+                            (IronOcrNative.itsoec*)_wrappedPointer,
+                            &boundingBox)
+                        : IronOcrNative.itsoed_get_boundingBox(
+                            (IronOcrNative.itsoed*)_wrappedPointer,
+                            &boundingBox
+                        )
                 );
                 return new Rectangle(boundingBox);
             }
