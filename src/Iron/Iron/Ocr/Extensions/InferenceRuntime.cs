@@ -741,8 +741,7 @@ namespace Iron.Ocr.Extensions
             xjirtk.pgtjue(layout);
         }
         /// <summary>
-        /// Returns a native byte pointer rather than a managed string, unlike PartialShapeToString,
-        /// which returns a string.
+        /// Returns a native byte pointer rather than a managed string, as PartialShapeToString does.
         /// </summary>
         public unsafe byte* LayoutToString(global::Iron.Ocr.Extensions.xjirtk.itsoea* layout)
         {
@@ -949,10 +948,9 @@ namespace Iron.Ocr.Extensions
             return xjirtk.pgtjvp(partialShape);
         }
         /// <summary>
-        /// Returns a managed string directly, so there is no native buffer left for the caller to
-        /// free.
+        /// Returns a native byte pointer, which the caller releases with Free.
         /// </summary>
-        public string PartialShapeToString(global::Iron.Ocr.Extensions.xjirtk.itsoee partialShape)
+        public unsafe byte* PartialShapeToString(global::Iron.Ocr.Extensions.xjirtk.itsoee partialShape)
         {
             return xjirtk.pgtjvq(partialShape);
         }

@@ -409,10 +409,9 @@ namespace Iron.Ocr.Extensions {
             return result;
         }
         /// <summary>
-        /// The string is produced when the delegate return is marshalled. Any conversion of native
-        /// text happens in that marshalling step and not in this method.
+        /// The returned pointer refers to native memory, and this method makes no copy.
         /// </summary>
-        public static string pgtjvq(itsoee ruqxxr) {
+        public static unsafe byte* pgtjvq(itsoee ruqxxr) {
             var F = fndhmq.LoadFunction<itsoax>(xjirwl.pdciqh(55330));
             var result = F(ruqxxr);
             return result;

@@ -298,12 +298,11 @@ namespace Iron.Ocr.Extensions
         private delegate bool itsoaw(itsoee value);
 
         /// <summary>
-        /// A string return is marshalled by copying from the returned native pointer, and the
-        /// marshaller then frees that pointer with the platform's default allocator; the native
-        /// side must hand back memory that allocator can release.
+        /// Returns a raw native string pointer, as itsnzm does, so no marshaller frees the native
+        /// memory with its own allocator.
         /// </summary>
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        private delegate string itsoax(itsoee value);
+        private unsafe delegate byte* itsoax(itsoee value);
 
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         private unsafe delegate xjirth itsoay(itsoeb* handle, itsoef** result);
