@@ -492,12 +492,12 @@ internal class PdfField : IPdfCheckboxField, IPdfSelectableField, IPdfFormField,
     }
 
     /// <summary>
-    /// Sets the value to the no-value message.
+    /// Sets the value to the first option, the unchecked one.
     /// </summary>
     public void ClearSelection()
     {
-        // The message text is not in the "off" list, so AppearanceCount reports 1 afterwards.
-        Value = FieldNoValueMessage;
+        // The first option is the one that AppearanceCount = 0 selects for an unchecked box.
+        Value = Options[0];
     }
 
     /// <summary>
