@@ -40,15 +40,16 @@ namespace Iron.Ocr.Extensions
                 var resolvedPath = Path.GetFullPath(filePath);
                 var fileName = Path.GetFileName(resolvedPath);
 
-                // Reject backslashes (inconsistency between Windows/Unix separators)
-                if (filePath.Contains('\\'))
+                // Reject backslashes where they are not the platform's separator (inconsistency
+                // between Windows/Unix separators)
+                if (filePath.Contains('\\') && Path.DirectorySeparatorChar != '\\')
                 {
                     return (false, "File path contains backslashes. Use forward slashes or platform-native paths.");
                 }
 
-                // The backslash test runs before this, so a Windows path such as C:\docs\a.pdf is
-                // rejected even when the file exists. File.Exists returns false, without throwing,
-                // for directories and for paths the caller cannot access.
+                // The backslash test runs before this, so on Windows a path such as C:\docs\a.pdf
+                // passes it. File.Exists returns false, without throwing, for directories and for
+                // paths the caller cannot access.
                 if (!File.Exists(filePath))
                 {
                     return (false, "File not found: " + filePath);
