@@ -70,7 +70,7 @@ namespace IronOcr.Assets.Extensions
                             if (current != null)
                             {
                                 current.Add(array);
-                                stack.Push(current);
+                                stack.Push(array);
                             }
                             else if (stack.Count == 0)
                             {
@@ -126,6 +126,10 @@ namespace IronOcr.Assets.Extensions
                                 current.Add(ParseValue(token, quoted));
                             }
                             current = stack.Pop();
+                            if (stack.Count != 0)
+                            {
+                                current = stack.Peek();
+                            }
                             token.Length = 0;
                             break;
                         }
