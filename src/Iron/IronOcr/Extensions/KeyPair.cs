@@ -311,7 +311,7 @@ namespace IronOcr.Extensions
 			if (path == null)
 				throw new ArgumentNullException(StringCipher.Decrypt(StringTable.Get("", 62824), ConstantTable.Get(276)));
 
-			StreamWriter sw = new StreamWriter(path); 
+			StreamWriter sw = new StreamWriter(path, leaveOpen: true); 
 			try
 			{
 				WriteStream(sw, publicOnly);
