@@ -10,6 +10,7 @@ namespace IronOcr.Extensions
     internal static class bpetgh
     {
         volatile static bool initialized = false;
+        static readonly object initializeLock = new object();
         static Assembly CurrentAssembly
         {
             get
@@ -23,8 +24,15 @@ namespace IronOcr.Extensions
             {
                 return;
             }
-            initialized = true;
-            LoadNativeComponent();
+            lock (initializeLock)
+            {
+                if (initialized)
+                {
+                    return;
+                }
+                LoadNativeComponent();
+                initialized = true;
+            }
         }
         static string GetExtractionDirectory()
         {
