@@ -49,7 +49,7 @@ namespace IronOcr.Extensions {
                             if (Token != null)
                             {
                                 Token.Add(array);
-                                Stack.Push(Token);
+                                Stack.Push(array);
                             }
                             else if (Stack.Count == 0)
                                 Stack.Push(array);
@@ -88,6 +88,8 @@ namespace IronOcr.Extensions {
                             if (Token is ArrayToken && tokenBuilder.Length != 0)
                                 Token.Add(ParseValue(tokenBuilder, IsQuoted));
                             Token = Stack.Pop();
+                            if (Stack.Count != 0)
+                                Token = Stack.Peek();
                             tokenBuilder.Length = 0;
                             break;
                         }
