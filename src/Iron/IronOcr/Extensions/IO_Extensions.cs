@@ -320,7 +320,7 @@ namespace IronOcr.Extensions
         /// </returns>
         public static bool IsNullable(Type self)
         {
-            return self.GetGenericTypeDefinition() == typeof(Nullable<>);
+            return self.IsGenericType && self.GetGenericTypeDefinition() == typeof(Nullable<>);
         }
         /// <summary>
         /// Determines whether the specified type is value.

@@ -406,7 +406,7 @@ namespace IronOcr.Extensions
 
 		public static bool IsNullable(Type type)
 		{
-			return type.GetGenericTypeDefinition() == typeof(Nullable<>);
+			return type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Nullable<>);
 		}
 
 		public static bool IsValueType(Type type)

@@ -33,8 +33,7 @@ namespace IronOcr.Extensions {
         }
         
         public static bool IsNullableType(Type RNM) {
-            // Throws for non-generic types, so check IsGenericType first.
-            return RNM.GetGenericTypeDefinition() == typeof(Nullable<>);
+            return RNM.IsGenericType && RNM.GetGenericTypeDefinition() == typeof(Nullable<>);
         }
         
         public static bool IsValueType(Type RNN) {
