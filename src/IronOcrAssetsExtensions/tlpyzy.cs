@@ -111,7 +111,9 @@ namespace IronOcr.Assets.Extensions
             {
                 throw new ArgumentOutOfRangeException(tlpziq.toyflg(tlqbmy.cxgscu("", 59432), tlqbmv.cxgscu(1281)));
             }
-            return this.view.qlg(this.position, buffer, offset, count);
+            int bytesRead = this.view.qlg(this.position, buffer, offset, count);
+            this.Position += bytesRead;
+            return bytesRead;
         }
 
         public override void Write(byte[] buffer, int offset, int count)
@@ -134,6 +136,7 @@ namespace IronOcr.Assets.Extensions
                 throw new ArgumentOutOfRangeException(tlpziq.toyflg(tlqbmy.cxgscu("", 60247), tlqbmv.cxgscu(1285)));
             }
             this.view.exujyy(this.position, buffer, offset, count);
+            this.Position += count;
         }
 
         public int ymyiny<T>(long offset, out T value) where T : struct
